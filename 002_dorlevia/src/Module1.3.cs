@@ -1,0 +1,1006 @@
+using std;
+using dorlevia;
+using dorlevia.Interop;
+
+internal static unsafe partial class Module1
+{
+    internal static int ReadCharacteristicsByRadio(CwclBLEService* self, CwclBluetoothRadio* rRadio, CwclBLECharacteristics* rCharacteristics)
+    {
+        int result;
+        // The status check runs before the switch, so an API that reports an error never reaches
+        // its per-stack handler and the caller gets that status code unchanged.
+        int result2 = Module1.GetBluetoothStatusCode(Module1.GetRadioApi(rRadio));
+        if (result2 != dorleviaErrors.DORLEVIA_E_SUCCESS)
+        {
+            result = result2;
+        }
+        else
+        {
+            switch (Module1.GetRadioApi(rRadio))
+            {
+                case dorleviaBluetoothAPI.baNone:
+                    result = Module1.ReadCharacteristicsNone(self, rCharacteristics);
+                    break;
+                case dorleviaBluetoothAPI.baMicrosoft:
+                    result = Module1.ReadCharacteristicsMicrosoft(self, rCharacteristics);
+                    break;
+                case dorleviaBluetoothAPI.baToshiba:
+                    result = Module1.ReadCharacteristicsToshiba(self, rCharacteristics);
+                    break;
+                case dorleviaBluetoothAPI.baWidComm:
+                    result = Module1.ReadCharacteristicsWidComm(self, rCharacteristics);
+                    break;
+                // An API value outside the four known stacks yields 15 rather than an exception.
+                default:
+                    result = 15;
+                    break;
+            }
+        }
+        return result;
+    }
+    
+    /// <summary>
+    /// The Microsoft, Toshiba and WidComm handlers here always return 4 without touching the
+    /// service or the output list.
+    /// </summary>
+    internal static int ReadCharacteristicsMicrosoft(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
+    {
+        int result = 4;
+        return result;
+    }
+
+    internal static int ReadCharacteristicsToshiba(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
+    {
+        int result = 4;
+        return result;
+    }
+
+    internal static int ReadCharacteristicsWidComm(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
+    {
+        int result = 4;
+        return result;
+    }
+
+    /// <summary>
+    /// Bit 0 of flags chooses whether the memory is freed after the device is released. With flags
+    /// of 0 only the release runs and the same pointer is returned for the caller to reuse or free.
+    /// </summary>
+    internal static void* DestroyBleDevice(CwclBLEDevice* self, uint flags)
+    {
+        // Release must come before delete, because after delete self no longer points to a live
+        // object.
+        Module1.ReleaseBluetoothDevice(self);
+        bool flag = (flags & 1u) > 0u;
+        if (flag)
+        {
+            Module1.delete((void*)(self));
+        }
+        // The pointer is returned even when it has just been freed, so callers must not
+        // dereference it when bit 0 was set.
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static void ReleaseBluetoothDevice(CwclBLEDevice* self)
+    {
+        Module1.DestroyBluetoothDevice((CwclBluetoothDevice*)(self));
+    }
+    
+    internal static void CheckServiceIndex(CwclBLEServices* self, long nIndex)
+    {
+        // Valid indices run from 0 to count minus 1, so a negative index or one equal to the count
+        // throws before any list access. On an empty list every index throws.
+        bool flag = nIndex < 0L || nIndex >= Module1.GetServiceCount(self);
+        if (flag)
+        {
+            throw new dorleviaEIndexOutOfBounds();
+        }
+    }
+    
+    /// <summary>
+    /// Deleting index 0 repeatedly empties the list no matter how later elements shift. The loop
+    /// ends only when the count reaches 0, so DeleteService must shrink the count each time or the
+    /// loop never stops.
+    /// </summary>
+    internal static void ClearServices(CwclBLEServices* self)
+    {
+        while (Module1.GetServiceCount(self) != 0L)
+        {
+            Module1.DeleteService(self, 0L);
+        }
+    }
+    
+    internal static int ResetBleDeviceByRadio(CwclBLEDevice* self, CwclBluetoothRadio* rRadio)
+    {
+        int result;
+        // The radio's API is read twice, once for the status check and once for the switch. Both
+        // reads must agree for the dispatch to match the status that was checked.
+        int result2 = Module1.GetBluetoothStatusCode(Module1.GetRadioApi(rRadio));
+        if (result2 != dorleviaErrors.DORLEVIA_E_SUCCESS)
+        {
+            result = result2;
+        }
+        else
+        {
+            switch (Module1.GetRadioApi(rRadio))
+            {
+                case dorleviaBluetoothAPI.baNone:
+                    result = Module1.ResetBleDeviceNone(self);
+                    break;
+                case dorleviaBluetoothAPI.baMicrosoft:
+                    result = Module1.ResetBleDeviceMicrosoft(self);
+                    break;
+                case dorleviaBluetoothAPI.baToshiba:
+                    result = Module1.ResetBleDeviceToshiba(self);
+                    break;
+                case dorleviaBluetoothAPI.baWidComm:
+                    result = Module1.ResetBleDeviceWidComm(self);
+                    break;
+                default:
+                    result = 15;
+                    break;
+            }
+        }
+        return result;
+    }
+
+    internal static int ResetBleDeviceMicrosoft(CwclBLEDevice* self)
+    {
+        int result = 4;
+        return result;
+    }
+
+    internal static int ResetBleDeviceToshiba(CwclBLEDevice* self)
+    {
+        int result = 4;
+        return result;
+    }
+
+    internal static int ResetBleDeviceWidComm(CwclBLEDevice* self)
+    {
+        int result = 4;
+        return result;
+    }
+
+    /// <summary>
+    /// Service discovery follows the same status-then-dispatch pattern as the characteristic and
+    /// reset paths, with the same 15 for an unknown API.
+    /// </summary>
+    internal static int DiscoverServicesByRadio(CwclBLEDevice* self, CwclBluetoothRadio* rRadio, CwclBLEServices* rServices)
+    {
+        int result;
+        int result2 = Module1.GetBluetoothStatusCode(Module1.GetRadioApi(rRadio));
+        if (result2 != dorleviaErrors.DORLEVIA_E_SUCCESS)
+        {
+            result = result2;
+        }
+        else
+        {
+            switch (Module1.GetRadioApi(rRadio))
+            {
+                case dorleviaBluetoothAPI.baNone:
+                    result = Module1.DiscoverServicesNone(self, rServices);
+                    break;
+                case dorleviaBluetoothAPI.baMicrosoft:
+                    result = Module1.DiscoverServicesMicrosoft(self, rServices);
+                    break;
+                case dorleviaBluetoothAPI.baToshiba:
+                    result = Module1.DiscoverServicesToshiba(self, rServices);
+                    break;
+                case dorleviaBluetoothAPI.baWidComm:
+                    result = Module1.DiscoverServicesWidComm(self, rServices);
+                    break;
+                default:
+                    result = 15;
+                    break;
+            }
+        }
+        return result;
+    }
+
+    internal static int DiscoverServicesMicrosoft(CwclBLEDevice* self, CwclBLEServices* rServices)
+    {
+        int result = 4;
+        return result;
+    }
+
+    internal static int DiscoverServicesToshiba(CwclBLEDevice* self, CwclBLEServices* rServices)
+    {
+        int result = 4;
+        return result;
+    }
+
+    internal static int DiscoverServicesWidComm(CwclBLEDevice* self, CwclBLEServices* rServices)
+    {
+        int result = 4;
+        return result;
+    }
+    
+    /// <summary>
+    /// A null event handle is skipped, so signalling before the event exists, or after it is gone,
+    /// does nothing.
+    /// </summary>
+    internal static void SignalEvent()
+    {
+        void* handle = Module1.EventHandle;
+        if (handle != null)
+        {
+            Module1.SetEvent(handle);
+        }
+    }
+    
+    internal static void ReleaseDiscovery(CwclBLEDiscovery* self)
+    {
+        Module1.DestroyDiscovery(self);
+    }
+    
+    internal static bool HasBaseComponent(CwclBLEDiscovery* self)
+    {
+        bool result = Module1.GetBaseComponent((CwclBaseComponent*)(self)) != null;
+        return result;
+    }
+    
+    internal static cj.cl* ClearDescriptorList(cj.cl* self)
+    {
+        Module1.ClearDescriptorLink((cj.ck*)(self));
+        return self;
+    }
+    
+    internal static CwclBLEDescriptor** GetDescriptorListHead(cj.cl* self)
+    {
+        CwclBLEDescriptor** result = Module1.GetDescriptorLinkHead((cj.ck*)(self));
+        return result;
+    }
+    
+    internal static bool DescriptorListNotEqual(cj.ck* self, cj.ck* _Right)
+    {
+        bool result = !(Module1.DescriptorLinkEquals(self, _Right));
+        return result;
+    }
+    
+    internal static cm.co* ClearCharacteristicList(cm.co* self)
+    {
+        Module1.ClearCharacteristicLink((cm.cn*)(self));
+        return self;
+    }
+    
+    internal static CwclBLECharacteristic** GetCharacteristicListHead(cm.co* self)
+    {
+        CwclBLECharacteristic** result = Module1.GetCharacteristicLinkHead((cm.cn*)(self));
+        return result;
+    }
+    
+    internal static bool CharacteristicListNotEqual(cm.cn* self, cm.cn* _Right)
+    {
+        bool result = !(Module1.CharacteristicLinkEquals(self, _Right));
+        return result;
+    }
+    
+    internal static cp.cr* ClearServiceList(cp.cr* self)
+    {
+        Module1.ClearServiceLink((cp.cq*)(self));
+        return self;
+    }
+    
+    internal static CwclBLEService** GetServiceListHead(cp.cr* self)
+    {
+        CwclBLEService** result = Module1.GetServiceLinkHead((cp.cq*)(self));
+        return result;
+    }
+    
+    internal static bool ServiceListNotEqual(cp.cq* self, cp.cq* _Right)
+    {
+        bool result = !(Module1.ServiceLinkEquals(self, _Right));
+        return result;
+    }
+    
+    internal static void FreeContainerHead(cx* self)
+    {
+        Module1.FreeTreeHead((di*)(self));
+    }
+    
+    internal static void FreeListContainer(dc* self)
+    {
+        Module1.FreeTreeContainer((dj*)(self));
+    }
+    
+    internal static void FreeVectorContainer(dh* self)
+    {
+        Module1.FreeTreeRoot((dk*)(self));
+    }
+    
+    internal static void FreeTreeHead(di* self)
+    {
+        Module1.FreeDescriptorNodeHead((dl*)(self));
+    }
+    
+    internal static void FreeTreeContainer(dj* self)
+    {
+        Module1.FreeCharacteristicNodeHead((dm*)(self));
+    }
+    
+    internal static void FreeTreeRoot(dk* self)
+    {
+        Module1.FreeServiceNodeHead((dn*)(self));
+    }
+    
+    internal static void FreeDescriptorNodeHead(dl* self)
+    {
+        Module1.FreeDescriptorNodeBase((dp*)(self));
+    }
+    
+    internal static void FreeCharacteristicNodeHead(dm* self)
+    {
+        Module1.FreeCharacteristicNodeBase((dr*)(self));
+    }
+    
+    internal static void FreeServiceNodeHead(dn* self)
+    {
+        Module1.FreeServiceNodeBase((dt*)(self));
+    }
+    
+    /// <summary>
+    /// The first field of a node is treated as its next-node pointer, so the node address itself is
+    /// reinterpreted as a pointer-to-pointer.
+    /// </summary>
+    internal static dl._Node** GetDescriptorNodeLink(dl._Node* _Pnode)
+    {
+        dl._Node** result = (dl._Node**)(_Pnode);
+        return result;
+    }
+    
+    internal static void FreeDescriptorNodeBase(dp* self)
+    {
+    }
+
+    internal static NativeCopyOperand* GetDescriptorAllocator(NativeCopyOperand* self)
+    {
+        return self;
+    }
+
+    internal static NativeCopyOperand* SetDescriptorAllocator(NativeCopyOperand* self, NativeCopyOperand* other)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// The count is ignored, and the whole block is freed with one delete however many nodes it
+    /// held.
+    /// </summary>
+    internal static void DeallocateDescriptorNode(dq* self, dl._Node* _Ptr, ulong count)
+    {
+        Module1.delete((void*)(_Ptr));
+    }
+
+    internal static void DestroyDescriptorNode(dq* self, dl._Node* _Ptr)
+    {
+        Module1.FreeDescriptorNode((dl._Node*)(_Ptr));
+    }
+
+    internal static dm._Node** GetCharacteristicNodeLink(dm._Node* _Pnode)
+    {
+        dm._Node** result = (dm._Node**)(_Pnode);
+        return result;
+    }
+    
+    internal static void FreeCharacteristicNodeBase(dr* self)
+    {
+    }
+
+    internal static NativeMoveOperand* GetCharacteristicAllocator(NativeMoveOperand* self)
+    {
+        return self;
+    }
+
+    internal static NativeMoveOperand* SetCharacteristicAllocator(NativeMoveOperand* self, NativeMoveOperand* other)
+    {
+        return self;
+    }
+
+    internal static void DeallocateCharacteristicNode(ds* self, dm._Node* _Ptr, ulong count)
+    {
+        Module1.delete((void*)(_Ptr));
+    }
+
+    internal static void DestroyCharacteristicNode(ds* self, dm._Node* _Ptr)
+    {
+        Module1.FreeCharacteristicNode((dm._Node*)(_Ptr));
+    }
+
+    internal static dn._Node** GetServiceNodeLink(dn._Node* _Pnode)
+    {
+        dn._Node** result = (dn._Node**)(_Pnode);
+        return result;
+    }
+    
+    internal static void FreeServiceNodeBase(dt* self)
+    {
+    }
+
+    internal static NativeSwapOperand* GetServiceAllocator(NativeSwapOperand* self)
+    {
+        return self;
+    }
+
+    internal static NativeSwapOperand* SetServiceAllocator(NativeSwapOperand* self, NativeSwapOperand* other)
+    {
+        return self;
+    }
+
+    internal static void DeallocateServiceNode(du* self, dn._Node* _Ptr, ulong count)
+    {
+        Module1.delete((void*)(_Ptr));
+    }
+
+    internal static void DestroyServiceNode(du* self, dn._Node* _Ptr)
+    {
+        Module1.FreeServiceNode((dn._Node*)(_Ptr));
+    }
+    
+    internal static cj.cl* ClearDescriptorListWithNode(cj.cl* self, dl._Node* _Pnode)
+    {
+        Module1.SetDescriptorLink((cj.ck*)(self), _Pnode);
+        return self;
+    }
+    
+    internal static cj.cl* ResetDescriptorList(cj.cl* self)
+    {
+        Module1.ResetDescriptorLink((cj.ck*)(self));
+        cj.cl* result = self;
+        return result;
+    }
+    
+    /// <summary>
+    /// A link is a single 64-bit slot holding a node pointer, and clearing it stores 0, a null
+    /// node.
+    /// </summary>
+    internal static cj.ck* ClearDescriptorLink(cj.ck* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+    
+    internal static CwclBLEDescriptor** GetDescriptorLinkHead(cj.ck* self)
+    {
+        CwclBLEDescriptor** result = Module1.GetDescriptorNodeValue(*(long*)self);
+        return result;
+    }
+    
+    /// <summary>
+    /// Two links are equal only when they hold the same node address; the values in the nodes are
+    /// not compared.
+    /// </summary>
+    internal static bool DescriptorLinkEquals(cj.ck* self, cj.ck* _Right)
+    {
+        bool result = *(long*)self == *(long*)_Right;
+        return result;
+    }
+    
+    internal static dl._Node* GetDescriptorLinkNode(cj.ck* self)
+    {
+        dl._Node* result = *(dl._Node**)self;
+        return result;
+    }
+    
+    internal static cm.co* ClearCharacteristicListWithNode(cm.co* self, dm._Node* _Pnode)
+    {
+        Module1.SetCharacteristicLink((cm.cn*)(self), _Pnode);
+        return self;
+    }
+    
+    internal static cm.co* ResetCharacteristicList(cm.co* self)
+    {
+        Module1.ResetCharacteristicLink((cm.cn*)(self));
+        cm.co* result = self;
+        return result;
+    }
+    
+    internal static cm.cn* ClearCharacteristicLink(cm.cn* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+    
+    internal static CwclBLECharacteristic** GetCharacteristicLinkHead(cm.cn* self)
+    {
+        CwclBLECharacteristic** result = Module1.GetCharacteristicNodeValue(*(long*)self);
+        return result;
+    }
+    
+    internal static bool CharacteristicLinkEquals(cm.cn* self, cm.cn* _Right)
+    {
+        bool result = *(long*)self == *(long*)_Right;
+        return result;
+    }
+    
+    internal static dm._Node* GetCharacteristicLinkNode(cm.cn* self)
+    {
+        dm._Node* result = *(dm._Node**)self;
+        return result;
+    }
+    
+    internal static cp.cr* ClearServiceListWithNode(cp.cr* self, dn._Node* _Pnode)
+    {
+        Module1.SetServiceLink((cp.cq*)(self), _Pnode);
+        return self;
+    }
+    
+    internal static cp.cr* ResetServiceList(cp.cr* self)
+    {
+        Module1.ResetServiceLink((cp.cq*)(self));
+        cp.cr* result = self;
+        return result;
+    }
+    
+    internal static cp.cq* ClearServiceLink(cp.cq* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+    
+    internal static CwclBLEService** GetServiceLinkHead(cp.cq* self)
+    {
+        CwclBLEService** result = Module1.GetServiceNodeValue(*(long*)self);
+        return result;
+    }
+    
+    internal static bool ServiceLinkEquals(cp.cq* self, cp.cq* _Right)
+    {
+        bool result = *(long*)self == *(long*)_Right;
+        return result;
+    }
+    
+    internal static dn._Node* GetServiceLinkNode(cp.cq* self)
+    {
+        dn._Node* result = *(dn._Node**)self;
+        return result;
+    }
+
+    internal static dl._Node* AllocateDescriptorNodes(dq* self, ulong _Count)
+    {
+        dl._Node* result = Module1.AllocateDescriptorNodeArray(_Count, 0L);
+        return result;
+    }
+
+    internal static void ConstructDescriptorNodes(dv* self, dl._Node** _Ptr, dl._Node** _Val)
+    {
+        Module1.CopyDescriptorNodePointer((dl._Node**)(_Ptr), (dl._Node**)(_Val));
+    }
+
+    internal static void DestroyDescriptorNodes(dv* self, dl._Node** _Ptr)
+    {
+        Module1.DestroyDescriptorNodePointer((dl._Node**)(_Ptr));
+    }
+
+    internal static dm._Node* AllocateCharacteristicNodes(ds* self, ulong _Count)
+    {
+        dm._Node* result = Module1.AllocateCharacteristicNodeArray(_Count, 0L);
+        return result;
+    }
+
+    internal static void ConstructCharacteristicNodes(dw* self, dm._Node** _Ptr, dm._Node** _Val)
+    {
+        Module1.CopyCharacteristicNodePointer((dm._Node**)(_Ptr), (dm._Node**)(_Val));
+    }
+
+    internal static void DestroyCharacteristicNodes(dw* self, dm._Node** _Ptr)
+    {
+        Module1.DestroyCharacteristicNodePointer((dm._Node**)(_Ptr));
+    }
+
+    internal static dn._Node* AllocateServiceNodes(du* self, ulong _Count)
+    {
+        dn._Node* result = Module1.AllocateServiceNodeArray(_Count, 0L);
+        return result;
+    }
+
+    internal static void ConstructServiceNodes(dx* self, dn._Node** _Ptr, dn._Node** _Val)
+    {
+        Module1.CopyServiceNodePointer((dn._Node**)(_Ptr), (dn._Node**)(_Val));
+    }
+
+    internal static void DestroyServiceNodes(dx* self, dn._Node** _Ptr)
+    {
+        Module1.DestroyServiceNodePointer((dn._Node**)(_Ptr));
+    }
+    
+    internal static cj.ck* SetDescriptorLink(cj.ck* self, dl._Node* _Pnode)
+    {
+        *(dl._Node**)self = _Pnode;
+        return self;
+    }
+    
+    /// <summary>
+    /// Advances the link to the node stored in the first pointer-sized field of the current node.
+    /// The current node must not be null.
+    /// </summary>
+    internal static cj.ck* ResetDescriptorLink(cj.ck* self)
+    {
+        *(dl._Node**)self = Module1.GetDescriptorNodeLink(*(dl._Node**)self)[0];
+        cj.ck* result = self;
+        return result;
+    }
+    
+    internal static cm.cn* SetCharacteristicLink(cm.cn* self, dm._Node* _Pnode)
+    {
+        *(dm._Node**)self = _Pnode;
+        return self;
+    }
+    
+    internal static cm.cn* ResetCharacteristicLink(cm.cn* self)
+    {
+        *(dm._Node**)self = Module1.GetCharacteristicNodeLink(*(dm._Node**)self)[0];
+        cm.cn* result = self;
+        return result;
+    }
+    
+    internal static cp.cq* SetServiceLink(cp.cq* self, dn._Node* _Pnode)
+    {
+        *(dn._Node**)self = _Pnode;
+        return self;
+    }
+    
+    internal static cp.cq* ResetServiceLink(cp.cq* self)
+    {
+        *(dn._Node**)self = Module1.GetServiceNodeLink(*(dn._Node**)self)[0];
+        cp.cq* result = self;
+        return result;
+    }
+
+    internal static void ConstructDescriptorPointers(NativeCopyOperand* self, CwclBLEDescriptor** _Ptr, CwclBLEDescriptor** _Val)
+    {
+        Module1.CopyDescriptorPointer((CwclBLEDescriptor**)(_Ptr), (CwclBLEDescriptor**)(_Val));
+    }
+
+    internal static void ConstructCharacteristicPointers(NativeMoveOperand* self, CwclBLECharacteristic** _Ptr, CwclBLECharacteristic** _Val)
+    {
+        Module1.CopyCharacteristicPointer((CwclBLECharacteristic**)(_Ptr), (CwclBLECharacteristic**)(_Val));
+    }
+
+    internal static void ConstructServicePointers(NativeSwapOperand* self, CwclBLEService** _Ptr, CwclBLEService** _Val)
+    {
+        Module1.CopyServicePointer((CwclBLEService**)(_Ptr), (CwclBLEService**)(_Val));
+    }
+
+    internal static dp* InitDescriptorNodeBase(dp* self, NativeCopyOperand* allocator)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// 2305843009213693951 is 2^61 - 1, the largest count of 8-byte elements whose total byte size
+    /// still fits in 64 bits (2^61 × 8 = 2^64). The ternary can never pick 1.
+    /// </summary>
+    internal static ulong GetDescriptorMaxSize(NativeCopyOperand* self)
+    {
+        ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
+        return result;
+    }
+
+    internal static dr* InitCharacteristicNodeBase(dr* self, NativeMoveOperand* allocator)
+    {
+        return self;
+    }
+
+    internal static ulong GetCharacteristicMaxSize(NativeMoveOperand* self)
+    {
+        ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
+        return result;
+    }
+
+    internal static dt* InitServiceNodeBase(dt* self, NativeSwapOperand* allocator)
+    {
+        return self;
+    }
+
+    internal static ulong GetServiceMaxSize(NativeSwapOperand* self)
+    {
+        ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
+        return result;
+    }
+
+    internal static void FreeDescriptorNode(dl._Node* _Ptr)
+    {
+    }
+
+    internal static void FreeCharacteristicNode(dm._Node* _Ptr)
+    {
+    }
+
+    internal static void FreeServiceNode(dn._Node* _Ptr)
+    {
+    }
+
+    internal static dv* InitDescriptorVector(dv* self, NativeCopyOperand* allocator)
+    {
+        return self;
+    }
+    
+    /// <summary>
+    /// Constructs a pointer copy in place at _Ptr with an 8-byte placement new. If placement yields
+    /// null, nothing is written.
+    /// </summary>
+    internal static void CopyDescriptorNodePointer(dl._Node** _Ptr, dl._Node** _Val)
+    {
+        void* pIntVar = (void*)( _Ptr );
+        // The size 8 assumes 64-bit pointers, which matches the long-based link slots used above.
+        dl._Node** _Newptr = (dl._Node**)(Module1.PlacementNew(8uL, pIntVar));
+        dl._Node** constructed;
+        if (_Newptr != null)
+        {
+            _Newptr[0] = _Val[0];
+            constructed = _Newptr;
+        }
+        else
+        {
+            constructed = null;
+        }
+    }
+    
+    internal static void DestroyDescriptorNodePointer(dl._Node** _Ptr)
+    {
+    }
+
+    internal static dw* InitCharacteristicVector(dw* self, NativeMoveOperand* allocator)
+    {
+        return self;
+    }
+    
+    internal static void CopyCharacteristicNodePointer(dm._Node** _Ptr, dm._Node** _Val)
+    {
+        void* pIntVar = (void*)( _Ptr );
+        dm._Node** _Newptr = (dm._Node**)(Module1.PlacementNew(8uL, pIntVar));
+        dm._Node** constructed;
+        if (_Newptr != null)
+        {
+            _Newptr[0] = _Val[0];
+            constructed = _Newptr;
+        }
+        else
+        {
+            constructed = null;
+        }
+    }
+    
+    internal static void DestroyCharacteristicNodePointer(dm._Node** _Ptr)
+    {
+    }
+
+    internal static dx* InitServiceVector(dx* self, NativeSwapOperand* allocator)
+    {
+        return self;
+    }
+    
+    internal static void CopyServiceNodePointer(dn._Node** _Ptr, dn._Node** _Val)
+    {
+        void* pIntVar = (void*)( _Ptr );
+        dn._Node** _Newptr = (dn._Node**)(Module1.PlacementNew(8uL, pIntVar));
+        dn._Node** constructed;
+        if (_Newptr != null)
+        {
+            _Newptr[0] = _Val[0];
+            constructed = _Newptr;
+        }
+        else
+        {
+            constructed = null;
+        }
+
+    }
+    
+    internal static void DestroyServiceNodePointer(dn._Node** _Ptr)
+    {
+    }
+    
+    internal static dq* InitDescriptorAllocator(dq* self, NativeCopyOperand* allocator)
+    {
+        return self;
+    }
+    
+    internal static void CopyDescriptorPointer(CwclBLEDescriptor** _Ptr, CwclBLEDescriptor** _Val)
+    {
+        void* pIntVar = (void*)( _Ptr );
+        CwclBLEDescriptor** _Newptr = (CwclBLEDescriptor**)(Module1.PlacementNew(8uL, pIntVar));
+        CwclBLEDescriptor** constructed;
+        if (_Newptr != null)
+        {
+            _Newptr[0] = _Val[0];
+            constructed = _Newptr;
+        }
+        else
+        {
+            constructed = null;
+        }
+    }
+    
+    internal static ds* InitCharacteristicAllocator(ds* self, NativeMoveOperand* allocator)
+    {
+        return self;
+    }
+    
+    internal static void CopyCharacteristicPointer(CwclBLECharacteristic** _Ptr, CwclBLECharacteristic** _Val)
+    {
+        void* pIntVar = (void*)( _Ptr );
+        CwclBLECharacteristic** _Newptr = (CwclBLECharacteristic**)(Module1.PlacementNew(8uL, pIntVar));
+        CwclBLECharacteristic** constructed;
+        if (_Newptr != null)
+        {
+            _Newptr[0] = _Val[0];
+            constructed = _Newptr;
+        }
+        else
+        {
+            constructed = null;
+        }
+    }
+    
+    internal static du* InitServiceAllocator(du* self, NativeSwapOperand* allocator)
+    {
+        return self;
+    }
+    
+    internal static void CopyServicePointer(CwclBLEService** _Ptr, CwclBLEService** _Val)
+    {
+        void* pIntVar = (void*)( _Ptr );
+        CwclBLEService** _Newptr = (CwclBLEService**)(Module1.PlacementNew(8uL, pIntVar));
+        CwclBLEService** constructed;
+        if (_Newptr != null)
+        {
+            _Newptr[0] = _Val[0];
+            constructed = _Newptr;
+        }
+        else
+        {
+            constructed = null;
+        }
+    }
+
+    /// <summary>
+    /// The handle is the first 32-bit field of the connection, reinterpreted as unsigned.
+    /// </summary>
+    internal static uint GetConnectionHandle(CwclBlueSoleilConnection* self)
+    {
+        uint result = (uint)(*(int*)self);
+        return result;
+    }
+    
+    /// <summary>
+    /// Returns the first connection matching both direction and window, or -1 when none matches,
+    /// including on an empty list.
+    /// </summary>
+    internal static long FindConnectionByWindow(CwclBlueSoleilConnections* self, bool fIncoming, HWND__* hWnd)
+    {
+        long i = 0L;
+        while (i < Module1.GetConnectionCount(self))
+        {
+            CwclBlueSoleilConnection* pConn = Module1.GetConnection(self, i);
+            bool flag = Module1.IsIncoming(pConn) == fIncoming && Module1.GetWindowHandle(pConn) == hWnd;
+            if (flag)
+            {
+                return i;
+            }
+            i++;
+        }
+        long result = -1L;
+        return result;
+    }
+    
+    /// <summary>
+    /// Status 1 marks the monitor active and 2 marks it inactive. Any other status, or a missing
+    /// monitor, leaves the state unchanged.
+    /// </summary>
+    internal static void HandleConnectionStatus(byte ucStatus)
+    {
+        switch (ucStatus)
+        {
+            case 1:
+                if (Module1.ConnectionMonitor != null)
+                {
+                    Module1.SetMonitorActive(Module1.ConnectionMonitor, true);
+                }
+                break;
+            case 2:
+                if (Module1.ConnectionMonitor != null)
+                {
+                    Module1.SetMonitorActive(Module1.ConnectionMonitor, false);
+                }
+                break;
+        }
+    }
+    
+    internal static bool IsBlueSoleilLoaded(CwclBlueSoleilLoader* self)
+    {
+        // Any nonzero answer to the query with argument 0 counts as loaded.
+        bool result = Module1.QueryBlueSoleil((uint)(0)) != 0;
+        return result;
+    }
+    
+    /// <summary>
+    /// Without a monitor this reports no active connection rather than failing.
+    /// </summary>
+    internal static bool HasActiveConnection()
+    {
+        bool result = (Module1.ConnectionMonitor == null) ? false : Module1.IsMonitorActive(Module1.ConnectionMonitor);
+        return result;
+    }
+
+    internal static bool HasAwvHandle()
+    {
+        bool result = Module1.AwvHandle != null;
+        return result;
+    }
+
+    internal static bool HasAwsHandle()
+    {
+        bool result = Module1.AwsHandle != null;
+        return result;
+    }
+    
+    /// <summary>
+    /// The Avz and Avo checks also require the Aws handle, so each reports false whenever Aws is
+    /// missing, whatever its own handle holds.
+    /// </summary>
+    internal static bool HasAvzHandle()
+    {
+        bool result = Module1.HasAwsHandle() && Module1.AvzHandle != null;
+        return result;
+    }
+    
+    internal static bool HasAvoHandle()
+    {
+        bool result = Module1.HasAwsHandle() && Module1.AvoHandle != null;
+        return result;
+    }
+    
+    internal static bool HasAuwHandle()
+    {
+        bool result = Module1.AuwHandle != null;
+        return result;
+    }
+
+    /// <summary>
+    /// Maps a BlueSoleil status code to a library error code. Only 1 maps to success, so a zero or
+    /// any unlisted code falls through to the generic code 2.
+    /// </summary>
+    internal static int ConvertBlueSoleilError(uint dwErr)
+    {
+        int result;
+        switch (dwErr)
+        {
+            case 1u:
+                result = dorleviaErrors.DORLEVIA_E_SUCCESS;
+                break;
+            case 3u:
+                result = 14;
+                break;
+            case 4u:
+                result = 30;
+                break;
+            case 5u:
+                result = 31;
+                break;
+            case 7u:
+                result = 42;
+                break;
+            // Codes 8 and 11 both map to 40, so the reverse mapping from 40 is ambiguous.
+            case 8u:
+                result = 40;
+                break;
+            case 9u:
+                result = 5;
+                break;
+            case 10u:
+                result = 44;
+                break;
+            case 11u:
+                result = 40;
+                break;
+            // Every unrecognised stack code, including ones added to the stack later, collapses to
+            // 2.
+            default:
+                result = 2;
+                break;
+        }
+        return result;
+    }
+}
