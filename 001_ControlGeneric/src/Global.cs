@@ -2,6 +2,17 @@ using System;
 
 namespace Control.Generic
 {
+    public static class Global
+    {
+        /// <summary>
+        /// The controller's HID device path, from the setting CONTROL_HID_PATH.
+        /// </summary>
+        public static string GetInstancePath()
+        {
+            return Environment.GetEnvironmentVariable("CONTROL_HID_PATH");
+        }
+    }
+
     /// <summary>
     /// Kind of event raised to subscribers; for AirMode, Normal and Scancode the value travels in
     /// Event.

@@ -4,6 +4,10 @@ using System;
 
 namespace dorlevia
 {
+  public enum dorleviaGSMCallType
+  {
+  }
+
   public class dorleviaGSMModemRingEventArgs : EventArgs
   {
     /// <summary>

@@ -1,5 +1,9 @@
 namespace dorlevia
 {
+	public enum dorleviaWiimoteIRMode
+	{
+	}
+	
 	/// <summary>
 	/// Floating-point counterpart of dorleviaWiimotePoint; the state classes pair a Raw integer point
 	/// with one of these.
