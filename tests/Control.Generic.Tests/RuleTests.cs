@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
@@ -79,16 +80,16 @@ namespace Control.Generic.Tests
         }
 
         [Fact]
-        public void RepliesReachTheirOwnClient()
+        public async Task RepliesReachTheirOwnClient()
         {
             var first = _device.Client;
             var second = new ClientControl();
-            var reads = Task.WhenAll(
+            var reads = await Task.WhenAll(
                 Task.Run(() => Enumerable.Range(0, 20).Select(_ => first.GetKeypadId()).ToArray()),
-                Task.Run(() => Enumerable.Range(0, 20).Select(_ => second.GetLCDType()).ToArray()));
-            Assert.True(reads.Wait(20000), "a reply was lost");
-            Assert.All(reads.Result[0], id => Assert.Equal(33u, id));
-            Assert.All(reads.Result[1], type => Assert.Equal(2u, type));
+                Task.Run(() => Enumerable.Range(0, 20).Select(_ => second.GetLCDType()).ToArray()))
+                .WaitAsync(TimeSpan.FromSeconds(20));
+            Assert.All(reads[0], id => Assert.Equal(33u, id));
+            Assert.All(reads[1], type => Assert.Equal(2u, type));
         }
     }
 }
