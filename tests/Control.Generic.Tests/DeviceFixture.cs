@@ -12,21 +12,11 @@ using Xunit;
 namespace Control.Generic.Tests
 {
     /// <summary>
-    /// Mounts the stand-in controller (stubs/hid_device.py) once for the whole run and points
-    /// CONTROL_HID_PATH at it.
+    /// Mounts the stand-in controller (stubs/hid_device.py) with its sample state once for the
+    /// whole run and points CONTROL_HID_PATH at it.
     /// </summary>
     public sealed class DeviceFixture : IDisposable
     {
-        const string State = @"{
-  ""ec"": { ""0x7C"": 33, ""0xEC"": 133, ""0xED"": 3, ""0xD2"": 68, ""0xD3"": 7,
-          ""0x00"": 1, ""0xA9"": 3, ""0x02"": 80, ""0x03"": 17, ""0x04"": 52, ""0x05"": 18,
-          ""0x12"": 75, ""0x13"": 16, ""0x14"": 16, ""0x15"": 14, ""0xEF"": 4, ""0x74"": 32, ""0x75"": 1,
-          ""0xF1"": 1, ""0xF2"": 0, ""0xF3"": 1, ""0xF5"": 7, ""0xF6"": 3, ""0xF7"": 1 },
-  ""aux"": { ""0x3"": 1, ""0x4"": 2, ""0x5"": 2 },
-  ""version"": ""TAB10&EC205&TAB10_V1.07"",
-  ""smbus"": { ""0x19"": { ""0x10"": 5200, ""0x17"": 42 }, ""0x29"": { ""0x10"": 5100, ""0x17"": 37 } }
-}";
-
         [DllImport("libc", SetLastError = true)]
         static extern int kill(int pid, int signal);
 
@@ -49,11 +39,10 @@ namespace Control.Generic.Tests
             _directory = Directory.CreateTempSubdirectory("hid-").FullName;
             MountPoint = Path.Combine(_directory, "mnt");
             Directory.CreateDirectory(MountPoint);
-            string statePath = Path.Combine(_directory, "state.json");
-            File.WriteAllText(statePath, State);
 
-            _device = Process.Start("/usr/bin/python3",
-                new[] { Path.Combine(root, "stubs", "hid_device.py"), MountPoint, statePath });
+            string stubs = Path.Combine(root, "stubs");
+            _device = Process.Start("/usr/bin/python3", new[] {
+                Path.Combine(stubs, "hid_device.py"), MountPoint, Path.Combine(stubs, "ec_state.json") });
             for (int i = 0; i < 100 && !File.Exists(Path.Combine(MountPoint, "hid")); i++)
             {
                 Thread.Sleep(100);
