@@ -71,7 +71,7 @@ namespace Control.Generic
         #region 析构
         /// <summary>
         /// Closing the stream here ends the pending read in the background loop; the callback's
-        /// EndRead then throws on that thread.
+        /// EndRead then throws on that thread, which ends the loop.
         /// </summary>
         ~ClientControl()
         {
@@ -136,10 +136,9 @@ namespace Control.Generic
         }
 
         /// <summary>
-        /// One auto-reset event per instance wakes whichever InOut or InOut2 caller is waiting; it
-        /// is not tied to a request code.
+        /// How long InOut and InOut2 wait for their reply, in milliseconds.
         /// </summary>
-        private AutoResetEvent ReadResetEvent = new AutoResetEvent(false);
+        const int ReplyTimeout = 1000;
         /// <summary>
         /// Holds the body of a report-0x08 reply: 61 bytes copied from offset 3 of the 64-byte
         /// input report (3 + 61 = 64).
@@ -155,30 +154,43 @@ namespace Control.Generic
             byte[] data = new byte[64];
             _file.BeginRead(data, 0, data.Length, (iar) =>
             {
-                _file.EndRead(iar);
+                try
+                {
+                    _file.EndRead(iar);
+                }
+                catch (Exception)
+                {
+                    // The device was removed or the stream closed: the read loop ends here.
+                    return;
+                }
                 // Starts the next read before handling this packet, so a slow event handler does
                 // not hold up the following reports.
                 AsyncRead();
                 // A packet addressed to this instance's handle is treated as a reply. Byte 2
                 // echoes the request code; a reply whose code is no longer in readDatas is
-                // dropped, but the waiter is still woken.
+                // dropped. Every waiter is woken and checks its own code.
                 if (data[1] == _handle)
                 {
-                    // Report 0x08 carries a multi-byte answer such as the version string; every
-                    // other report carries a 32-bit value at offset 3.
-                    if (data[0] == 0x8)
+                    lock (locker)
                     {
-                        Array.Copy(data, 3, AsyncReadArrayData, 0, AsyncReadArrayData.Length);
-                    }
-                    else
-                    {
-                        lock (locker)
+                        // Report 0x08 carries a multi-byte answer such as the version string, and
+                        // its code is marked with 0; every other report carries a 32-bit value at
+                        // offset 3.
+                        if (data[0] == 0x8)
+                        {
+                            if (readDatas.ContainsKey(data[2]))
+                            {
+                                Array.Copy(data, 3, AsyncReadArrayData, 0, AsyncReadArrayData.Length);
+                                readDatas[data[2]] = 0;
+                            }
+                        }
+                        else
                         {
                             if (readDatas.ContainsKey(data[2]))
                                 readDatas[data[2]] = BitConverter.ToUInt32(data, 3);
                         }
+                        Monitor.PulseAll(locker);
                     }
-                    ReadResetEvent.Set();
                 }
                 else if (data[1] == 0x40)//boardcast
                 {
@@ -265,8 +277,9 @@ namespace Control.Generic
         /// </summary>
         Dictionary<byte, uint> readDatas = new Dictionary<byte, uint>();
         /// <summary>
-        /// Sends a request and blocks until the event is set, with no timeout. Returns 0 if the
-        /// code was already removed, or uint.MaxValue if the wake came before the reply.
+        /// Sends a request and blocks until its own reply arrives. Throws TimeoutException when no
+        /// reply comes within ReplyTimeout, and passes on a failed write; the code is released
+        /// either way.
         /// </summary>
         private uint InOut(byte reportId, uint method, uint argu1, uint argu2)
         {
@@ -292,28 +305,29 @@ namespace Control.Generic
                     }
                     _code = code;
                     Out(reportId, code, method, argu1, argu2);
-                    ReadResetEvent.WaitOne();//读取需要等一个事件唤醒
                     lock (locker)
                     {
-                        if (readDatas.ContainsKey(code))
+                        //读取需要等一个事件唤醒. A wake may be meant for another waiter, so each
+                        // waits until its own code has a reply.
+                        while (readDatas[code] == uint.MaxValue)
                         {
-                            rdata = readDatas[code];
-                            readDatas.Remove(code);
+                            if (!Monitor.Wait(locker, ReplyTimeout))
+                            {
+                                throw new TimeoutException();
+                            }
                         }
-                        // Because the event is shared, a wake may have been meant for another
-                        // waiter. Setting it again passes the signal on while other requests are
-                        // still outstanding.
-                        if (readDatas.Count > 0)
-                        {
-                            ReadResetEvent.Set();
-                        }
-
+                        rdata = readDatas[code];
+                        readDatas.Remove(code);
                     }
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.ToString());
-                    continue;
+                    lock (locker)
+                    {
+                        readDatas.Remove(code);
+                    }
+                    throw;
                 }
                 break;
             }
@@ -321,9 +335,8 @@ namespace Control.Generic
         }
 
         /// <summary>
-        /// Multi-byte variant for report 0x08 replies. It does not register its code in readDatas,
-        /// so it relies on the next wake and copies whatever AsyncReadArrayData holds at that
-        /// moment.
+        /// Multi-byte variant for report 0x08 replies: it waits as InOut does for its own code,
+        /// then copies AsyncReadArrayData.
         /// </summary>
         private byte[] InOut2(byte reportId, uint method, uint argu1, uint argu2)
         {
@@ -334,16 +347,39 @@ namespace Control.Generic
                 try
                 {
                     code = (byte)_random.Next(1, 255);
+                    lock (locker)
+                    {
+                        while (readDatas.ContainsKey(code))
+                        {
+                            code = (byte)_random.Next(1, 255);
+                        }
+                        readDatas.Add(code, uint.MaxValue);
+                    }
 
                     _code = code;
                     Out(reportId, code, method, argu1, argu2);
-                    ReadResetEvent.WaitOne();//读取需要等一个事件唤醒
-                    Array.Copy(AsyncReadArrayData, 0, data, 0, AsyncReadArrayData.Length);
+                    lock (locker)
+                    {
+                        //读取需要等一个事件唤醒
+                        while (readDatas[code] == uint.MaxValue)
+                        {
+                            if (!Monitor.Wait(locker, ReplyTimeout))
+                            {
+                                throw new TimeoutException();
+                            }
+                        }
+                        readDatas.Remove(code);
+                        Array.Copy(AsyncReadArrayData, 0, data, 0, AsyncReadArrayData.Length);
+                    }
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.ToString());
-                    continue;
+                    lock (locker)
+                    {
+                        readDatas.Remove(code);
+                    }
+                    throw;
                 }
                 break;
             }
@@ -412,9 +448,8 @@ namespace Control.Generic
             byte[] data = InOut2(0x5, GET_VERSION, 0, 0);
             var versionString = Encoding.ASCII.GetString(data);
             versionString = new string(versionString.Where(c => c != '\0').ToArray());
-            // Throws ArgumentOutOfRangeException when the reply holds no '&', because IndexOf
-            // returns -1.
-            versionString = versionString.Substring(0, versionString.IndexOf('&'));
+            // The text before the first '&'; with no '&', the whole string is returned.
+            versionString = versionString.Split('&')[0];
             return versionString;
         }
         #endregion

@@ -6,8 +6,9 @@ using Control.Hid;
 namespace Control.Generic
 {
     /// <summary>
-    /// Listens for broadcast and air-mode events on its own stream without sending requests. Start
-    /// and Stop can each run only once, because the token source is never renewed.
+    /// Listens for broadcast and air-mode events on its own stream without sending requests. Each
+    /// Start, after Stop or after the loop ended on an error, runs a new loop with a new token
+    /// source.
     /// </summary>
     public class EventNotifier
     {
@@ -106,13 +107,15 @@ namespace Control.Generic
             }
             catch (Exception ex)
             {
-
+                Console.WriteLine(ex.ToString());
+                _started = false;
             }
         }
         public void Start()
         {
             if (!_started)
             {
+                _source = new CancellationTokenSource();
                 var task = new Task(() => Incoming());
                 task.Start();
                 _started = true;
@@ -123,8 +126,6 @@ namespace Control.Generic
         {
             if (_started)
             {
-                // After Cancel the source stays cancelled, so a later Start runs a loop that exits
-                // at once.
                 _source.Cancel();
                 _started = false;
             }

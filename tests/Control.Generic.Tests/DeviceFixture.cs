@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Control.Generic;
@@ -26,7 +25,12 @@ namespace Control.Generic.Tests
         /// <summary>The run's client, opened once as a program opens it.</summary>
         public readonly ClientControl Client;
 
-        public DeviceFixture()
+        public DeviceFixture() : this(null)
+        {
+        }
+
+        /// <summary>Mounts a stand-in on the given state file, or on the sample state.</summary>
+        DeviceFixture(string state)
         {
             // Each open ClientControl or EventNotifier keeps a pool thread blocked in a device read,
             // and the run has several open at once beside the threads that wait for replies.
@@ -42,7 +46,7 @@ namespace Control.Generic.Tests
 
             string stubs = Path.Combine(root, "stubs");
             _device = Process.Start("/usr/bin/python3", new[] {
-                Path.Combine(stubs, "hid_device.py"), MountPoint, Path.Combine(stubs, "ec_state.json") });
+                Path.Combine(stubs, "hid_device.py"), MountPoint, state ?? Path.Combine(stubs, "ec_state.json") });
             for (int i = 0; i < 100 && !File.Exists(Path.Combine(MountPoint, "hid")); i++)
             {
                 Thread.Sleep(100);
@@ -54,9 +58,6 @@ namespace Control.Generic.Tests
 
         public void Dispose()
         {
-            // Once the stand-in is gone, each ClientControl's pending read fails and its read loop
-            // throws on a pool thread, as ClientControl documents; the run is over by then.
-            ExceptionHandling.SetUnhandledExceptionHandler(e => e is IOException);
             kill(_device.Id, 15);
             if (!_device.WaitForExit(10000))
             {
@@ -68,6 +69,17 @@ namespace Control.Generic.Tests
                 Process.Start("fusermount", new[] { "-u", "-z", MountPoint }).WaitForExit();
             }
             Directory.Delete(_directory, true);
+        }
+
+        /// <summary>
+        /// Mounts a second stand-in whose Client is opened on it, while CONTROL_HID_PATH keeps
+        /// pointing at this one.
+        /// </summary>
+        public DeviceFixture Another(string state = null)
+        {
+            var other = new DeviceFixture(state);
+            Environment.SetEnvironmentVariable("CONTROL_HID_PATH", Path.Combine(MountPoint, "hid"));
+            return other;
         }
 
         /// <summary>

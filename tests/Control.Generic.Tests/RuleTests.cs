@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -90,6 +93,73 @@ namespace Control.Generic.Tests
                 .WaitAsync(TimeSpan.FromSeconds(20));
             Assert.All(reads[0], id => Assert.Equal(33u, id));
             Assert.All(reads[1], type => Assert.Equal(2u, type));
+
+            // Two requests of one client in flight at once: each waits for its own reply.
+            reads = await Task.WhenAll(
+                Task.Run(() => Enumerable.Range(0, 20).Select(_ => second.GetKeypadId()).ToArray()),
+                Task.Run(() => Enumerable.Range(0, 20).Select(_ => second.GetLCDType()).ToArray()))
+                .WaitAsync(TimeSpan.FromSeconds(20));
+            Assert.All(reads[0], id => Assert.Equal(33u, id));
+            Assert.All(reads[1], type => Assert.Equal(2u, type));
+        }
+
+        [Fact]
+        public void ProjectNameIsTheWholeVersionWithoutAmpersand()
+        {
+            string state = Path.GetTempFileName();
+            File.WriteAllText(state, "{ \"version\": \"TAB10\" }");
+            using (var device = _device.Another(state))
+            {
+                Assert.Equal("TAB10", device.Client.GetProjectName());
+            }
+            File.Delete(state);
+        }
+
+        [Fact]
+        public async Task UnpluggedDeviceFailsRequestsWithoutEndingTheProcess()
+        {
+            var device = _device.Another();
+            var client = device.Client;
+            device.Dispose();
+            // The pending read fails now; the read loop must end without taking the process down.
+            Thread.Sleep(1000);
+            await Task.Run(() =>
+            {
+                Assert.Throws<IOException>(() => client.GetKeypadId());
+                Assert.Equal(uint.MaxValue, client.GetBatteryFCC(1));
+            }).WaitAsync(TimeSpan.FromSeconds(20));
+            Assert.Equal(33u, _device.Client.GetKeypadId());
+        }
+
+        [Fact]
+        public void EventNotifierStartsAgainAfterStopOrAFailedHandler()
+        {
+            var notifier = new EventNotifier();
+            var events = new BlockingCollection<ACPINotifyEventArgs>();
+            var failed = new ManualResetEventSlim();
+            notifier.ThresholdReached += (sender, e) =>
+            {
+                if (!failed.IsSet)
+                {
+                    failed.Set();
+                    throw new InvalidOperationException();
+                }
+                events.Add(e);
+            };
+            notifier.Start();
+            _device.Broadcast(0x00, 0x40, 0x00, 0xE6);
+            Assert.True(failed.Wait(5000));
+            Thread.Sleep(200);
+            notifier.Start();
+            _device.Broadcast(0x00, 0x40, 0x00, 0xE5);
+            Assert.Equal(EventType.BrightnessDec, DeviceFixture.Next(events).Type);
+
+            notifier.Stop();
+            Thread.Sleep(700);
+            notifier.Start();
+            _device.Broadcast(0x00, 0x40, 0x00, 0xE6);
+            Assert.Equal(EventType.BrightnessInc, DeviceFixture.Next(events).Type);
+            notifier.Stop();
         }
     }
 }
