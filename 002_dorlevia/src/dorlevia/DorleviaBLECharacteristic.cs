@@ -33,9 +33,15 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 		// The value is copied, so handlers read the wrapper's own memory rather than the native
 		// pointer passed in.
 		Module1.dorlevia_Copy_CwclBLECharacteristicValue(c.Value.m_pValue, pValue);
-		raise_OnChanged(this, c);
-		{ IDisposable disposableValue = c.Value; if (disposableValue != null) { disposableValue.Dispose(); } }
-		{ IDisposable disposableRadio = c.Radio; if (disposableRadio != null) { disposableRadio.Dispose(); } }
+		try
+		{
+			raise_OnChanged(this, c);
+		}
+		finally
+		{
+			{ IDisposable disposableValue = c.Value; if (disposableValue != null) { disposableValue.Dispose(); } }
+			{ IDisposable disposableRadio = c.Radio; if (disposableRadio != null) { disposableRadio.Dispose(); } }
+		}
 	}
 
 	private void Destructor()
@@ -72,14 +78,20 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 		// A failed allocation yields code 1.
 		if (pBuffer == null) return 1;
 		IntPtr _dorlevia__hBuffer = (IntPtr)pBuffer;
-		// Size bytes are copied from the start of Buffer, so Size must not exceed Buffer.Length
-		// and must fit in an int.
-		Marshal.Copy(Buffer, 0, _dorlevia__hBuffer, (int)Size);
-		int _dorlevia__result = Module1.WriteCharacteristicValue(
-			this.m_pObj, Radio.m_pRadio, pBuffer, Size);
-		// The native copy is freed as soon as the write call returns.
-		Module1.LocalFree(pBuffer);
-		return _dorlevia__result;
+		try
+		{
+			// Size bytes are copied from the start of Buffer, so Size must not exceed Buffer.Length
+			// and must fit in an int.
+			Marshal.Copy(Buffer, 0, _dorlevia__hBuffer, (int)Size);
+			int _dorlevia__result = Module1.WriteCharacteristicValue(
+				this.m_pObj, Radio.m_pRadio, pBuffer, Size);
+			return _dorlevia__result;
+		}
+		finally
+		{
+			// The native copy is freed as soon as the write call returns, or the copy throws.
+			Module1.LocalFree(pBuffer);
+		}
 	}
 
 	public unsafe dorleviaBLEService Service

@@ -190,7 +190,7 @@ namespace dorlevia
 			if (UUID!=null) {
 				gUID = Module1.ToUnmanaged(UUID);
 			}
-			Result = (int)Module1.RemoveDeviceService(m_pDevice, Radio.m_pRadio, gUID);
+			Result = (int)Module1.AddDeviceService(m_pDevice, Radio.m_pRadio, gUID);
 			return Result;
 		}
 		/// <summary>
@@ -217,7 +217,7 @@ namespace dorlevia
 			{
 				gUID = Module1.ToUnmanaged(UUID);
 			}
-			Result = (int)Module1.AddDeviceService(m_pDevice, Radio.m_pRadio, gUID);
+			Result = (int)Module1.RemoveDeviceService(m_pDevice, Radio.m_pRadio, gUID);
 			return Result;
 		}
 

@@ -46,6 +46,10 @@ namespace dorlevia
                 throw new dorleviaEInvalidArgument();
             }
             source = Obj.m_pObj;
+            if (source == null)
+            {
+                throw new ObjectDisposedException(Obj.ToString());
+            }
             target = pObj;
             // Only the first two bytes, the handle, are copied, and the copy is skipped when both
             // wrappers point at the same native object.
