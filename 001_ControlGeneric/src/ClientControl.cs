@@ -289,11 +289,12 @@ namespace Control.Generic
             {
                 try
                 {
-                    // Codes are drawn from 1..254. Next's upper bound is exclusive, so 255 is
-                    // never used, and 0 is left to plain Out.
-                    code = (byte)_random.Next(1, 255);
                     lock (locker)
                     {
+                        // Codes are drawn from 1..254. Next's upper bound is exclusive, so 255 is
+                        // never used, and 0 is left to plain Out. Random is not thread-safe, so
+                        // every draw is made under locker.
+                        code = (byte)_random.Next(1, 255);
                         //找个没有被占用的code
                         while (readDatas.ContainsKey(code))
                         {
@@ -346,9 +347,9 @@ namespace Control.Generic
             {
                 try
                 {
-                    code = (byte)_random.Next(1, 255);
                     lock (locker)
                     {
+                        code = (byte)_random.Next(1, 255);
                         while (readDatas.ContainsKey(code))
                         {
                             code = (byte)_random.Next(1, 255);
