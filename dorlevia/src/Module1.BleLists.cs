@@ -240,116 +240,116 @@ internal static unsafe partial class Module1
         return result;
     }
     
-    internal static cj.cl* ClearDescriptorList(cj.cl* self)
+    internal static BLEDescriptorList.Iterator* ClearDescriptorList(BLEDescriptorList.Iterator* self)
     {
-        Module1.ClearDescriptorLink((cj.ck*)(self));
+        Module1.ClearDescriptorLink((BLEDescriptorList.ConstIterator*)(self));
         return self;
     }
     
-    internal static CwclBLEDescriptor** GetDescriptorListHead(cj.cl* self)
+    internal static CwclBLEDescriptor** GetDescriptorListHead(BLEDescriptorList.Iterator* self)
     {
-        CwclBLEDescriptor** result = Module1.GetDescriptorLinkHead((cj.ck*)(self));
+        CwclBLEDescriptor** result = Module1.GetDescriptorLinkHead((BLEDescriptorList.ConstIterator*)(self));
         return result;
     }
     
-    internal static bool DescriptorListNotEqual(cj.ck* self, cj.ck* _Right)
+    internal static bool DescriptorListNotEqual(BLEDescriptorList.ConstIterator* self, BLEDescriptorList.ConstIterator* _Right)
     {
         bool result = !(Module1.DescriptorLinkEquals(self, _Right));
         return result;
     }
     
-    internal static cm.co* ClearCharacteristicList(cm.co* self)
+    internal static BLECharacteristicList.Iterator* ClearCharacteristicList(BLECharacteristicList.Iterator* self)
     {
-        Module1.ClearCharacteristicLink((cm.cn*)(self));
+        Module1.ClearCharacteristicLink((BLECharacteristicList.ConstIterator*)(self));
         return self;
     }
     
-    internal static CwclBLECharacteristic** GetCharacteristicListHead(cm.co* self)
+    internal static CwclBLECharacteristic** GetCharacteristicListHead(BLECharacteristicList.Iterator* self)
     {
-        CwclBLECharacteristic** result = Module1.GetCharacteristicLinkHead((cm.cn*)(self));
+        CwclBLECharacteristic** result = Module1.GetCharacteristicLinkHead((BLECharacteristicList.ConstIterator*)(self));
         return result;
     }
     
-    internal static bool CharacteristicListNotEqual(cm.cn* self, cm.cn* _Right)
+    internal static bool CharacteristicListNotEqual(BLECharacteristicList.ConstIterator* self, BLECharacteristicList.ConstIterator* _Right)
     {
         bool result = !(Module1.CharacteristicLinkEquals(self, _Right));
         return result;
     }
     
-    internal static cp.cr* ClearServiceList(cp.cr* self)
+    internal static BLEServiceList.Iterator* ClearServiceList(BLEServiceList.Iterator* self)
     {
-        Module1.ClearServiceLink((cp.cq*)(self));
+        Module1.ClearServiceLink((BLEServiceList.ConstIterator*)(self));
         return self;
     }
     
-    internal static CwclBLEService** GetServiceListHead(cp.cr* self)
+    internal static CwclBLEService** GetServiceListHead(BLEServiceList.Iterator* self)
     {
-        CwclBLEService** result = Module1.GetServiceLinkHead((cp.cq*)(self));
+        CwclBLEService** result = Module1.GetServiceLinkHead((BLEServiceList.ConstIterator*)(self));
         return result;
     }
     
-    internal static bool ServiceListNotEqual(cp.cq* self, cp.cq* _Right)
+    internal static bool ServiceListNotEqual(BLEServiceList.ConstIterator* self, BLEServiceList.ConstIterator* _Right)
     {
         bool result = !(Module1.ServiceLinkEquals(self, _Right));
         return result;
     }
     
-    internal static void FreeContainerHead(cx* self)
+    internal static void FreeDescriptorListContainer(BLEDescriptorListContainer* self)
     {
-        Module1.FreeTreeHead((di*)(self));
+        Module1.FreeDescriptorListBase((BLEDescriptorListBase*)(self));
     }
     
-    internal static void FreeListContainer(dc* self)
+    internal static void FreeCharacteristicListContainer(BLECharacteristicListContainer* self)
     {
-        Module1.FreeTreeContainer((dj*)(self));
+        Module1.FreeCharacteristicListBase((BLECharacteristicListBase*)(self));
     }
     
-    internal static void FreeVectorContainer(dh* self)
+    internal static void FreeServiceListContainer(BLEServiceListContainer* self)
     {
-        Module1.FreeTreeRoot((dk*)(self));
+        Module1.FreeServiceListBase((BLEServiceListBase*)(self));
     }
     
-    internal static void FreeTreeHead(di* self)
+    internal static void FreeDescriptorListBase(BLEDescriptorListBase* self)
     {
-        Module1.FreeDescriptorNodeHead((dl*)(self));
+        Module1.FreeDescriptorNodeHead((BLEDescriptorNodeHead*)(self));
     }
     
-    internal static void FreeTreeContainer(dj* self)
+    internal static void FreeCharacteristicListBase(BLECharacteristicListBase* self)
     {
-        Module1.FreeCharacteristicNodeHead((dm*)(self));
+        Module1.FreeCharacteristicNodeHead((BLECharacteristicNodeHead*)(self));
     }
     
-    internal static void FreeTreeRoot(dk* self)
+    internal static void FreeServiceListBase(BLEServiceListBase* self)
     {
-        Module1.FreeServiceNodeHead((dn*)(self));
+        Module1.FreeServiceNodeHead((BLEServiceNodeHead*)(self));
     }
     
-    internal static void FreeDescriptorNodeHead(dl* self)
+    internal static void FreeDescriptorNodeHead(BLEDescriptorNodeHead* self)
     {
-        Module1.FreeDescriptorNodeBase((dp*)(self));
+        Module1.FreeDescriptorNodeBase((BLEDescriptorNodeBase*)(self));
     }
     
-    internal static void FreeCharacteristicNodeHead(dm* self)
+    internal static void FreeCharacteristicNodeHead(BLECharacteristicNodeHead* self)
     {
-        Module1.FreeCharacteristicNodeBase((dr*)(self));
+        Module1.FreeCharacteristicNodeBase((BLECharacteristicNodeBase*)(self));
     }
     
-    internal static void FreeServiceNodeHead(dn* self)
+    internal static void FreeServiceNodeHead(BLEServiceNodeHead* self)
     {
-        Module1.FreeServiceNodeBase((dt*)(self));
+        Module1.FreeServiceNodeBase((BLEServiceNodeBase*)(self));
     }
     
     /// <summary>
     /// The first field of a node is treated as its next-node pointer, so the node address itself is
     /// reinterpreted as a pointer-to-pointer.
     /// </summary>
-    internal static dl._Node** GetDescriptorNodeLink(dl._Node* _Pnode)
+    internal static BLEDescriptorNodeHead._Node** GetDescriptorNodeLink(BLEDescriptorNodeHead._Node* _Pnode)
     {
-        dl._Node** result = (dl._Node**)(_Pnode);
+        BLEDescriptorNodeHead._Node** result = (BLEDescriptorNodeHead._Node**)(_Pnode);
         return result;
     }
     
-    internal static void FreeDescriptorNodeBase(dp* self)
+    internal static void FreeDescriptorNodeBase(BLEDescriptorNodeBase* self)
     {
     }
 
@@ -367,23 +367,23 @@ internal static unsafe partial class Module1
     /// The count is ignored, and the whole block is freed with one delete however many nodes it
     /// held.
     /// </summary>
-    internal static void DeallocateDescriptorNode(dq* self, dl._Node* _Ptr, ulong count)
+    internal static void DeallocateDescriptorNode(BLEDescriptorNodeAllocator* self, BLEDescriptorNodeHead._Node* _Ptr, ulong count)
     {
         Module1.delete((void*)(_Ptr));
     }
 
-    internal static void DestroyDescriptorNode(dq* self, dl._Node* _Ptr)
+    internal static void DestroyDescriptorNode(BLEDescriptorNodeAllocator* self, BLEDescriptorNodeHead._Node* _Ptr)
     {
-        Module1.FreeDescriptorNode((dl._Node*)(_Ptr));
+        Module1.FreeDescriptorNode((BLEDescriptorNodeHead._Node*)(_Ptr));
     }
 
-    internal static dm._Node** GetCharacteristicNodeLink(dm._Node* _Pnode)
+    internal static BLECharacteristicNodeHead._Node** GetCharacteristicNodeLink(BLECharacteristicNodeHead._Node* _Pnode)
     {
-        dm._Node** result = (dm._Node**)(_Pnode);
+        BLECharacteristicNodeHead._Node** result = (BLECharacteristicNodeHead._Node**)(_Pnode);
         return result;
     }
     
-    internal static void FreeCharacteristicNodeBase(dr* self)
+    internal static void FreeCharacteristicNodeBase(BLECharacteristicNodeBase* self)
     {
     }
 
@@ -397,23 +397,23 @@ internal static unsafe partial class Module1
         return self;
     }
 
-    internal static void DeallocateCharacteristicNode(ds* self, dm._Node* _Ptr, ulong count)
+    internal static void DeallocateCharacteristicNode(BLECharacteristicNodeAllocator* self, BLECharacteristicNodeHead._Node* _Ptr, ulong count)
     {
         Module1.delete((void*)(_Ptr));
     }
 
-    internal static void DestroyCharacteristicNode(ds* self, dm._Node* _Ptr)
+    internal static void DestroyCharacteristicNode(BLECharacteristicNodeAllocator* self, BLECharacteristicNodeHead._Node* _Ptr)
     {
-        Module1.FreeCharacteristicNode((dm._Node*)(_Ptr));
+        Module1.FreeCharacteristicNode((BLECharacteristicNodeHead._Node*)(_Ptr));
     }
 
-    internal static dn._Node** GetServiceNodeLink(dn._Node* _Pnode)
+    internal static BLEServiceNodeHead._Node** GetServiceNodeLink(BLEServiceNodeHead._Node* _Pnode)
     {
-        dn._Node** result = (dn._Node**)(_Pnode);
+        BLEServiceNodeHead._Node** result = (BLEServiceNodeHead._Node**)(_Pnode);
         return result;
     }
     
-    internal static void FreeServiceNodeBase(dt* self)
+    internal static void FreeServiceNodeBase(BLEServiceNodeBase* self)
     {
     }
 
@@ -427,26 +427,26 @@ internal static unsafe partial class Module1
         return self;
     }
 
-    internal static void DeallocateServiceNode(du* self, dn._Node* _Ptr, ulong count)
+    internal static void DeallocateServiceNode(BLEServiceNodeAllocator* self, BLEServiceNodeHead._Node* _Ptr, ulong count)
     {
         Module1.delete((void*)(_Ptr));
     }
 
-    internal static void DestroyServiceNode(du* self, dn._Node* _Ptr)
+    internal static void DestroyServiceNode(BLEServiceNodeAllocator* self, BLEServiceNodeHead._Node* _Ptr)
     {
-        Module1.FreeServiceNode((dn._Node*)(_Ptr));
+        Module1.FreeServiceNode((BLEServiceNodeHead._Node*)(_Ptr));
     }
     
-    internal static cj.cl* ClearDescriptorListWithNode(cj.cl* self, dl._Node* _Pnode)
+    internal static BLEDescriptorList.Iterator* SetDescriptorListNode(BLEDescriptorList.Iterator* self, BLEDescriptorNodeHead._Node* _Pnode)
     {
-        Module1.SetDescriptorLink((cj.ck*)(self), _Pnode);
+        Module1.SetDescriptorLink((BLEDescriptorList.ConstIterator*)(self), _Pnode);
         return self;
     }
     
-    internal static cj.cl* ResetDescriptorList(cj.cl* self)
+    internal static BLEDescriptorList.Iterator* AdvanceDescriptorList(BLEDescriptorList.Iterator* self)
     {
-        Module1.ResetDescriptorLink((cj.ck*)(self));
-        cj.cl* result = self;
+        Module1.AdvanceDescriptorLink((BLEDescriptorList.ConstIterator*)(self));
+        BLEDescriptorList.Iterator* result = self;
         return result;
     }
     
@@ -454,13 +454,13 @@ internal static unsafe partial class Module1
     /// A link is a single 64-bit slot holding a node pointer, and clearing it stores 0, a null
     /// node.
     /// </summary>
-    internal static cj.ck* ClearDescriptorLink(cj.ck* self)
+    internal static BLEDescriptorList.ConstIterator* ClearDescriptorLink(BLEDescriptorList.ConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
     
-    internal static CwclBLEDescriptor** GetDescriptorLinkHead(cj.ck* self)
+    internal static CwclBLEDescriptor** GetDescriptorLinkHead(BLEDescriptorList.ConstIterator* self)
     {
         CwclBLEDescriptor** result = Module1.GetDescriptorNodeValue(*(long*)self);
         return result;
@@ -470,143 +470,143 @@ internal static unsafe partial class Module1
     /// Two links are equal only when they hold the same node address; the values in the nodes are
     /// not compared.
     /// </summary>
-    internal static bool DescriptorLinkEquals(cj.ck* self, cj.ck* _Right)
+    internal static bool DescriptorLinkEquals(BLEDescriptorList.ConstIterator* self, BLEDescriptorList.ConstIterator* _Right)
     {
         bool result = *(long*)self == *(long*)_Right;
         return result;
     }
     
-    internal static dl._Node* GetDescriptorLinkNode(cj.ck* self)
+    internal static BLEDescriptorNodeHead._Node* GetDescriptorLinkNode(BLEDescriptorList.ConstIterator* self)
     {
-        dl._Node* result = *(dl._Node**)self;
+        BLEDescriptorNodeHead._Node* result = *(BLEDescriptorNodeHead._Node**)self;
         return result;
     }
     
-    internal static cm.co* ClearCharacteristicListWithNode(cm.co* self, dm._Node* _Pnode)
+    internal static BLECharacteristicList.Iterator* SetCharacteristicListNode(BLECharacteristicList.Iterator* self, BLECharacteristicNodeHead._Node* _Pnode)
     {
-        Module1.SetCharacteristicLink((cm.cn*)(self), _Pnode);
+        Module1.SetCharacteristicLink((BLECharacteristicList.ConstIterator*)(self), _Pnode);
         return self;
     }
     
-    internal static cm.co* ResetCharacteristicList(cm.co* self)
+    internal static BLECharacteristicList.Iterator* AdvanceCharacteristicList(BLECharacteristicList.Iterator* self)
     {
-        Module1.ResetCharacteristicLink((cm.cn*)(self));
-        cm.co* result = self;
+        Module1.AdvanceCharacteristicLink((BLECharacteristicList.ConstIterator*)(self));
+        BLECharacteristicList.Iterator* result = self;
         return result;
     }
     
-    internal static cm.cn* ClearCharacteristicLink(cm.cn* self)
+    internal static BLECharacteristicList.ConstIterator* ClearCharacteristicLink(BLECharacteristicList.ConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
     
-    internal static CwclBLECharacteristic** GetCharacteristicLinkHead(cm.cn* self)
+    internal static CwclBLECharacteristic** GetCharacteristicLinkHead(BLECharacteristicList.ConstIterator* self)
     {
         CwclBLECharacteristic** result = Module1.GetCharacteristicNodeValue(*(long*)self);
         return result;
     }
     
-    internal static bool CharacteristicLinkEquals(cm.cn* self, cm.cn* _Right)
+    internal static bool CharacteristicLinkEquals(BLECharacteristicList.ConstIterator* self, BLECharacteristicList.ConstIterator* _Right)
     {
         bool result = *(long*)self == *(long*)_Right;
         return result;
     }
     
-    internal static dm._Node* GetCharacteristicLinkNode(cm.cn* self)
+    internal static BLECharacteristicNodeHead._Node* GetCharacteristicLinkNode(BLECharacteristicList.ConstIterator* self)
     {
-        dm._Node* result = *(dm._Node**)self;
+        BLECharacteristicNodeHead._Node* result = *(BLECharacteristicNodeHead._Node**)self;
         return result;
     }
     
-    internal static cp.cr* ClearServiceListWithNode(cp.cr* self, dn._Node* _Pnode)
+    internal static BLEServiceList.Iterator* SetServiceListNode(BLEServiceList.Iterator* self, BLEServiceNodeHead._Node* _Pnode)
     {
-        Module1.SetServiceLink((cp.cq*)(self), _Pnode);
+        Module1.SetServiceLink((BLEServiceList.ConstIterator*)(self), _Pnode);
         return self;
     }
     
-    internal static cp.cr* ResetServiceList(cp.cr* self)
+    internal static BLEServiceList.Iterator* AdvanceServiceList(BLEServiceList.Iterator* self)
     {
-        Module1.ResetServiceLink((cp.cq*)(self));
-        cp.cr* result = self;
+        Module1.AdvanceServiceLink((BLEServiceList.ConstIterator*)(self));
+        BLEServiceList.Iterator* result = self;
         return result;
     }
     
-    internal static cp.cq* ClearServiceLink(cp.cq* self)
+    internal static BLEServiceList.ConstIterator* ClearServiceLink(BLEServiceList.ConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
     
-    internal static CwclBLEService** GetServiceLinkHead(cp.cq* self)
+    internal static CwclBLEService** GetServiceLinkHead(BLEServiceList.ConstIterator* self)
     {
         CwclBLEService** result = Module1.GetServiceNodeValue(*(long*)self);
         return result;
     }
     
-    internal static bool ServiceLinkEquals(cp.cq* self, cp.cq* _Right)
+    internal static bool ServiceLinkEquals(BLEServiceList.ConstIterator* self, BLEServiceList.ConstIterator* _Right)
     {
         bool result = *(long*)self == *(long*)_Right;
         return result;
     }
     
-    internal static dn._Node* GetServiceLinkNode(cp.cq* self)
+    internal static BLEServiceNodeHead._Node* GetServiceLinkNode(BLEServiceList.ConstIterator* self)
     {
-        dn._Node* result = *(dn._Node**)self;
+        BLEServiceNodeHead._Node* result = *(BLEServiceNodeHead._Node**)self;
         return result;
     }
 
-    internal static dl._Node* AllocateDescriptorNodes(dq* self, ulong _Count)
+    internal static BLEDescriptorNodeHead._Node* AllocateDescriptorNodes(BLEDescriptorNodeAllocator* self, ulong _Count)
     {
-        dl._Node* result = Module1.AllocateDescriptorNodeArray(_Count, 0L);
+        BLEDescriptorNodeHead._Node* result = Module1.AllocateDescriptorNodeArray(_Count, 0L);
         return result;
     }
 
-    internal static void ConstructDescriptorNodes(dv* self, dl._Node** _Ptr, dl._Node** _Val)
+    internal static void ConstructDescriptorNodes(BLEDescriptorNodePointerAllocator* self, BLEDescriptorNodeHead._Node** _Ptr, BLEDescriptorNodeHead._Node** _Val)
     {
-        Module1.CopyDescriptorNodePointer((dl._Node**)(_Ptr), (dl._Node**)(_Val));
+        Module1.CopyDescriptorNodePointer((BLEDescriptorNodeHead._Node**)(_Ptr), (BLEDescriptorNodeHead._Node**)(_Val));
     }
 
-    internal static void DestroyDescriptorNodes(dv* self, dl._Node** _Ptr)
+    internal static void DestroyDescriptorNodes(BLEDescriptorNodePointerAllocator* self, BLEDescriptorNodeHead._Node** _Ptr)
     {
-        Module1.DestroyDescriptorNodePointer((dl._Node**)(_Ptr));
+        Module1.DestroyDescriptorNodePointer((BLEDescriptorNodeHead._Node**)(_Ptr));
     }
 
-    internal static dm._Node* AllocateCharacteristicNodes(ds* self, ulong _Count)
+    internal static BLECharacteristicNodeHead._Node* AllocateCharacteristicNodes(BLECharacteristicNodeAllocator* self, ulong _Count)
     {
-        dm._Node* result = Module1.AllocateCharacteristicNodeArray(_Count, 0L);
+        BLECharacteristicNodeHead._Node* result = Module1.AllocateCharacteristicNodeArray(_Count, 0L);
         return result;
     }
 
-    internal static void ConstructCharacteristicNodes(dw* self, dm._Node** _Ptr, dm._Node** _Val)
+    internal static void ConstructCharacteristicNodes(BLECharacteristicNodePointerAllocator* self, BLECharacteristicNodeHead._Node** _Ptr, BLECharacteristicNodeHead._Node** _Val)
     {
-        Module1.CopyCharacteristicNodePointer((dm._Node**)(_Ptr), (dm._Node**)(_Val));
+        Module1.CopyCharacteristicNodePointer((BLECharacteristicNodeHead._Node**)(_Ptr), (BLECharacteristicNodeHead._Node**)(_Val));
     }
 
-    internal static void DestroyCharacteristicNodes(dw* self, dm._Node** _Ptr)
+    internal static void DestroyCharacteristicNodes(BLECharacteristicNodePointerAllocator* self, BLECharacteristicNodeHead._Node** _Ptr)
     {
-        Module1.DestroyCharacteristicNodePointer((dm._Node**)(_Ptr));
+        Module1.DestroyCharacteristicNodePointer((BLECharacteristicNodeHead._Node**)(_Ptr));
     }
 
-    internal static dn._Node* AllocateServiceNodes(du* self, ulong _Count)
+    internal static BLEServiceNodeHead._Node* AllocateServiceNodes(BLEServiceNodeAllocator* self, ulong _Count)
     {
-        dn._Node* result = Module1.AllocateServiceNodeArray(_Count, 0L);
+        BLEServiceNodeHead._Node* result = Module1.AllocateServiceNodeArray(_Count, 0L);
         return result;
     }
 
-    internal static void ConstructServiceNodes(dx* self, dn._Node** _Ptr, dn._Node** _Val)
+    internal static void ConstructServiceNodes(BLEServiceNodePointerAllocator* self, BLEServiceNodeHead._Node** _Ptr, BLEServiceNodeHead._Node** _Val)
     {
-        Module1.CopyServiceNodePointer((dn._Node**)(_Ptr), (dn._Node**)(_Val));
+        Module1.CopyServiceNodePointer((BLEServiceNodeHead._Node**)(_Ptr), (BLEServiceNodeHead._Node**)(_Val));
     }
 
-    internal static void DestroyServiceNodes(dx* self, dn._Node** _Ptr)
+    internal static void DestroyServiceNodes(BLEServiceNodePointerAllocator* self, BLEServiceNodeHead._Node** _Ptr)
     {
-        Module1.DestroyServiceNodePointer((dn._Node**)(_Ptr));
+        Module1.DestroyServiceNodePointer((BLEServiceNodeHead._Node**)(_Ptr));
     }
     
-    internal static cj.ck* SetDescriptorLink(cj.ck* self, dl._Node* _Pnode)
+    internal static BLEDescriptorList.ConstIterator* SetDescriptorLink(BLEDescriptorList.ConstIterator* self, BLEDescriptorNodeHead._Node* _Pnode)
     {
-        *(dl._Node**)self = _Pnode;
+        *(BLEDescriptorNodeHead._Node**)self = _Pnode;
         return self;
     }
     
@@ -614,36 +614,36 @@ internal static unsafe partial class Module1
     /// Advances the link to the node stored in the first pointer-sized field of the current node.
     /// The current node must not be null.
     /// </summary>
-    internal static cj.ck* ResetDescriptorLink(cj.ck* self)
+    internal static BLEDescriptorList.ConstIterator* AdvanceDescriptorLink(BLEDescriptorList.ConstIterator* self)
     {
-        *(dl._Node**)self = Module1.GetDescriptorNodeLink(*(dl._Node**)self)[0];
-        cj.ck* result = self;
+        *(BLEDescriptorNodeHead._Node**)self = Module1.GetDescriptorNodeLink(*(BLEDescriptorNodeHead._Node**)self)[0];
+        BLEDescriptorList.ConstIterator* result = self;
         return result;
     }
     
-    internal static cm.cn* SetCharacteristicLink(cm.cn* self, dm._Node* _Pnode)
+    internal static BLECharacteristicList.ConstIterator* SetCharacteristicLink(BLECharacteristicList.ConstIterator* self, BLECharacteristicNodeHead._Node* _Pnode)
     {
-        *(dm._Node**)self = _Pnode;
+        *(BLECharacteristicNodeHead._Node**)self = _Pnode;
         return self;
     }
     
-    internal static cm.cn* ResetCharacteristicLink(cm.cn* self)
+    internal static BLECharacteristicList.ConstIterator* AdvanceCharacteristicLink(BLECharacteristicList.ConstIterator* self)
     {
-        *(dm._Node**)self = Module1.GetCharacteristicNodeLink(*(dm._Node**)self)[0];
-        cm.cn* result = self;
+        *(BLECharacteristicNodeHead._Node**)self = Module1.GetCharacteristicNodeLink(*(BLECharacteristicNodeHead._Node**)self)[0];
+        BLECharacteristicList.ConstIterator* result = self;
         return result;
     }
     
-    internal static cp.cq* SetServiceLink(cp.cq* self, dn._Node* _Pnode)
+    internal static BLEServiceList.ConstIterator* SetServiceLink(BLEServiceList.ConstIterator* self, BLEServiceNodeHead._Node* _Pnode)
     {
-        *(dn._Node**)self = _Pnode;
+        *(BLEServiceNodeHead._Node**)self = _Pnode;
         return self;
     }
     
-    internal static cp.cq* ResetServiceLink(cp.cq* self)
+    internal static BLEServiceList.ConstIterator* AdvanceServiceLink(BLEServiceList.ConstIterator* self)
     {
-        *(dn._Node**)self = Module1.GetServiceNodeLink(*(dn._Node**)self)[0];
-        cp.cq* result = self;
+        *(BLEServiceNodeHead._Node**)self = Module1.GetServiceNodeLink(*(BLEServiceNodeHead._Node**)self)[0];
+        BLEServiceList.ConstIterator* result = self;
         return result;
     }
 
@@ -662,7 +662,7 @@ internal static unsafe partial class Module1
         Module1.CopyServicePointer((CwclBLEService**)(_Ptr), (CwclBLEService**)(_Val));
     }
 
-    internal static dp* InitDescriptorNodeBase(dp* self, NativeCopyOperand* allocator)
+    internal static BLEDescriptorNodeBase* InitDescriptorNodeBase(BLEDescriptorNodeBase* self, NativeCopyOperand* allocator)
     {
         return self;
     }
@@ -677,7 +677,7 @@ internal static unsafe partial class Module1
         return result;
     }
 
-    internal static dr* InitCharacteristicNodeBase(dr* self, NativeMoveOperand* allocator)
+    internal static BLECharacteristicNodeBase* InitCharacteristicNodeBase(BLECharacteristicNodeBase* self, NativeMoveOperand* allocator)
     {
         return self;
     }
@@ -688,7 +688,7 @@ internal static unsafe partial class Module1
         return result;
     }
 
-    internal static dt* InitServiceNodeBase(dt* self, NativeSwapOperand* allocator)
+    internal static BLEServiceNodeBase* InitServiceNodeBase(BLEServiceNodeBase* self, NativeSwapOperand* allocator)
     {
         return self;
     }
@@ -699,19 +699,19 @@ internal static unsafe partial class Module1
         return result;
     }
 
-    internal static void FreeDescriptorNode(dl._Node* _Ptr)
+    internal static void FreeDescriptorNode(BLEDescriptorNodeHead._Node* _Ptr)
     {
     }
 
-    internal static void FreeCharacteristicNode(dm._Node* _Ptr)
+    internal static void FreeCharacteristicNode(BLECharacteristicNodeHead._Node* _Ptr)
     {
     }
 
-    internal static void FreeServiceNode(dn._Node* _Ptr)
+    internal static void FreeServiceNode(BLEServiceNodeHead._Node* _Ptr)
     {
     }
 
-    internal static dv* InitDescriptorVector(dv* self, NativeCopyOperand* allocator)
+    internal static BLEDescriptorNodePointerAllocator* InitDescriptorNodePointerAllocator(BLEDescriptorNodePointerAllocator* self, NativeCopyOperand* allocator)
     {
         return self;
     }
@@ -720,12 +720,12 @@ internal static unsafe partial class Module1
     /// Constructs a pointer copy in place at _Ptr with an 8-byte placement new. If placement yields
     /// null, nothing is written.
     /// </summary>
-    internal static void CopyDescriptorNodePointer(dl._Node** _Ptr, dl._Node** _Val)
+    internal static void CopyDescriptorNodePointer(BLEDescriptorNodeHead._Node** _Ptr, BLEDescriptorNodeHead._Node** _Val)
     {
         void* pIntVar = (void*)( _Ptr );
         // The size 8 assumes 64-bit pointers, which matches the long-based link slots used above.
-        dl._Node** _Newptr = (dl._Node**)(Module1.PlacementNew(8uL, pIntVar));
-        dl._Node** constructed;
+        BLEDescriptorNodeHead._Node** _Newptr = (BLEDescriptorNodeHead._Node**)(Module1.PlacementNew(8uL, pIntVar));
+        BLEDescriptorNodeHead._Node** constructed;
         if (_Newptr != null)
         {
             _Newptr[0] = _Val[0];
@@ -737,20 +737,20 @@ internal static unsafe partial class Module1
         }
     }
     
-    internal static void DestroyDescriptorNodePointer(dl._Node** _Ptr)
+    internal static void DestroyDescriptorNodePointer(BLEDescriptorNodeHead._Node** _Ptr)
     {
     }
 
-    internal static dw* InitCharacteristicVector(dw* self, NativeMoveOperand* allocator)
+    internal static BLECharacteristicNodePointerAllocator* InitCharacteristicNodePointerAllocator(BLECharacteristicNodePointerAllocator* self, NativeMoveOperand* allocator)
     {
         return self;
     }
     
-    internal static void CopyCharacteristicNodePointer(dm._Node** _Ptr, dm._Node** _Val)
+    internal static void CopyCharacteristicNodePointer(BLECharacteristicNodeHead._Node** _Ptr, BLECharacteristicNodeHead._Node** _Val)
     {
         void* pIntVar = (void*)( _Ptr );
-        dm._Node** _Newptr = (dm._Node**)(Module1.PlacementNew(8uL, pIntVar));
-        dm._Node** constructed;
+        BLECharacteristicNodeHead._Node** _Newptr = (BLECharacteristicNodeHead._Node**)(Module1.PlacementNew(8uL, pIntVar));
+        BLECharacteristicNodeHead._Node** constructed;
         if (_Newptr != null)
         {
             _Newptr[0] = _Val[0];
@@ -762,20 +762,20 @@ internal static unsafe partial class Module1
         }
     }
     
-    internal static void DestroyCharacteristicNodePointer(dm._Node** _Ptr)
+    internal static void DestroyCharacteristicNodePointer(BLECharacteristicNodeHead._Node** _Ptr)
     {
     }
 
-    internal static dx* InitServiceVector(dx* self, NativeSwapOperand* allocator)
+    internal static BLEServiceNodePointerAllocator* InitServiceNodePointerAllocator(BLEServiceNodePointerAllocator* self, NativeSwapOperand* allocator)
     {
         return self;
     }
     
-    internal static void CopyServiceNodePointer(dn._Node** _Ptr, dn._Node** _Val)
+    internal static void CopyServiceNodePointer(BLEServiceNodeHead._Node** _Ptr, BLEServiceNodeHead._Node** _Val)
     {
         void* pIntVar = (void*)( _Ptr );
-        dn._Node** _Newptr = (dn._Node**)(Module1.PlacementNew(8uL, pIntVar));
-        dn._Node** constructed;
+        BLEServiceNodeHead._Node** _Newptr = (BLEServiceNodeHead._Node**)(Module1.PlacementNew(8uL, pIntVar));
+        BLEServiceNodeHead._Node** constructed;
         if (_Newptr != null)
         {
             _Newptr[0] = _Val[0];
@@ -788,11 +788,11 @@ internal static unsafe partial class Module1
 
     }
     
-    internal static void DestroyServiceNodePointer(dn._Node** _Ptr)
+    internal static void DestroyServiceNodePointer(BLEServiceNodeHead._Node** _Ptr)
     {
     }
     
-    internal static dq* InitDescriptorAllocator(dq* self, NativeCopyOperand* allocator)
+    internal static BLEDescriptorNodeAllocator* InitDescriptorAllocator(BLEDescriptorNodeAllocator* self, NativeCopyOperand* allocator)
     {
         return self;
     }
@@ -813,7 +813,7 @@ internal static unsafe partial class Module1
         }
     }
     
-    internal static ds* InitCharacteristicAllocator(ds* self, NativeMoveOperand* allocator)
+    internal static BLECharacteristicNodeAllocator* InitCharacteristicAllocator(BLECharacteristicNodeAllocator* self, NativeMoveOperand* allocator)
     {
         return self;
     }
@@ -834,7 +834,7 @@ internal static unsafe partial class Module1
         }
     }
     
-    internal static du* InitServiceAllocator(du* self, NativeSwapOperand* allocator)
+    internal static BLEServiceNodeAllocator* InitServiceAllocator(BLEServiceNodeAllocator* self, NativeSwapOperand* allocator)
     {
         return self;
     }

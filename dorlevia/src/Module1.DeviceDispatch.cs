@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int SetRadioPower(CwclBluetoothRadio* radio, [MarshalAs(UnmanagedType.U1)] bool fValue)
     {
-        var handle = hgz();
+        var handle = OpenRadioHandle();
         int result;
         if (handle == null)
         {
@@ -20,7 +20,7 @@ internal unsafe partial class Module1
         {
             // The handle is closed on both outcomes, so every path that opens one also releases it
             // exactly once.
-            if (jff(handle, fValue ? 1 : 0) == 0)
+            if (SetRadioHandlePower(handle, fValue ? 1 : 0) == 0)
             {
                 CloseHandle(handle);
                 result = 2;
@@ -50,7 +50,7 @@ internal unsafe partial class Module1
             switch (api)
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hft(radio, fValue);
+                    error = SetRadioSettingBlueSoleil(radio, fValue);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
                     error = SetRadioDiscoverable(radio, fValue);
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int SetRadioDiscoverable(CwclBluetoothRadio* radio, [MarshalAs(UnmanagedType.U1)] bool fValue)
     {
-        var handle = hgz();
+        var handle = OpenRadioHandle();
         int result;
         if (handle == null)
         {
@@ -85,7 +85,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            if (jfd(handle, fValue ? 1 : 0) == 0)
+            if (SetRadioHandleDiscoverable(handle, fValue ? 1 : 0) == 0)
             {
                 CloseHandle(handle);
                 result = 2;
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CheckRadioIndex(CwclBluetoothRadios* radios, long nIndex)
     {
-        if (nIndex < 0L || nIndex >= hih(radios))
+        if (nIndex < 0L || nIndex >= GetRadioCount(radios))
         {
             throw new dorleviaEIndexOutOfBounds();
         }
@@ -117,9 +117,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ClearRadios(CwclBluetoothRadios* radios)
     {
-        while (hih(radios) != 0L)
+        while (GetRadioCount(radios) != 0L)
         {
-            hif(radios, 0L);
+            DeleteRadio(radios, 0L);
         }
     }
 
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CheckServiceIndex(CwclBluetoothServices* services, long nIndex)
     {
-        if (nIndex < 0L || nIndex >= hja(services))
+        if (nIndex < 0L || nIndex >= GetServiceCount(services))
         {
             throw new dorleviaEIndexOutOfBounds();
         }
@@ -146,9 +146,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ClearServices(CwclBluetoothServices* services)
     {
-        while (hja(services) != 0L)
+        while (GetServiceCount(services) != 0L)
         {
-            hiw(services, 0L);
+            DeleteService(services, 0L);
         }
     }
 
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* ReleaseService(CwclBluetoothService* service, uint flags)
     {
-        hiy(service);
+        DestroyServiceMembers(service);
         if ((flags & 1U) != 0U)
         {
             delete((void*)service);
@@ -182,7 +182,7 @@ internal unsafe partial class Module1
                     error = RemoveServiceGeneric(device, Service);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hje(device, rRadio, Service);
+                    error = RemoveServiceMicrosoft(device, rRadio, Service);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
                     error = RemoveServiceToshiba(device, Service);
@@ -224,7 +224,7 @@ internal unsafe partial class Module1
                     error = AddServiceGeneric(device, Service);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hjj(device, rRadio, Service);
+                    error = AddServiceMicrosoft(device, rRadio, Service);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
                     error = AddServiceToshiba(device, Service);
@@ -262,16 +262,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hjo(device, rRadio, rfValue);
+                    error = GetDeviceAuthenticatedBlueSoleil(device, rRadio, rfValue);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hjp(device, rRadio, rfValue);
+                    error = GetDeviceAuthenticatedMicrosoft(device, rRadio, rfValue);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hjq(device, rRadio, rfValue);
+                    error = GetDeviceAuthenticatedToshiba(device, rRadio, rfValue);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hjr(device, rRadio, rfValue);
+                    error = GetDeviceAuthenticatedWidComm(device, rRadio, rfValue);
                     break;
                 default:
                     error = 15;
@@ -294,16 +294,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hju(device, rRadio, rcRSSI);
+                    error = GetDeviceRssiBlueSoleil(device, rRadio, rcRSSI);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
                     error = GetDeviceRssiMicrosoft(device, rRadio, rcRSSI);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hjw(device, rRadio, rcRSSI);
+                    error = GetDeviceRssiToshiba(device, rRadio, rcRSSI);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hjy(device, rRadio, rcRSSI);
+                    error = GetDeviceRssiWidComm(device, rRadio, rcRSSI);
                     break;
                 default:
                     error = 15;
@@ -331,16 +331,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hkc(device, rServices, pUUID);
+                    error = EnumerateDeviceServicesBlueSoleil(device, rServices, pUUID);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hkd(device, rServices, pUUID);
+                    error = EnumerateDeviceServicesMicrosoft(device, rServices, pUUID);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hke(device, rServices, pUUID);
+                    error = EnumerateDeviceServicesToshiba(device, rServices, pUUID);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hkf(device, rServices, pUUID);
+                    error = EnumerateDeviceServicesWidComm(device, rServices, pUUID);
                     break;
                 default:
                     error = 15;
@@ -362,16 +362,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hkh(device, rdwValue);
+                    error = GetDeviceFlagsBlueSoleil(device, rdwValue);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hki(device, rRadio, rdwValue);
+                    error = GetDeviceFlagsMicrosoft(device, rRadio, rdwValue);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hkj(device, rdwValue);
+                    error = GetDeviceFlagsToshiba(device, rdwValue);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hkk(device, rdwValue);
+                    error = GetDeviceFlagsWidComm(device, rdwValue);
                     break;
                 default:
                     error = 15;
@@ -393,16 +393,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hkm(device, rsValue);
+                    error = GetDeviceNameBlueSoleil(device, rsValue);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hkn(device, rRadio, rsValue);
+                    error = GetDeviceNameMicrosoft(device, rRadio, rsValue);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hko(device, rsValue);
+                    error = GetDeviceNameToshiba(device, rsValue);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hkp(device, rsValue);
+                    error = GetDeviceNameWidComm(device, rsValue);
                     break;
                 default:
                     error = 15;
@@ -421,16 +421,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hkr(device, rfValue);
+                    error = GetDeviceConnectedBlueSoleil(device, rfValue);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hks(device, rRadio, rfValue);
+                    error = GetDeviceConnectedMicrosoft(device, rRadio, rfValue);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hkt(device, rfValue);
+                    error = GetDeviceConnectedToshiba(device, rfValue);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hku(device, rfValue);
+                    error = GetDeviceConnectedWidComm(device, rfValue);
                     break;
                 default:
                     error = 15;
@@ -453,16 +453,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hli(device);
+                    error = ResetDeviceBlueSoleil(device);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hlv(device);
+                    error = ResetDeviceMicrosoft(device);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hlz(device);
+                    error = ResetDeviceToshiba(device);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hmk(device);
+                    error = ResetDeviceWidComm(device);
                     break;
                 default:
                     error = 15;
@@ -482,11 +482,11 @@ internal unsafe partial class Module1
         var param = (uint)lpParam;
         if (bmf)
         {
-            gzc(param, 1);
+            RunInquiry(param, 1);
         }
         else
         {
-            gzc(param, 0);
+            RunInquiry(param, 0);
         }
 
         return 0U;
@@ -499,11 +499,11 @@ internal unsafe partial class Module1
     internal static uint DeviceNotifyThreadProc(void* lpParam)
     {
         var param = (uint)lpParam;
-        gzd(param, bme);
+        RunDeviceNotify(param, bme);
         return 0U;
     }
 
-    internal static void ClearLastError() => blt = dorleviaErrors.DORLEVIA_E_SUCCESS;
+    internal static void ClearLastError() => LastErrorCode = dorleviaErrors.DORLEVIA_E_SUCCESS;
 
     /// <summary>
     /// lpParam must point to a device info structure that stays valid until this thread finishes.
@@ -513,19 +513,19 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint AuthenticateDeviceThreadProc(void* lpParam)
     {
-        var radioHandle = hgz();
+        var radioHandle = OpenRadioHandle();
         uint result;
         if (radioHandle != null)
         {
             // Requests bonding with MITM protection. The handle is closed right after the call, so
             // it never outlives this thread.
-            var status = (uint)jfm(0L, radioHandle, (_BLUETOOTH_DEVICE_INFO_STRUCT*)lpParam, 0L, _BLUETOOTH_AUTHENTICATION_REQUIREMENTS.MITMProtectionRequiredBonding);
+            var status = (uint)AuthenticateDevice(0L, radioHandle, (_BLUETOOTH_DEVICE_INFO_STRUCT*)lpParam, 0L, _BLUETOOTH_AUTHENTICATION_REQUIREMENTS.MITMProtectionRequiredBonding);
             CloseHandle(radioHandle);
             result = status;
         }
         else
         {
-            blt = 2;
+            LastErrorCode = 2;
             result = 0U;
         }
 
@@ -579,16 +579,16 @@ internal unsafe partial class Module1
             switch (GetRadioApi(rRadio))
             {
                 case dorleviaBluetoothAPI.baBlueSoleil:
-                    error = hmo(device);
+                    error = CloseDeviceBlueSoleil(device);
                     break;
                 case dorleviaBluetoothAPI.baMicrosoft:
-                    error = hmp(device);
+                    error = CloseDeviceMicrosoft(device);
                     break;
                 case dorleviaBluetoothAPI.baToshiba:
-                    error = hmq(device);
+                    error = CloseDeviceToshiba(device);
                     break;
                 case dorleviaBluetoothAPI.baWidComm:
-                    error = hmr(device);
+                    error = CloseDeviceWidComm(device);
                     break;
                 default:
                     error = 15;
@@ -884,7 +884,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CheckDeviceIndex(CwclBluetoothDevices* devices, long nIndex)
     {
-        if (nIndex < 0L || nIndex >= hnj(devices))
+        if (nIndex < 0L || nIndex >= GetDeviceCount(devices))
         {
             throw new dorleviaEIndexOutOfBounds();
         }
@@ -896,9 +896,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ClearDevices(CwclBluetoothDevices* devices)
     {
-        while (hnj(devices) != 0L)
+        while (GetDeviceCount(devices) != 0L)
         {
-            hnh(devices, 0L);
+            DeleteDevice(devices, 0L);
         }
     }
 
@@ -908,9 +908,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SignalBluetoothEvent()
     {
-        if (ble != null)
+        if (BluetoothEvent != null)
         {
-            SetEvent(ble);
+            SetEvent(BluetoothEvent);
         }
     }
 
@@ -920,7 +920,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint DiscoveryThreadProc(void* lpParam)
     {
-        hop((CwclBluetoothDiscovery*)lpParam);
+        RunDiscoveryThread((CwclBluetoothDiscovery*)lpParam);
         return 0U;
     }
 
@@ -943,27 +943,27 @@ internal unsafe partial class Module1
     internal static int EnumerateRadios(CwclBluetoothDiscovery* discovery, CwclBluetoothRadios* rRadios)
     {
         int result;
-        if (gas(dorleviaTransport.trBluetooth))
+        if (IsTransportAvailable(dorleviaTransport.trBluetooth))
         {
             ClearRadios(rRadios);
-            if (gar(dorleviaBluetoothAPI.baBlueSoleil))
+            if (IsApiAvailable(dorleviaBluetoothAPI.baBlueSoleil))
             {
-                hnr(discovery, rRadios, dorleviaBluetoothAPI.baBlueSoleil);
+                EnumerateApiRadios(discovery, rRadios, dorleviaBluetoothAPI.baBlueSoleil);
             }
 
-            if (gar(dorleviaBluetoothAPI.baToshiba))
+            if (IsApiAvailable(dorleviaBluetoothAPI.baToshiba))
             {
-                hnr(discovery, rRadios, dorleviaBluetoothAPI.baToshiba);
+                EnumerateApiRadios(discovery, rRadios, dorleviaBluetoothAPI.baToshiba);
             }
 
-            if (gar(dorleviaBluetoothAPI.baWidComm))
+            if (IsApiAvailable(dorleviaBluetoothAPI.baWidComm))
             {
-                hnr(discovery, rRadios, dorleviaBluetoothAPI.baWidComm);
+                EnumerateApiRadios(discovery, rRadios, dorleviaBluetoothAPI.baWidComm);
             }
 
-            if (gar(dorleviaBluetoothAPI.baMicrosoft))
+            if (IsApiAvailable(dorleviaBluetoothAPI.baMicrosoft))
             {
-                hnr(discovery, rRadios, dorleviaBluetoothAPI.baMicrosoft);
+                EnumerateApiRadios(discovery, rRadios, dorleviaBluetoothAPI.baMicrosoft);
             }
 
             result = dorleviaErrors.DORLEVIA_E_SUCCESS;
@@ -984,58 +984,58 @@ internal unsafe partial class Module1
     /// value.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool StringsEqual(ATL.NativeValue* str1, ATL.NativeValue* str2) => CompareStringWithPsz(str1, GetStringBuffer((ATL.AtlStringBase*)str2)) != 0;
+    internal static bool StringsNotEqual(ATL.NativeValue* str1, ATL.NativeValue* str2) => CompareStringWithPsz(str1, GetStringBuffer((ATL.AtlStringBase*)str2)) != 0;
 
     /// <summary>
     /// Returns the same list pointer, so the call can be chained.
     /// </summary>
-    internal static std.VectorFx.RadioList* ClearRadioList(std.VectorFx.RadioList* list)
+    internal static std.RadioVector.RadioList* ClearRadioList(std.RadioVector.RadioList* list)
     {
-        ClearIterator((std.VectorFx.RadioListBase*)list);
+        ClearIterator((std.RadioVector.RadioListBase*)list);
         return list;
     }
 
-    internal static CwclBluetoothRadio** GetRadioListBegin(std.VectorFx.RadioList* list) => GetRadioIteratorSlot((std.VectorFx.RadioListBase*)list);
+    internal static CwclBluetoothRadio** GetRadioListBegin(std.RadioVector.RadioList* list) => GetRadioIteratorSlot((std.RadioVector.RadioListBase*)list);
 
     /// <summary>
     /// Defined as the negation of the iterator equality test, so the two can never disagree.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool RadioListNotEquals(std.VectorFx.RadioListBase* list, std.VectorFx.RadioListBase* _Right) => !RadioIteratorEquals(list, _Right);
+    internal static bool RadioListNotEquals(std.RadioVector.RadioListBase* list, std.RadioVector.RadioListBase* _Right) => !RadioIteratorEquals(list, _Right);
 
     /// <summary>
     /// Returns the list it was given, the same as ClearRadioList.
     /// </summary>
-    internal static std.VectorGa.ServiceList* ClearServiceList(std.VectorGa.ServiceList* list)
+    internal static std.ServiceVector.ServiceList* ClearServiceList(std.ServiceVector.ServiceList* list)
     {
-        ClearServiceIterator((std.VectorGa.ServiceListBase*)list);
+        ClearServiceIterator((std.ServiceVector.ServiceListBase*)list);
         return list;
     }
 
-    internal static CwclBluetoothService** GetServiceListBegin(std.VectorGa.ServiceList* list) => GetServiceIteratorSlot((std.VectorGa.ServiceListBase*)list);
+    internal static CwclBluetoothService** GetServiceListBegin(std.ServiceVector.ServiceList* list) => GetServiceIteratorSlot((std.ServiceVector.ServiceListBase*)list);
 
     /// <summary>
     /// The negation of ServiceIteratorEquals.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ServiceListNotEquals(std.VectorGa.ServiceListBase* list, std.VectorGa.ServiceListBase* _Right) => !ServiceIteratorEquals(list, _Right);
+    internal static bool ServiceListNotEquals(std.ServiceVector.ServiceListBase* list, std.ServiceVector.ServiceListBase* _Right) => !ServiceIteratorEquals(list, _Right);
 
     /// <summary>
     /// Returns its argument after clearing.
     /// </summary>
-    internal static std.VectorGd.DeviceList* ClearDeviceList(std.VectorGd.DeviceList* list)
+    internal static std.DeviceVector.DeviceList* ClearDeviceList(std.DeviceVector.DeviceList* list)
     {
-        ClearDeviceIterator((std.VectorGd.DeviceListBase*)list);
+        ClearDeviceIterator((std.DeviceVector.DeviceListBase*)list);
         return list;
     }
 
-    internal static CwclBluetoothDevice** GetDeviceListBegin(std.VectorGd.DeviceList* list) => GetDeviceIteratorSlot((std.VectorGd.DeviceListBase*)list);
+    internal static CwclBluetoothDevice** GetDeviceListBegin(std.DeviceVector.DeviceList* list) => GetDeviceIteratorSlot((std.DeviceVector.DeviceListBase*)list);
 
     /// <summary>
     /// The negation of DeviceIteratorEquals.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool DeviceListNotEquals(std.VectorGd.DeviceListBase* list, std.VectorGd.DeviceListBase* _Right) => !DeviceIteratorEquals(list, _Right);
+    internal static bool DeviceListNotEquals(std.DeviceVector.DeviceListBase* list, std.DeviceVector.DeviceListBase* _Right) => !DeviceIteratorEquals(list, _Right);
 
     /// <summary>
     /// Each destroy helper only reinterprets the pointer and forwards it one layer down. The radio

@@ -182,7 +182,7 @@ return _t0;
 /// This is the thread entry point. A null parameter does nothing, and the thread exit code is
 /// always 0.
 /// </summary>
-internal static unsafe uint DiscoveryThreadProc2(void *lpParam)
+internal static unsafe uint IrDADiscoveryThreadProc(void *lpParam)
 {
 if (lpParam != null)
 {
@@ -765,58 +765,58 @@ return _t1;
 }
 
 /// <summary>
-/// The skeleton tree destructor chain ends in DestroyMkHead, which does nothing.
+/// The skeleton tree destructor chain ends in DestroySkeletonTreeHead, which does nothing.
 /// </summary>
-internal static unsafe void DestroyMaBase(std.SkeletonTree *_this)
+internal static unsafe void DestroySkeletonTree(std.SkeletonTree *_this)
 {
-DestroyMgBase(((std.SkeletonTreeBase *)_this));
+DestroySkeletonTreeBase(((std.SkeletonTreeBase *)_this));
 }
 
 /// <summary>
-/// The sensor list destructor chain ends in DestroyMmHead, which does nothing.
+/// The sensor list destructor chain ends in DestroySensorListHead, which does nothing.
 /// </summary>
-internal static unsafe void DestroyMfBase(std.SensorListStorage *_this)
+internal static unsafe void DestroySensorListStorage(std.SensorListStorage *_this)
 {
-DestroyMhBase(((std.SensorListBase *)_this));
+DestroySensorListBase(((std.SensorListBase *)_this));
 }
 
-internal static unsafe void DestroyMgBase(std.SkeletonTreeBase *_this)
+internal static unsafe void DestroySkeletonTreeBase(std.SkeletonTreeBase *_this)
 {
-DestroyMiBase(((std.SkeletonTreeNodeBase *)_this));
+DestroySkeletonTreeNodeBase(((std.SkeletonTreeNodeBase *)_this));
 }
 
-internal static unsafe void DestroyMhBase(std.SensorListBase *_this)
+internal static unsafe void DestroySensorListBase(std.SensorListBase *_this)
 {
-DestroyMjBase(((std.SensorListNodeBase *)_this));
+DestroySensorListNodeBase(((std.SensorListNodeBase *)_this));
 }
 
-internal static unsafe void DestroyMiBase(std.SkeletonTreeNodeBase *_this)
+internal static unsafe void DestroySkeletonTreeNodeBase(std.SkeletonTreeNodeBase *_this)
 {
-DestroyMkHead(((std.SkeletonTreeHead *)_this));
+DestroySkeletonTreeHead(((std.SkeletonTreeHead *)_this));
 }
 
-internal static unsafe void DestroyMjBase(std.SensorListNodeBase *_this)
+internal static unsafe void DestroySensorListNodeBase(std.SensorListNodeBase *_this)
 {
-DestroyMmHead(((std.SensorListHead *)_this));
+DestroySensorListHead(((std.SensorListHead *)_this));
 }
 
-internal static unsafe std.SkeletonTreeNodeBase._Node **MiNodeToSlot(std.SkeletonTreeNodeBase._Node *_Pnode)
+internal static unsafe std.SkeletonTreeNodeBase._Node **SkeletonNodeToSlot(std.SkeletonTreeNodeBase._Node *_Pnode)
 {
 std.SkeletonTreeNodeBase._Node **_t0 = ((std.SkeletonTreeNodeBase._Node **)_Pnode);
 return _t0;
 }
 
-internal static unsafe void DestroyMkHead(std.SkeletonTreeHead *_this)
+internal static unsafe void DestroySkeletonTreeHead(std.SkeletonTreeHead *_this)
 {
 }
 
-internal static unsafe std.NativeOperandB *GetLwBase(std.NativeOperandB *_this)
+internal static unsafe std.NativeOperandB *GetSkeletonAllocator(std.NativeOperandB *_this)
 {
 return _this;
 }
 
 [SpecialName()]
-internal static unsafe std.NativeOperandB *SetLwBase(std.NativeOperandB *_this, std.NativeOperandB *val)
+internal static unsafe std.NativeOperandB *SetSkeletonAllocator(std.NativeOperandB *_this, std.NativeOperandB *val)
 {
 return _this;
 }
@@ -824,33 +824,33 @@ return _this;
 /// <summary>
 /// This frees the node block with a single delete; _Count is not used.
 /// </summary>
-internal static unsafe void DeallocateMiNodes(std.SkeletonNodeAllocator *_this, std.SkeletonTreeNodeBase._Node *_Ptr, ulong _Count)
+internal static unsafe void DeallocateSkeletonNodes(std.SkeletonNodeAllocator *_this, std.SkeletonTreeNodeBase._Node *_Ptr, ulong _Count)
 {
 delete(_Ptr);
 }
 
-internal static unsafe void DestroyMiNodeHead(std.SkeletonNodeAllocator *_this, std.SkeletonTreeNodeBase._Node *_Ptr)
+internal static unsafe void DestroySkeletonNode(std.SkeletonNodeAllocator *_this, std.SkeletonTreeNodeBase._Node *_Ptr)
 {
 ReleaseTreeNode(_Ptr);
 }
 
-internal static unsafe std.SensorListNodeBase._Node **MjNodeToSlot(std.SensorListNodeBase._Node *_Pnode)
+internal static unsafe std.SensorListNodeBase._Node **SensorNodeToSlot(std.SensorListNodeBase._Node *_Pnode)
 {
 std.SensorListNodeBase._Node **_t0 = ((std.SensorListNodeBase._Node **)_Pnode);
 return _t0;
 }
 
-internal static unsafe void DestroyMmHead(std.SensorListHead *_this)
+internal static unsafe void DestroySensorListHead(std.SensorListHead *_this)
 {
 }
 
-internal static unsafe std.NativeOperandC *GetMbBase(std.NativeOperandC *_this)
+internal static unsafe std.NativeOperandC *GetSensorAllocator(std.NativeOperandC *_this)
 {
 return _this;
 }
 
 [SpecialName()]
-internal static unsafe std.NativeOperandC *SetMbBase(std.NativeOperandC *_this, std.NativeOperandC *val)
+internal static unsafe std.NativeOperandC *SetSensorAllocator(std.NativeOperandC *_this, std.NativeOperandC *val)
 {
 return _this;
 }
@@ -858,14 +858,14 @@ return _this;
 /// <summary>
 /// This frees the node block with a single delete; _Count is not used.
 /// </summary>
-internal static unsafe void DeallocateMjNodes(std.SensorNodeAllocator *_this, std.SensorListNodeBase._Node *_Ptr, ulong _Count)
+internal static unsafe void DeallocateSensorNodes(std.SensorNodeAllocator *_this, std.SensorListNodeBase._Node *_Ptr, ulong _Count)
 {
 delete(_Ptr);
 }
 
-internal static unsafe void DestroyMjNodeHead(std.SensorNodeAllocator *_this, std.SensorListNodeBase._Node *_Ptr)
+internal static unsafe void DestroySensorNode(std.SensorNodeAllocator *_this, std.SensorListNodeBase._Node *_Ptr)
 {
-ReleaseListNode2(_Ptr);
+ReleaseSensorListNode(_Ptr);
 }
 
 internal static unsafe std.SkeletonList.Iterator *SetSkeletonIteratorNode(std.SkeletonList.Iterator *_this, std.SkeletonTreeNodeBase._Node *_Pnode)

@@ -6,14 +6,14 @@ internal partial class Module1
     /// Returns a pointer to the sensor slot of the node the iterator handle currently holds; the
     /// handle's first eight bytes are that node's address.
     /// </summary>
-    internal unsafe static dorlevia.Interop.CwclKinectSensor** GetSensorListHead(std.lr.ls* self)
+    internal unsafe static dorlevia.Interop.CwclKinectSensor** GetSensorListHead(std.SensorList.ConstIterator* self)
     {
-        dorlevia.Interop.CwclKinectSensor** result = jdc((std.mj._Node*)*(long*)self);
+        dorlevia.Interop.CwclKinectSensor** result = GetSensorNodeValue((std.SensorListNodeBase._Node*)*(long*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool SensorIteratorEquals(std.lr.ls* self, std.lr.ls* _Right)
+    internal unsafe static bool SensorIteratorEquals(std.SensorList.ConstIterator* self, std.SensorList.ConstIterator* _Right)
     {
         // Two sensor iterators are equal only when they hold the same node address; the nodes'
         // contents are never compared.
@@ -21,34 +21,34 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.mi._Node* AllocateTreeNodes(std.ml* self, ulong _Count)
+    internal unsafe static std.SkeletonTreeNodeBase._Node* AllocateTreeNodes(std.SkeletonNodeAllocator* self, ulong _Count)
     {
-        std.mi._Node* result = jeb(_Count, null);
+        std.SkeletonTreeNodeBase._Node* result = AllocateSkeletonNodeArray(_Count, null);
         return result;
     }
 
-    internal unsafe static void ConstructTreeNodeLink(std.mo* self, std.mi._Node** _Ptr, std.mi._Node** _Val)
+    internal unsafe static void ConstructTreeNodeLink(std.SkeletonNodePointerAllocator* self, std.SkeletonTreeNodeBase._Node** _Ptr, std.SkeletonTreeNodeBase._Node** _Val)
     {
         AllocateTreeNodeAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static void DestroyTreeNodeLink(std.mo* self, std.mi._Node** _Ptr)
+    internal unsafe static void DestroyTreeNodeLink(std.SkeletonNodePointerAllocator* self, std.SkeletonTreeNodeBase._Node** _Ptr)
     {
         ReleaseTreeNodeLink(_Ptr);
     }
 
-    internal unsafe static std.mj._Node* AllocateListNodes(std.mn* self, ulong _Count)
+    internal unsafe static std.SensorListNodeBase._Node* AllocateListNodes(std.SensorNodeAllocator* self, ulong _Count)
     {
-        std.mj._Node* result = jef(_Count, null);
+        std.SensorListNodeBase._Node* result = AllocateSensorNodeArray(_Count, null);
         return result;
     }
 
-    internal unsafe static void ConstructListNodeLink(std.mp* self, std.mj._Node** _Ptr, std.mj._Node** _Val)
+    internal unsafe static void ConstructListNodeLink(std.SensorNodePointerAllocator* self, std.SensorListNodeBase._Node** _Ptr, std.SensorListNodeBase._Node** _Val)
     {
         AllocateListNodeAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static void DestroyListNodeLink(std.mp* self, std.mj._Node** _Ptr)
+    internal unsafe static void DestroyListNodeLink(std.SensorNodePointerAllocator* self, std.SensorListNodeBase._Node** _Ptr)
     {
         ReleaseListNodeLink(_Ptr);
     }
@@ -56,7 +56,7 @@ internal partial class Module1
     /// <summary>
     /// A tree iterator handle is just the node address, kept in its first eight bytes.
     /// </summary>
-    internal unsafe static std.lo.lp* SetTreeNodeHandle(std.lo.lp* self, std.mi._Node* _Pnode)
+    internal unsafe static std.SkeletonList.ConstIterator* SetTreeNodeHandle(std.SkeletonList.ConstIterator* self, std.SkeletonTreeNodeBase._Node* _Pnode)
     {
         *(long*)self = (long)_Pnode;
         return self;
@@ -66,19 +66,19 @@ internal partial class Module1
     /// Steps to the next node by reading the link stored at the start of the current node. The
     /// handle must not be null or already at the end, because the current node is dereferenced.
     /// </summary>
-    internal unsafe static std.lo.lp* AdvanceTreeNodeHandle(std.lo.lp* self)
+    internal unsafe static std.SkeletonList.ConstIterator* AdvanceTreeNodeHandle(std.SkeletonList.ConstIterator* self)
     {
-        *(long*)self = *(long*)MiNodeToSlot((std.mi._Node*)*(long*)self);
+        *(long*)self = *(long*)SkeletonNodeToSlot((std.SkeletonTreeNodeBase._Node*)*(long*)self);
         return self;
     }
 
-    internal unsafe static std.mi._Node* GetTreeNodeHandle(std.lo.lp* self)
+    internal unsafe static std.SkeletonTreeNodeBase._Node* GetTreeNodeHandle(std.SkeletonList.ConstIterator* self)
     {
-        std.mi._Node* result = (std.mi._Node*)*(long*)self;
+        std.SkeletonTreeNodeBase._Node* result = (std.SkeletonTreeNodeBase._Node*)*(long*)self;
         return result;
     }
 
-    internal unsafe static std.lr.ls* SetListNodeHandle(std.lr.ls* self, std.mj._Node* _Pnode)
+    internal unsafe static std.SensorList.ConstIterator* SetListNodeHandle(std.SensorList.ConstIterator* self, std.SensorListNodeBase._Node* _Pnode)
     {
         *(long*)self = (long)_Pnode;
         return self;
@@ -88,15 +88,15 @@ internal partial class Module1
     /// Same stepping rule as for tree handles: the next node's address is read from the current
     /// node's first slot, so the handle has to point at a live node.
     /// </summary>
-    internal unsafe static std.lr.ls* AdvanceListNodeHandle(std.lr.ls* self)
+    internal unsafe static std.SensorList.ConstIterator* AdvanceListNodeHandle(std.SensorList.ConstIterator* self)
     {
-        *(long*)self = *(long*)MjNodeToSlot((std.mj._Node*)*(long*)self);
+        *(long*)self = *(long*)SensorNodeToSlot((std.SensorListNodeBase._Node*)*(long*)self);
         return self;
     }
 
-    internal unsafe static std.mj._Node* GetListNodeHandle(std.lr.ls* self)
+    internal unsafe static std.SensorListNodeBase._Node* GetListNodeHandle(std.SensorList.ConstIterator* self)
     {
-        std.mj._Node* result = (std.mj._Node*)*(long*)self;
+        std.SensorListNodeBase._Node* result = (std.SensorListNodeBase._Node*)*(long*)self;
         return result;
     }
 
@@ -110,9 +110,9 @@ internal partial class Module1
         AllocateSensorAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static std.mk* ForwardSkeletonAllocator(std.mk* self, std.NativeOperandB* other)
+    internal unsafe static std.SkeletonTreeHead* ForwardSkeletonAllocator(std.SkeletonTreeHead* self, std.NativeOperandB* other)
     {
-        std.mk* result = self;
+        std.SkeletonTreeHead* result = self;
         return result;
     }
 
@@ -127,9 +127,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.mm* ForwardSensorAllocator(std.mm* self, std.NativeOperandC* other)
+    internal unsafe static std.SensorListHead* ForwardSensorAllocator(std.SensorListHead* self, std.NativeOperandC* other)
     {
-        std.mm* result = self;
+        std.SensorListHead* result = self;
         return result;
     }
 
@@ -140,17 +140,17 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ReleaseTreeNode(std.mi._Node* _Ptr)
+    internal unsafe static void ReleaseTreeNode(std.SkeletonTreeNodeBase._Node* _Ptr)
     {
     }
 
-    internal unsafe static void ReleaseListNode2(std.mj._Node* _Ptr)
+    internal unsafe static void ReleaseSensorListNode(std.SensorListNodeBase._Node* _Ptr)
     {
     }
 
-    internal unsafe static std.mo* ForwardTreeAllocator(std.mo* self, std.NativeOperandB* other)
+    internal unsafe static std.SkeletonNodePointerAllocator* ForwardTreeAllocator(std.SkeletonNodePointerAllocator* self, std.NativeOperandB* other)
     {
-        std.mo* result = self;
+        std.SkeletonNodePointerAllocator* result = self;
         return result;
     }
 
@@ -159,43 +159,43 @@ internal partial class Module1
     /// storage it was given, so no new memory is allocated here. The copy is skipped when the
     /// result is null.
     /// </summary>
-    internal unsafe static void AllocateTreeNodeAndCopy(std.mi._Node** _Ptr, std.mi._Node** _Val)
+    internal unsafe static void AllocateTreeNodeAndCopy(std.SkeletonTreeNodeBase._Node** _Ptr, std.SkeletonTreeNodeBase._Node** _Val)
     {
         void* _Vptr = _Ptr;
-        std.mi._Node** _Newvec = (std.mi._Node**)PlacementNew(unchecked((ulong)sizeof(std.mi._Node**)), _Vptr);
+        std.SkeletonTreeNodeBase._Node** _Newvec = (std.SkeletonTreeNodeBase._Node**)PlacementNew(unchecked((ulong)sizeof(std.SkeletonTreeNodeBase._Node**)), _Vptr);
         if (_Newvec != null)
         {
             *(long*)_Newvec = *(long*)_Val;
         }
     }
 
-    internal unsafe static void ReleaseTreeNodeLink(std.mi._Node** _Ptr)
+    internal unsafe static void ReleaseTreeNodeLink(std.SkeletonTreeNodeBase._Node** _Ptr)
     {
     }
 
-    internal unsafe static std.mp* ForwardListAllocator(std.mp* self, std.NativeOperandC* other)
+    internal unsafe static std.SensorNodePointerAllocator* ForwardListAllocator(std.SensorNodePointerAllocator* self, std.NativeOperandC* other)
     {
-        std.mp* result = self;
+        std.SensorNodePointerAllocator* result = self;
         return result;
     }
 
-    internal unsafe static void AllocateListNodeAndCopy(std.mj._Node** _Ptr, std.mj._Node** _Val)
+    internal unsafe static void AllocateListNodeAndCopy(std.SensorListNodeBase._Node** _Ptr, std.SensorListNodeBase._Node** _Val)
     {
         void* _Vptr = _Ptr;
-        std.mj._Node** _Newvec = (std.mj._Node**)PlacementNew(unchecked((ulong)sizeof(std.mj._Node**)), _Vptr);
+        std.SensorListNodeBase._Node** _Newvec = (std.SensorListNodeBase._Node**)PlacementNew(unchecked((ulong)sizeof(std.SensorListNodeBase._Node**)), _Vptr);
         if (_Newvec != null)
         {
             *(long*)_Newvec = *(long*)_Val;
         }
     }
 
-    internal unsafe static void ReleaseListNodeLink(std.mj._Node** _Ptr)
+    internal unsafe static void ReleaseListNodeLink(std.SensorListNodeBase._Node** _Ptr)
     {
     }
 
-    internal unsafe static std.ml* ForwardTreeNodeAllocator(std.ml* self, std.NativeOperandB* other)
+    internal unsafe static std.SkeletonNodeAllocator* ForwardTreeNodeAllocator(std.SkeletonNodeAllocator* self, std.NativeOperandB* other)
     {
-        std.ml* result = self;
+        std.SkeletonNodeAllocator* result = self;
         return result;
     }
 
@@ -209,9 +209,9 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.mn* ForwardListSensorAllocator(std.mn* self, std.NativeOperandC* other)
+    internal unsafe static std.SensorNodeAllocator* ForwardListSensorAllocator(std.SensorNodeAllocator* self, std.NativeOperandC* other)
     {
-        std.mn* result = self;
+        std.SensorNodeAllocator* result = self;
         return result;
     }
 
@@ -235,7 +235,7 @@ internal partial class Module1
         dorlevia.Interop.CwclMicrosoftLoader* microsoftLoader = (dorlevia.Interop.CwclMicrosoftLoader*)GetWindowLongPtrW(hWnd, -21);
         if (microsoftLoader != null)
         {
-            jfv(microsoftLoader, uMsg, wParam, lParam);
+            HandleMicrosoftLoaderMessage(microsoftLoader, uMsg, wParam, lParam);
         }
 
         long result = DefWindowProcW(hWnd, uMsg, wParam, lParam);
@@ -291,24 +291,24 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Does nothing when cyn is already null, which makes a second call harmless. cym is handed to
-    /// jfi before the two fields are cleared, and only after that is jga called with cyl.
+    /// Does nothing when AuthenticatorHandle is already null, which makes a second call harmless. AuthenticationRegistration is handed to
+    /// UnregisterAuthentication before the two fields are cleared, and only after that is jga called with cyl.
     /// </summary>
-    internal unsafe static void StopAndResetCym()
+    internal unsafe static void StopAuthenticator()
     {
-        if (HasCynHandle())
+        if (HasAuthenticatorHandle())
         {
-            jfi(cym);
-            cyn = null;
-            cym = null;
+            UnregisterAuthentication(AuthenticationRegistration);
+            AuthenticatorHandle = null;
+            AuthenticationRegistration = null;
             jga(cyl);
         }
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool HasCynHandle()
+    internal unsafe static bool HasAuthenticatorHandle()
     {
-        bool result = cyn != null;
+        bool result = AuthenticatorHandle != null;
         return result;
     }
 
@@ -370,17 +370,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void MapPointToDepthPixel(dorlevia.Interop._Vector4 vPoint, int* plDepthX, int* plDepthY, ushort* pusDepthValue)
     {
-        jhj(vPoint, plDepthX, plDepthY, pusDepthValue, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
+        MapPointToDepthPixelAtResolution(vPoint, plDepthX, plDepthY, pusDepthValue, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
     }
 
     internal unsafe static void MapPointToDepthPixel(dorlevia.Interop._Vector4 vPoint, float* pfDepthX, float* pfDepthY)
     {
-        jhj(vPoint, pfDepthX, pfDepthY, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
+        MapPointToDepthPixelAtResolution(vPoint, pfDepthX, pfDepthY, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
     }
 
     internal static dorlevia.Interop._Vector4 MapDepthPixelToPoint(int lDepthX, int lDepthY, ushort usDepthValue)
     {
-        dorlevia.Interop._Vector4 result = jhk(lDepthX, lDepthY, usDepthValue, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
+        dorlevia.Interop._Vector4 result = MapDepthPixelToPointAtResolution(lDepthX, lDepthY, usDepthValue, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
         return result;
     }
 
@@ -410,12 +410,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void CopyParamsFrom(dorlevia.Interop.CwclCustomOBEXParams* self, dorlevia.Interop.CwclCustomOBEXParams* rSource)
     {
-        jix(self, jiy(rSource));
+        SetObexParams(self, GetObexParams(rSource));
     }
 
     internal unsafe static void CopyParamsTo(dorlevia.Interop.CwclCustomOBEXParams* self, dorlevia.Interop.CwclCustomOBEXParams* rDest)
     {
-        jix(rDest, jiy(self));
+        SetObexParams(rDest, GetObexParams(self));
     }
 
     /// <summary>
@@ -424,9 +424,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ClearFileSystemObjects(dorlevia.Interop.CwclFileSystemObjects* self)
     {
-        while (jki(self) > 0L)
+        while (GetFileSystemObjectCount(self) > 0L)
         {
-            jke(self, 0L);
+            RemoveFileSystemObject(self, 0L);
         }
     }
 
@@ -436,7 +436,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* DeleteFileSystemObject(dorlevia.Interop.CwclFileSystemObject* self, uint flags)
     {
-        jkg(self);
+        DestroyFileSystemObject(self);
         if ((flags & 1U) != 0U)
         {
             delete((void*)self);
@@ -587,7 +587,7 @@ internal partial class Module1
 
     internal unsafe static void ResetClientObexParams(dorlevia.Interop.CwclClientOBEXParams* self)
     {
-        jji((dorlevia.Interop.CwclCustomOBEXParams*)self);
+        ResetCustomObexParams((dorlevia.Interop.CwclCustomOBEXParams*)self);
     }
 
     internal unsafe static void ClearAppParameters(dorlevia.Interop.CwclCustomOBEXClient* self, dorlevia.dorleviaOBEXOperation Operation, byte** ppbAppParams, ushort* pwAppParamsSize)
@@ -602,22 +602,22 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void HandleObexResponse(dorlevia.Interop.CwclCustomOBEXClient* self, byte* lpCmd, uint dwCmdSize)
     {
-        jla(self, MapObexResponseCode(self, *lpCmd));
+        ProcessObexResponse(self, MapObexResponseCode(self, *lpCmd));
     }
 
     internal unsafe static void HandleObexReply(dorlevia.Interop.CwclCustomOBEXClient* self, byte* lpCmd, uint dwCmdSize)
     {
-        jli(self, MapObexResponseCode(self, *lpCmd));
+        ProcessObexReply(self, MapObexResponseCode(self, *lpCmd));
     }
 
     internal unsafe static void HandleObexStatus(dorlevia.Interop.CwclCustomOBEXClient* self, byte* lpCmd, uint dwCmdSize)
     {
-        jln(self, MapObexResponseCode(self, *lpCmd));
+        ProcessObexStatus(self, MapObexResponseCode(self, *lpCmd));
     }
 
     internal unsafe static void ResetOppClient(dorlevia.Interop.CwclOPPClient* self)
     {
-        jkt((dorlevia.Interop.CwclCustomOBEXClient*)self);
+        ResetObexClient((dorlevia.Interop.CwclCustomOBEXClient*)self);
     }
 
     internal unsafe static void ResetFtpClient(dorlevia.Interop.CwclFTPClient* self)
@@ -627,78 +627,78 @@ internal partial class Module1
 
     internal unsafe static int GetFtpStatus(dorlevia.Interop.CwclFTPClient* self)
     {
-        int result = jkw((dorlevia.Interop.CwclCustomOBEXClient*)self);
+        int result = GetObexClientStatus((dorlevia.Interop.CwclCustomOBEXClient*)self);
         return result;
     }
 
     /// <summary>
-    /// Calls GetBufferSetLength, runs jie over num + 1 characters so the terminator is included,
+    /// Calls GetBufferSetLength, runs _wcsupr_s over num + 1 characters so the terminator is included,
     /// and then calls SetLength with the original length.
     /// </summary>
-    internal unsafe static ATL.NativeValue* CopyStringBuffer(ATL.NativeValue* self)
+    internal unsafe static ATL.NativeValue* MakeUpper(ATL.NativeValue* self)
     {
-        int num = gba((ATL.AtlStringBase*)self);
+        int num = GetLength((ATL.AtlStringBase*)self);
         char* ptr = GetBufferSetLength((ATL.AtlStringBase*)self, num);
-        jie(ptr, unchecked((ulong)(num + 1)));
+        _wcsupr_s(ptr, unchecked((ulong)(num + 1)));
         SetLength((ATL.AtlStringBase*)self, num);
         ATL.NativeValue* result = self;
         return result;
     }
 
-    internal unsafe static dorlevia.Interop.NativeCppValue* ClearNaBuffer(dorlevia.Interop.NativeCppValue* self)
+    internal unsafe static dorlevia.Interop.NativeCppValue* ClearNativeCppValue(dorlevia.Interop.NativeCppValue* self)
     {
         // Zeroes just one byte. The object is an empty placeholder whose only byte is its padding.
         memset((void*)self, 0, 1UL);
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.NativeCppValue* ClearNaBufferReturn(dorlevia.Interop.NativeCppValue* self)
+    internal unsafe static dorlevia.Interop.NativeCppValue* ClearNativeCppValueReturn(dorlevia.Interop.NativeCppValue* self)
     {
         memset((void*)self, 0, 1UL);
         return self;
     }
 
-    internal unsafe static std.mv.mx* ResetFileSystemList(std.mv.mx* self)
+    internal unsafe static std.FileSystemList.Iterator* ResetFileSystemList(std.FileSystemList.Iterator* self)
     {
-        ClearFileSystemHead((std.mv.mw*)self);
+        ClearFileSystemHead((std.FileSystemList.ConstIterator*)self);
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclFileSystemObject** GetFileSystemListHead(std.mv.mx* self)
+    internal unsafe static dorlevia.Interop.CwclFileSystemObject** GetFileSystemListHead(std.FileSystemList.Iterator* self)
     {
-        dorlevia.Interop.CwclFileSystemObject** result = GetFileSystemEntries((std.mv.mw*)self);
+        dorlevia.Interop.CwclFileSystemObject** result = GetFileSystemEntries((std.FileSystemList.ConstIterator*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool FileSystemIteratorNotEqual(std.mv.mw* self, std.mv.mw* _Right)
+    internal unsafe static bool FileSystemIteratorNotEqual(std.FileSystemList.ConstIterator* self, std.FileSystemList.ConstIterator* _Right)
     {
         bool result = !FileSystemIteratorEquals(self, _Right);
         return result;
     }
 
-    internal unsafe static void ClearFileSystemTree(std.ng* self)
+    internal unsafe static void ClearFileSystemTree(std.FileSystemListContainer* self)
     {
-        ClearFileSystemSubtree((std.nh*)self);
+        ClearFileSystemSubtree((std.FileSystemListBase*)self);
     }
 
-    internal unsafe static void ClearFileSystemSubtree(std.nh* self)
+    internal unsafe static void ClearFileSystemSubtree(std.FileSystemListBase* self)
     {
-        ClearFileSystemNodes((std.ni*)self);
+        ClearFileSystemNodes((std.FileSystemNodeHead*)self);
     }
 
-    internal unsafe static void ClearFileSystemNodes(std.ni* self)
+    internal unsafe static void ClearFileSystemNodes(std.FileSystemNodeHead* self)
     {
-        FinalizeFileSystemTree((std.nj*)self);
+        FinalizeFileSystemTree((std.FileSystemNodeBase*)self);
     }
 
-    internal unsafe static std.ni._Node** GetFileSystemNodeLink(std.ni._Node* _Pnode)
+    internal unsafe static std.FileSystemNodeHead._Node** GetFileSystemNodeLink(std.FileSystemNodeHead._Node* _Pnode)
     {
-        std.ni._Node** result = (std.ni._Node**)_Pnode;
+        std.FileSystemNodeHead._Node** result = (std.FileSystemNodeHead._Node**)_Pnode;
         return result;
     }
 
-    internal unsafe static void FinalizeFileSystemTree(std.nj* self)
+    internal unsafe static void FinalizeFileSystemTree(std.FileSystemNodeBase* self)
     {
     }
 
@@ -714,72 +714,72 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void FreeFileSystemNode(std.nk* self, std.ni._Node* _Ptr, ulong count)
+    internal unsafe static void FreeFileSystemNode(std.FileSystemNodeAllocator* self, std.FileSystemNodeHead._Node* _Ptr, ulong count)
     {
         // Frees the node block and ignores count, which means the block has to come from a
         // single-node allocation.
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void DestroyFileSystemNodeEntry(std.nk* self, std.ni._Node* _Ptr)
+    internal unsafe static void DestroyFileSystemNodeEntry(std.FileSystemNodeAllocator* self, std.FileSystemNodeHead._Node* _Ptr)
     {
         ReleaseFileSystemNode(_Ptr);
     }
 
-    internal unsafe static std.mv.mx* AttachFileSystemNode(std.mv.mx* self, std.ni._Node* _Pnode)
+    internal unsafe static std.FileSystemList.Iterator* AttachFileSystemNode(std.FileSystemList.Iterator* self, std.FileSystemNodeHead._Node* _Pnode)
     {
-        SetFileSystemHead((std.mv.mw*)self, _Pnode);
+        SetFileSystemHead((std.FileSystemList.ConstIterator*)self, _Pnode);
         return self;
     }
 
-    internal unsafe static std.mv.mx* ClearFileSystemList(std.mv.mx* self)
+    internal unsafe static std.FileSystemList.Iterator* ClearFileSystemList(std.FileSystemList.Iterator* self)
     {
-        AdvanceFileSystemHead((std.mv.mw*)self);
+        AdvanceFileSystemHead((std.FileSystemList.ConstIterator*)self);
         return self;
     }
 
-    internal unsafe static std.mv.mw* ClearFileSystemHead(std.mv.mw* self)
+    internal unsafe static std.FileSystemList.ConstIterator* ClearFileSystemHead(std.FileSystemList.ConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclFileSystemObject** GetFileSystemEntries(std.mv.mw* self)
+    internal unsafe static dorlevia.Interop.CwclFileSystemObject** GetFileSystemEntries(std.FileSystemList.ConstIterator* self)
     {
-        dorlevia.Interop.CwclFileSystemObject** result = joz((std.ni._Node*)*(long*)self);
+        dorlevia.Interop.CwclFileSystemObject** result = GetFileSystemNodeValue((std.FileSystemNodeHead._Node*)*(long*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool FileSystemIteratorEquals(std.mv.mw* self, std.mv.mw* _Right)
+    internal unsafe static bool FileSystemIteratorEquals(std.FileSystemList.ConstIterator* self, std.FileSystemList.ConstIterator* _Right)
     {
         bool result = *(long*)self == *(long*)_Right;
         return result;
     }
 
-    internal unsafe static std.ni._Node* GetFileSystemNodeHandle(std.mv.mw* self)
+    internal unsafe static std.FileSystemNodeHead._Node* GetFileSystemNodeHandle(std.FileSystemList.ConstIterator* self)
     {
-        std.ni._Node* result = (std.ni._Node*)*(long*)self;
+        std.FileSystemNodeHead._Node* result = (std.FileSystemNodeHead._Node*)*(long*)self;
         return result;
     }
 
-    internal unsafe static std.ni._Node* AllocateFileSystemNodes(std.nk* self, ulong _Count)
+    internal unsafe static std.FileSystemNodeHead._Node* AllocateFileSystemNodes(std.FileSystemNodeAllocator* self, ulong _Count)
     {
-        std.ni._Node* result = jpn(_Count, null);
+        std.FileSystemNodeHead._Node* result = AllocateFileSystemNodeArray(_Count, null);
         return result;
     }
 
-    internal unsafe static void ConstructFileSystemNodeLink(std.nl* self, std.ni._Node** _Ptr, std.ni._Node** _Val)
+    internal unsafe static void ConstructFileSystemNodeLink(std.FileSystemNodePointerAllocator* self, std.FileSystemNodeHead._Node** _Ptr, std.FileSystemNodeHead._Node** _Val)
     {
         AllocateFileSystemNodeAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static void DestroyFileSystemNodeLink(std.nl* self, std.ni._Node** _Ptr)
+    internal unsafe static void DestroyFileSystemNodeLink(std.FileSystemNodePointerAllocator* self, std.FileSystemNodeHead._Node** _Ptr)
     {
         ReleaseFileSystemNodeLink(_Ptr);
     }
 
-    internal unsafe static std.mv.mw* SetFileSystemHead(std.mv.mw* self, std.ni._Node* _Pnode)
+    internal unsafe static std.FileSystemList.ConstIterator* SetFileSystemHead(std.FileSystemList.ConstIterator* self, std.FileSystemNodeHead._Node* _Pnode)
     {
         *(long*)self = (long)_Pnode;
         return self;
@@ -789,9 +789,9 @@ internal partial class Module1
     /// Same stepping rule as the other lists: the next node is read from the current node's first
     /// field, so this must not run on a null head.
     /// </summary>
-    internal unsafe static std.mv.mw* AdvanceFileSystemHead(std.mv.mw* self)
+    internal unsafe static std.FileSystemList.ConstIterator* AdvanceFileSystemHead(std.FileSystemList.ConstIterator* self)
     {
-        *(long*)self = *(long*)GetFileSystemNodeLink((std.ni._Node*)*(long*)self);
+        *(long*)self = *(long*)GetFileSystemNodeLink((std.FileSystemNodeHead._Node*)*(long*)self);
         return self;
     }
 
@@ -800,9 +800,9 @@ internal partial class Module1
         AllocateFileSystemObjectAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static std.nj* ForwardFileSystemBase(std.nj* self, std.NativeCppRecord* other)
+    internal unsafe static std.FileSystemNodeBase* ForwardFileSystemBase(std.FileSystemNodeBase* self, std.NativeCppRecord* other)
     {
-        std.nj* result = self;
+        std.FileSystemNodeBase* result = self;
         return result;
     }
 
@@ -813,33 +813,33 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ReleaseFileSystemNode(std.ni._Node* _Ptr)
+    internal unsafe static void ReleaseFileSystemNode(std.FileSystemNodeHead._Node* _Ptr)
     {
     }
 
-    internal unsafe static std.nl* ForwardFileSystemListAllocator(std.nl* self, std.NativeCppRecord* other)
+    internal unsafe static std.FileSystemNodePointerAllocator* ForwardFileSystemListAllocator(std.FileSystemNodePointerAllocator* self, std.NativeCppRecord* other)
     {
-        std.nl* result = self;
+        std.FileSystemNodePointerAllocator* result = self;
         return result;
     }
 
-    internal unsafe static void AllocateFileSystemNodeAndCopy(std.ni._Node** _Ptr, std.ni._Node** _Val)
+    internal unsafe static void AllocateFileSystemNodeAndCopy(std.FileSystemNodeHead._Node** _Ptr, std.FileSystemNodeHead._Node** _Val)
     {
         void* _Vptr = _Ptr;
-        std.ni._Node** _Newvec = (std.ni._Node**)PlacementNew(unchecked((ulong)sizeof(std.ni._Node**)), _Vptr);
+        std.FileSystemNodeHead._Node** _Newvec = (std.FileSystemNodeHead._Node**)PlacementNew(unchecked((ulong)sizeof(std.FileSystemNodeHead._Node**)), _Vptr);
         if (_Newvec != null)
         {
             *(long*)_Newvec = *(long*)_Val;
         }
     }
 
-    internal unsafe static void ReleaseFileSystemNodeLink(std.ni._Node** _Ptr)
+    internal unsafe static void ReleaseFileSystemNodeLink(std.FileSystemNodeHead._Node** _Ptr)
     {
     }
 
-    internal unsafe static std.nk* ForwardFileSystemNodeAllocator(std.nk* self, std.NativeCppRecord* other)
+    internal unsafe static std.FileSystemNodeAllocator* ForwardFileSystemNodeAllocator(std.FileSystemNodeAllocator* self, std.NativeCppRecord* other)
     {
-        std.nk* result = self;
+        std.FileSystemNodeAllocator* result = self;
         return result;
     }
 
@@ -855,70 +855,70 @@ internal partial class Module1
 
     internal unsafe static void CloseObexServerConnection(dorlevia.Interop.CwclCustomOBEXServer* self)
     {
-        kmz((dorlevia.Interop.CwclCustomServerConnection*)self);
+        CloseServerConnection((dorlevia.Interop.CwclCustomServerConnection*)self);
     }
 
     internal unsafe static void ResetPbapClient(dorlevia.Interop.CwclPBAPClient* self)
     {
-        jkt((dorlevia.Interop.CwclCustomOBEXClient*)self);
+        ResetObexClient((dorlevia.Interop.CwclCustomOBEXClient*)self);
     }
 
     internal unsafe static void DisposeProximityDevice(dorlevia.Interop.CwclProximityDevice* self)
     {
-        jrd(self);
+        ReleaseProximityDevice(self);
     }
 
     internal unsafe static void WriteProximityData(dorlevia.Interop.CwclProximityDevice* self, uint dwPosition, uint dwSize)
     {
-        jsg(self, dwPosition, dwSize);
+        WriteProximityDeviceData(self, dwPosition, dwSize);
     }
 
     internal unsafe static void DisposeProximitySender(dorlevia.Interop.CwclProximitySender* self)
     {
-        jvf(self);
+        ReleaseProximitySender(self);
     }
 
-    internal unsafe static std.oh.oj* ClearProximityDeviceList(std.oh.oj* self)
+    internal unsafe static std.ProximityDeviceList.Iterator* ClearProximityDeviceList(std.ProximityDeviceList.Iterator* self)
     {
-        ClearProximityHead((std.oh.oi*)self);
+        ClearProximityHead((std.ProximityDeviceList.ConstIterator*)self);
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclProximityDevice** GetProximityDeviceListHead(std.oh.oj* self)
+    internal unsafe static dorlevia.Interop.CwclProximityDevice** GetProximityDeviceListHead(std.ProximityDeviceList.Iterator* self)
     {
-        dorlevia.Interop.CwclProximityDevice** result = GetProximityDeviceHandle((std.oh.oi*)self);
+        dorlevia.Interop.CwclProximityDevice** result = GetProximityDeviceHandle((std.ProximityDeviceList.ConstIterator*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ProximityDeviceIteratorNotEqual(std.oh.oi* self, std.oh.oi* _Right)
+    internal unsafe static bool ProximityDeviceIteratorNotEqual(std.ProximityDeviceList.ConstIterator* self, std.ProximityDeviceList.ConstIterator* _Right)
     {
         bool result = !ProximityHeadEquals(self, _Right);
         return result;
     }
 
-    internal unsafe static void ReleaseProximityBuffer(std.pb* self)
+    internal unsafe static void ReleaseProximityBuffer(std.ProximityDeviceListContainer* self)
     {
-        ReleaseProximityBufferBase((std.pc*)self);
+        ReleaseProximityBufferBase((std.ProximityDeviceListBase*)self);
     }
 
-    internal unsafe static void ReleaseProximityBufferBase(std.pc* self)
+    internal unsafe static void ReleaseProximityBufferBase(std.ProximityDeviceListBase* self)
     {
-        ReleaseProximityTree((std.pd*)self);
+        ReleaseProximityTree((std.ProximityDeviceNodeHead*)self);
     }
 
-    internal unsafe static void ReleaseProximityTree(std.pd* self)
+    internal unsafe static void ReleaseProximityTree(std.ProximityDeviceNodeHead* self)
     {
-        FinalizeProximityTree((std.pe*)self);
+        FinalizeProximityTree((std.ProximityDeviceNodeBase*)self);
     }
 
-    internal unsafe static std.pd._Node** GetProximityNodeLink(std.pd._Node* _Pnode)
+    internal unsafe static std.ProximityDeviceNodeHead._Node** GetProximityNodeLink(std.ProximityDeviceNodeHead._Node* _Pnode)
     {
-        std.pd._Node** result = (std.pd._Node**)_Pnode;
+        std.ProximityDeviceNodeHead._Node** result = (std.ProximityDeviceNodeHead._Node**)_Pnode;
         return result;
     }
 
-    internal unsafe static void FinalizeProximityTree(std.pe* self)
+    internal unsafe static void FinalizeProximityTree(std.ProximityDeviceNodeBase* self)
     {
     }
 
@@ -934,64 +934,64 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void FreeProximityNode(std.pf* self, std.pd._Node* _Ptr, ulong count)
+    internal unsafe static void FreeProximityNode(std.ProximityDeviceNodeAllocator* self, std.ProximityDeviceNodeHead._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void DestroyProximityNode(std.pf* self, std.pd._Node* _Ptr)
+    internal unsafe static void DestroyProximityNode(std.ProximityDeviceNodeAllocator* self, std.ProximityDeviceNodeHead._Node* _Ptr)
     {
         ReleaseProximityNode(_Ptr);
     }
 
-    internal unsafe static std.oh.oj* AttachProximityDeviceNode(std.oh.oj* self, std.pd._Node* _Pnode)
+    internal unsafe static std.ProximityDeviceList.Iterator* AttachProximityDeviceNode(std.ProximityDeviceList.Iterator* self, std.ProximityDeviceNodeHead._Node* _Pnode)
     {
-        SetProximityHead((std.oh.oi*)self, _Pnode);
+        SetProximityHead((std.ProximityDeviceList.ConstIterator*)self, _Pnode);
         return self;
     }
 
-    internal unsafe static std.oh.oj* ResetProximityDeviceList(std.oh.oj* self)
+    internal unsafe static std.ProximityDeviceList.Iterator* ResetProximityDeviceList(std.ProximityDeviceList.Iterator* self)
     {
-        AdvanceProximityHead((std.oh.oi*)self);
+        AdvanceProximityHead((std.ProximityDeviceList.ConstIterator*)self);
         return self;
     }
 
-    internal unsafe static std.oh.oi* ClearProximityHead(std.oh.oi* self)
+    internal unsafe static std.ProximityDeviceList.ConstIterator* ClearProximityHead(std.ProximityDeviceList.ConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclProximityDevice** GetProximityDeviceHandle(std.oh.oi* self)
+    internal unsafe static dorlevia.Interop.CwclProximityDevice** GetProximityDeviceHandle(std.ProximityDeviceList.ConstIterator* self)
     {
-        dorlevia.Interop.CwclProximityDevice** result = jwi((std.pd._Node*)*(long*)self);
+        dorlevia.Interop.CwclProximityDevice** result = GetProximityNodeValue((std.ProximityDeviceNodeHead._Node*)*(long*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ProximityHeadEquals(std.oh.oi* self, std.oh.oi* _Right)
+    internal unsafe static bool ProximityHeadEquals(std.ProximityDeviceList.ConstIterator* self, std.ProximityDeviceList.ConstIterator* _Right)
     {
         bool result = *(long*)self == *(long*)_Right;
         return result;
     }
 
-    internal unsafe static std.pd._Node* AllocateProximityNodes(std.pf* self, ulong _Count)
+    internal unsafe static std.ProximityDeviceNodeHead._Node* AllocateProximityNodes(std.ProximityDeviceNodeAllocator* self, ulong _Count)
     {
-        std.pd._Node* result = jxz(_Count, null);
+        std.ProximityDeviceNodeHead._Node* result = AllocateProximityNodeArray(_Count, null);
         return result;
     }
 
-    internal unsafe static void ConstructProximityNodeLink(std.pg* self, std.pd._Node** _Ptr, std.pd._Node** _Val)
+    internal unsafe static void ConstructProximityNodeLink(std.ProximityDeviceNodePointerAllocator* self, std.ProximityDeviceNodeHead._Node** _Ptr, std.ProximityDeviceNodeHead._Node** _Val)
     {
         AllocateProximityNodeAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static void DestroyProximityNodeLink(std.pg* self, std.pd._Node** _Ptr)
+    internal unsafe static void DestroyProximityNodeLink(std.ProximityDeviceNodePointerAllocator* self, std.ProximityDeviceNodeHead._Node** _Ptr)
     {
         ReleaseProximityNodeLink(_Ptr);
     }
 
-    internal unsafe static std.oh.oi* SetProximityHead(std.oh.oi* self, std.pd._Node* _Pnode)
+    internal unsafe static std.ProximityDeviceList.ConstIterator* SetProximityHead(std.ProximityDeviceList.ConstIterator* self, std.ProximityDeviceNodeHead._Node* _Pnode)
     {
         *(long*)self = (long)_Pnode;
         return self;
@@ -1001,15 +1001,15 @@ internal partial class Module1
     /// Moves to the next proximity node by reading the link at the start of the current one. The
     /// head must point at a live node.
     /// </summary>
-    internal unsafe static std.oh.oi* AdvanceProximityHead(std.oh.oi* self)
+    internal unsafe static std.ProximityDeviceList.ConstIterator* AdvanceProximityHead(std.ProximityDeviceList.ConstIterator* self)
     {
-        *(long*)self = *(long*)GetProximityNodeLink((std.pd._Node*)*(long*)self);
+        *(long*)self = *(long*)GetProximityNodeLink((std.ProximityDeviceNodeHead._Node*)*(long*)self);
         return self;
     }
 
-    internal unsafe static std.pd._Node* GetProximityNodeHandle(std.oh.oi* self)
+    internal unsafe static std.ProximityDeviceNodeHead._Node* GetProximityNodeHandle(std.ProximityDeviceList.ConstIterator* self)
     {
-        std.pd._Node* result = (std.pd._Node*)*(long*)self;
+        std.ProximityDeviceNodeHead._Node* result = (std.ProximityDeviceNodeHead._Node*)*(long*)self;
         return result;
     }
 
@@ -1018,9 +1018,9 @@ internal partial class Module1
         AllocateProximityDeviceAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static std.pe* ForwardProximityTreeAllocator(std.pe* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceNodeBase* ForwardProximityTreeAllocator(std.ProximityDeviceNodeBase* self, std.NativeValueA* other)
     {
-        std.pe* result = self;
+        std.ProximityDeviceNodeBase* result = self;
         return result;
     }
 
@@ -1031,33 +1031,33 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ReleaseProximityNode(std.pd._Node* _Ptr)
+    internal unsafe static void ReleaseProximityNode(std.ProximityDeviceNodeHead._Node* _Ptr)
     {
     }
 
-    internal unsafe static std.pg* ForwardProximityListAllocator(std.pg* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceNodePointerAllocator* ForwardProximityListAllocator(std.ProximityDeviceNodePointerAllocator* self, std.NativeValueA* other)
     {
-        std.pg* result = self;
+        std.ProximityDeviceNodePointerAllocator* result = self;
         return result;
     }
 
-    internal unsafe static void AllocateProximityNodeAndCopy(std.pd._Node** _Ptr, std.pd._Node** _Val)
+    internal unsafe static void AllocateProximityNodeAndCopy(std.ProximityDeviceNodeHead._Node** _Ptr, std.ProximityDeviceNodeHead._Node** _Val)
     {
         void* _Vptr = _Ptr;
-        std.pd._Node** _Newvec = (std.pd._Node**)PlacementNew(unchecked((ulong)sizeof(std.pd._Node**)), _Vptr);
+        std.ProximityDeviceNodeHead._Node** _Newvec = (std.ProximityDeviceNodeHead._Node**)PlacementNew(unchecked((ulong)sizeof(std.ProximityDeviceNodeHead._Node**)), _Vptr);
         if (_Newvec != null)
         {
             *(long*)_Newvec = *(long*)_Val;
         }
     }
 
-    internal unsafe static void ReleaseProximityNodeLink(std.pd._Node** _Ptr)
+    internal unsafe static void ReleaseProximityNodeLink(std.ProximityDeviceNodeHead._Node** _Ptr)
     {
     }
 
-    internal unsafe static std.pf* ForwardProximityNodeAllocator(std.pf* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceNodeAllocator* ForwardProximityNodeAllocator(std.ProximityDeviceNodeAllocator* self, std.NativeValueA* other)
     {
-        std.pf* result = self;
+        std.ProximityDeviceNodeAllocator* result = self;
         return result;
     }
 
@@ -1075,7 +1075,7 @@ internal partial class Module1
     {
         // Reads two bytes as big-endian, the byte order SDP uses. For example, bytes 0x11 and 0x05
         // give 0x1105.
-        ushort result = (ushort)(((uint)kbw(self, pbData, nNdx) << 8) + kbw(self, pbData, nNdx + 1L));
+        ushort result = (ushort)(((uint)ReadSdpByte(self, pbData, nNdx) << 8) + ReadSdpByte(self, pbData, nNdx + 1L));
         return result;
     }
 
@@ -1087,84 +1087,84 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.qg.ListIteratorHolder* ClearSdpElementList(std.qg.ListIteratorHolder* self)
+    internal unsafe static std.SdpElementList.ListIteratorHolder* ClearSdpElementList(std.SdpElementList.ListIteratorHolder* self)
     {
-        ClearListIteratorNode((std.qg.ListIterator*)self);
+        ClearListIteratorNode((std.SdpElementList.ListIterator*)self);
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclSDPElement** GetSdpElementListHead(std.qg.ListIteratorHolder* self)
+    internal unsafe static dorlevia.Interop.CwclSDPElement** GetSdpElementListHead(std.SdpElementList.ListIteratorHolder* self)
     {
-        dorlevia.Interop.CwclSDPElement** result = ListIteratorNodePointer((std.qg.ListIterator*)self);
+        dorlevia.Interop.CwclSDPElement** result = ListIteratorNodePointer((std.SdpElementList.ListIterator*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool SdpElementIteratorNotEqual(std.qg.ListIterator* self, std.qg.ListIterator* _Right)
+    internal unsafe static bool SdpElementIteratorNotEqual(std.SdpElementList.ListIterator* self, std.SdpElementList.ListIterator* _Right)
     {
         bool result = !ListIteratorEquals(self, _Right);
         return result;
     }
 
-    internal unsafe static std.qj.SetIteratorHolder* ClearSdpAttributeList(std.qj.SetIteratorHolder* self)
+    internal unsafe static std.SdpAttributeSet.SetIteratorHolder* ClearSdpAttributeList(std.SdpAttributeSet.SetIteratorHolder* self)
     {
-        ClearSetIteratorNode((std.qj.SetIterator*)self);
+        ClearSetIteratorNode((std.SdpAttributeSet.SetIterator*)self);
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclSDPAttribute** GetSdpAttributeListHead(std.qj.SetIteratorHolder* self)
+    internal unsafe static dorlevia.Interop.CwclSDPAttribute** GetSdpAttributeListHead(std.SdpAttributeSet.SetIteratorHolder* self)
     {
-        dorlevia.Interop.CwclSDPAttribute** result = SetIteratorNodePointer((std.qj.SetIterator*)self);
+        dorlevia.Interop.CwclSDPAttribute** result = SetIteratorNodePointer((std.SdpAttributeSet.SetIterator*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool SdpAttributeIteratorNotEqual(std.qj.SetIterator* self, std.qj.SetIterator* _Right)
+    internal unsafe static bool SdpAttributeIteratorNotEqual(std.SdpAttributeSet.SetIterator* self, std.SdpAttributeSet.SetIterator* _Right)
     {
         bool result = !SetIteratorEquals(self, _Right);
         return result;
     }
 
-    internal unsafe static std.qm.MapIteratorHolder* ClearSdpServiceRecordList(std.qm.MapIteratorHolder* self)
+    internal unsafe static std.SdpServiceRecordMap.MapIteratorHolder* ClearSdpServiceRecordList(std.SdpServiceRecordMap.MapIteratorHolder* self)
     {
-        ClearMapIteratorNode((std.qm.MapIterator*)self);
+        ClearMapIteratorNode((std.SdpServiceRecordMap.MapIterator*)self);
         return self;
     }
 
-    internal unsafe static dorlevia.Interop.CwclSDPServiceRecord** GetSdpServiceRecordListHead(std.qm.MapIteratorHolder* self)
+    internal unsafe static dorlevia.Interop.CwclSDPServiceRecord** GetSdpServiceRecordListHead(std.SdpServiceRecordMap.MapIteratorHolder* self)
     {
-        dorlevia.Interop.CwclSDPServiceRecord** result = MapIteratorNodePointer((std.qm.MapIterator*)self);
+        dorlevia.Interop.CwclSDPServiceRecord** result = MapIteratorNodePointer((std.SdpServiceRecordMap.MapIterator*)self);
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool SdpServiceRecordIteratorNotEqual(std.qm.MapIterator* self, std.qm.MapIterator* _Right)
+    internal unsafe static bool SdpServiceRecordIteratorNotEqual(std.SdpServiceRecordMap.MapIterator* self, std.SdpServiceRecordMap.MapIterator* _Right)
     {
         bool result = !MapIteratorEquals(self, _Right);
         return result;
     }
 
-    internal unsafe static void ReleaseSdpStorage(std.qt* self)
+    internal unsafe static void ReleaseSdpStorage(std.SdpStorage* self)
     {
-        ReleaseSdpNodeBase((std.re*)self);
+        ReleaseSdpNodeBase((std.SdpNodeBase*)self);
     }
 
-    internal unsafe static void ReleaseSdpTree(std.qy* self)
+    internal unsafe static void ReleaseSdpTree(std.SdpTree* self)
     {
-        ReleaseSdpTreeBase((std.rf*)self);
+        ReleaseSdpTreeBase((std.SdpTreeBase*)self);
     }
 
-    internal unsafe static void ReleaseSdpList(std.rd* self)
+    internal unsafe static void ReleaseSdpList(std.SdpList* self)
     {
         DestroyListBase((std.ListBase*)self);
     }
 
-    internal unsafe static void ReleaseSdpNodeBase(std.re* self)
+    internal unsafe static void ReleaseSdpNodeBase(std.SdpNodeBase* self)
     {
         DestroyListHead((std.ListHead*)self);
     }
 
-    internal unsafe static void ReleaseSdpTreeBase(std.rf* self)
+    internal unsafe static void ReleaseSdpTreeBase(std.SdpTreeBase* self)
     {
         DestroySetBase((std.SetHead*)self);
     }

@@ -150,106 +150,106 @@ internal partial class Module1
 		Module1.ReleaseMapNodeStub(_Ptr);
 	}
 
-	internal static unsafe std.VectorFx.RadioList* SetIteratorNode(std.VectorFx.RadioList* c, std.RadioBufferCore._Node* _Pnode)
+	internal static unsafe std.RadioVector.RadioList* SetIteratorNode(std.RadioVector.RadioList* c, std.RadioBufferCore._Node* _Pnode)
 	{
-		Module1.SetIteratorNodeValue((std.VectorFx.RadioListBase*)c, _Pnode);
+		Module1.SetIteratorNodeValue((std.RadioVector.RadioListBase*)c, _Pnode);
 		return c;
 	}
 
-	internal static unsafe std.VectorFx.RadioList* ResetIteratorToHead(std.VectorFx.RadioList* c)
+	internal static unsafe std.RadioVector.RadioList* ResetIteratorToHead(std.RadioVector.RadioList* c)
 	{
-		Module1.AdvanceRadioIterator((std.VectorFx.RadioListBase*)c);
+		Module1.AdvanceRadioIterator((std.RadioVector.RadioListBase*)c);
 		return c;
 	}
 
-	internal static unsafe std.VectorFx.RadioListBase* ClearIterator(std.VectorFx.RadioListBase* c)
+	internal static unsafe std.RadioVector.RadioListBase* ClearIterator(std.RadioVector.RadioListBase* c)
 	{
 		*(long*)c = 0L;
 		return c;
 	}
 
-	internal static unsafe dorlevia.Interop.CwclBluetoothRadio** GetRadioIteratorSlot(std.VectorFx.RadioListBase* c)
+	internal static unsafe dorlevia.Interop.CwclBluetoothRadio** GetRadioIteratorSlot(std.RadioVector.RadioListBase* c)
 	{
 		return Module1.GetRadioNodeValue(*(std.RadioBufferCore._Node**)c);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool RadioIteratorEquals(std.VectorFx.RadioListBase* c, std.VectorFx.RadioListBase* _Right)
+	internal static unsafe bool RadioIteratorEquals(std.RadioVector.RadioListBase* c, std.RadioVector.RadioListBase* _Right)
 	{
 		// Two iterators are equal only when they hold the same node pointer; the comparison never
 		// looks at node contents.
 		return *(long*)c == *(long*)_Right;
 	}
 
-	internal static unsafe std.RadioBufferCore._Node* GetRadioIteratorNode(std.VectorFx.RadioListBase* c)
+	internal static unsafe std.RadioBufferCore._Node* GetRadioIteratorNode(std.RadioVector.RadioListBase* c)
 	{
 		return *(std.RadioBufferCore._Node**)c;
 	}
 
-	internal static unsafe std.VectorGa.ServiceList* SetServiceIteratorNode(std.VectorGa.ServiceList* c, std.ServiceBufferCore._Node* _Pnode)
+	internal static unsafe std.ServiceVector.ServiceList* SetServiceIteratorNode(std.ServiceVector.ServiceList* c, std.ServiceBufferCore._Node* _Pnode)
 	{
-		Module1.SetServiceIteratorValue((std.VectorGa.ServiceListBase*)c, _Pnode);
+		Module1.SetServiceIteratorValue((std.ServiceVector.ServiceListBase*)c, _Pnode);
 		return c;
 	}
 
-	internal static unsafe std.VectorGa.ServiceList* ResetServiceIteratorToHead(std.VectorGa.ServiceList* c)
+	internal static unsafe std.ServiceVector.ServiceList* ResetServiceIteratorToHead(std.ServiceVector.ServiceList* c)
 	{
-		Module1.AdvanceServiceIterator((std.VectorGa.ServiceListBase*)c);
+		Module1.AdvanceServiceIterator((std.ServiceVector.ServiceListBase*)c);
 		return c;
 	}
 
-	internal static unsafe std.VectorGa.ServiceListBase* ClearServiceIterator(std.VectorGa.ServiceListBase* c)
+	internal static unsafe std.ServiceVector.ServiceListBase* ClearServiceIterator(std.ServiceVector.ServiceListBase* c)
 	{
 		*(long*)c = 0L;
 		return c;
 	}
 
-	internal static unsafe dorlevia.Interop.CwclBluetoothService** GetServiceIteratorSlot(std.VectorGa.ServiceListBase* c)
+	internal static unsafe dorlevia.Interop.CwclBluetoothService** GetServiceIteratorSlot(std.ServiceVector.ServiceListBase* c)
 	{
 		return Module1.GetServiceNodeValue(*(std.ServiceBufferCore._Node**)c);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ServiceIteratorEquals(std.VectorGa.ServiceListBase* c, std.VectorGa.ServiceListBase* _Right)
+	internal static unsafe bool ServiceIteratorEquals(std.ServiceVector.ServiceListBase* c, std.ServiceVector.ServiceListBase* _Right)
 	{
 		return *(long*)c == *(long*)_Right;
 	}
 
-	internal static unsafe std.ServiceBufferCore._Node* GetServiceIteratorNode(std.VectorGa.ServiceListBase* c)
+	internal static unsafe std.ServiceBufferCore._Node* GetServiceIteratorNode(std.ServiceVector.ServiceListBase* c)
 	{
 		return *(std.ServiceBufferCore._Node**)c;
 	}
 
-	internal static unsafe std.VectorGd.DeviceList* SetDeviceIteratorNode(std.VectorGd.DeviceList* c, std.DeviceBufferCore._Node* _Pnode)
+	internal static unsafe std.DeviceVector.DeviceList* SetDeviceIteratorNode(std.DeviceVector.DeviceList* c, std.DeviceBufferCore._Node* _Pnode)
 	{
-		Module1.SetDeviceIteratorValue((std.VectorGd.DeviceListBase*)c, _Pnode);
+		Module1.SetDeviceIteratorValue((std.DeviceVector.DeviceListBase*)c, _Pnode);
 		return c;
 	}
 
-	internal static unsafe std.VectorGd.DeviceList* ResetDeviceIteratorToHead(std.VectorGd.DeviceList* c)
+	internal static unsafe std.DeviceVector.DeviceList* ResetDeviceIteratorToHead(std.DeviceVector.DeviceList* c)
 	{
-		Module1.AdvanceDeviceIterator((std.VectorGd.DeviceListBase*)c);
+		Module1.AdvanceDeviceIterator((std.DeviceVector.DeviceListBase*)c);
 		return c;
 	}
 
-	internal static unsafe std.VectorGd.DeviceListBase* ClearDeviceIterator(std.VectorGd.DeviceListBase* c)
+	internal static unsafe std.DeviceVector.DeviceListBase* ClearDeviceIterator(std.DeviceVector.DeviceListBase* c)
 	{
 		*(long*)c = 0L;
 		return c;
 	}
 
-	internal static unsafe dorlevia.Interop.CwclBluetoothDevice** GetDeviceIteratorSlot(std.VectorGd.DeviceListBase* c)
+	internal static unsafe dorlevia.Interop.CwclBluetoothDevice** GetDeviceIteratorSlot(std.DeviceVector.DeviceListBase* c)
 	{
 		return Module1.GetDeviceNodeValue(*(std.DeviceBufferCore._Node**)c);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DeviceIteratorEquals(std.VectorGd.DeviceListBase* c, std.VectorGd.DeviceListBase* _Right)
+	internal static unsafe bool DeviceIteratorEquals(std.DeviceVector.DeviceListBase* c, std.DeviceVector.DeviceListBase* _Right)
 	{
 		return *(long*)c == *(long*)_Right;
 	}
 
-	internal static unsafe std.DeviceBufferCore._Node* GetDeviceIteratorNode(std.VectorGd.DeviceListBase* c)
+	internal static unsafe std.DeviceBufferCore._Node* GetDeviceIteratorNode(std.DeviceVector.DeviceListBase* c)
 	{
 		return *(std.DeviceBufferCore._Node**)c;
 	}
@@ -350,37 +350,37 @@ internal partial class Module1
 		Module1.FreeMapNodeSlot(_Ptr);
 	}
 
-	internal static unsafe std.VectorFx.RadioListBase* SetIteratorNodeValue(std.VectorFx.RadioListBase* c, std.RadioBufferCore._Node* _Pnode)
+	internal static unsafe std.RadioVector.RadioListBase* SetIteratorNodeValue(std.RadioVector.RadioListBase* c, std.RadioBufferCore._Node* _Pnode)
 	{
 		*(std.RadioBufferCore._Node**)c = _Pnode;
 		return c;
 	}
 
-	internal static unsafe std.VectorFx.RadioListBase* AdvanceRadioIterator(std.VectorFx.RadioListBase* c)
+	internal static unsafe std.RadioVector.RadioListBase* AdvanceRadioIterator(std.RadioVector.RadioListBase* c)
 	{
 		*(std.RadioBufferCore._Node**)c = *Module1.AsNodePointer(*(std.RadioBufferCore._Node**)c);
 		return c;
 	}
 
-	internal static unsafe std.VectorGa.ServiceListBase* SetServiceIteratorValue(std.VectorGa.ServiceListBase* c, std.ServiceBufferCore._Node* _Pnode)
+	internal static unsafe std.ServiceVector.ServiceListBase* SetServiceIteratorValue(std.ServiceVector.ServiceListBase* c, std.ServiceBufferCore._Node* _Pnode)
 	{
 		*(std.ServiceBufferCore._Node**)c = _Pnode;
 		return c;
 	}
 
-	internal static unsafe std.VectorGa.ServiceListBase* AdvanceServiceIterator(std.VectorGa.ServiceListBase* c)
+	internal static unsafe std.ServiceVector.ServiceListBase* AdvanceServiceIterator(std.ServiceVector.ServiceListBase* c)
 	{
 		*(std.ServiceBufferCore._Node**)c = *Module1.AsListNodePointer(*(std.ServiceBufferCore._Node**)c);
 		return c;
 	}
 
-	internal static unsafe std.VectorGd.DeviceListBase* SetDeviceIteratorValue(std.VectorGd.DeviceListBase* c, std.DeviceBufferCore._Node* _Pnode)
+	internal static unsafe std.DeviceVector.DeviceListBase* SetDeviceIteratorValue(std.DeviceVector.DeviceListBase* c, std.DeviceBufferCore._Node* _Pnode)
 	{
 		*(std.DeviceBufferCore._Node**)c = _Pnode;
 		return c;
 	}
 
-	internal static unsafe std.VectorGd.DeviceListBase* AdvanceDeviceIterator(std.VectorGd.DeviceListBase* c)
+	internal static unsafe std.DeviceVector.DeviceListBase* AdvanceDeviceIterator(std.DeviceVector.DeviceListBase* c)
 	{
 		*(std.DeviceBufferCore._Node**)c = *Module1.AsMapNodePointer(*(std.DeviceBufferCore._Node**)c);
 		return c;

@@ -588,14 +588,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe DorleviaByteValueA* InitBt(DorleviaByteValueA* value)
+	internal static unsafe DorleviaByteValueA* InitByteValueA(DorleviaByteValueA* value)
 	{
 		// Only the first byte is cleared, because the value occupies a single byte.
 		memset(value, 0, 1ul);
 		return value;
 	}
 
-	internal static unsafe DorleviaByteValueA* InitBtValue(DorleviaByteValueA* value)
+	internal static unsafe DorleviaByteValueA* ClearByteValueA(DorleviaByteValueA* value)
 	{
 		memset(value, 0, 1ul);
 		DorleviaByteValueA* result = value;
@@ -603,12 +603,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool EqualsBt(DorleviaByteValueA* lhs, DorleviaByteValueA* rhs)
+	internal static unsafe bool ByteValueANotEquals(DorleviaByteValueA* lhs, DorleviaByteValueA* rhs)
 	{
 		int num;
-		// Returns true when MatchBt reports no match, so it is the reverse of what the name
+		// Returns true when ByteValueAEquals reports no match, so it is the reverse of what the name
 		// suggests.
-		if (!MatchBt(lhs, rhs))
+		if (!ByteValueAEquals(lhs, rhs))
 		{
 			num = 1;
 		}
@@ -620,13 +620,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe DorleviaByteValueB* InitBu(DorleviaByteValueB* value)
+	internal static unsafe DorleviaByteValueB* InitByteValueB(DorleviaByteValueB* value)
 	{
 		memset(value, 0, 1ul);
 		return value;
 	}
 
-	internal static unsafe DorleviaByteValueB* InitBuValue(DorleviaByteValueB* value)
+	internal static unsafe DorleviaByteValueB* ClearByteValueB(DorleviaByteValueB* value)
 	{
 		memset(value, 0, 1ul);
 		DorleviaByteValueB* result = value;
@@ -634,11 +634,11 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool EqualsBu(DorleviaByteValueB* lhs, DorleviaByteValueB* rhs)
+	internal static unsafe bool ByteValueBNotEquals(DorleviaByteValueB* lhs, DorleviaByteValueB* rhs)
 	{
 		int num;
-		// Returns true when MatchBu reports no match.
-		if (!MatchBu(lhs, rhs))
+		// Returns true when ByteValueBEquals reports no match.
+		if (!ByteValueBEquals(lhs, rhs))
 		{
 			num = 1;
 		}
@@ -821,7 +821,7 @@ internal partial class Module1
 
 	internal static unsafe void CloseAuthenticator(CwclAuthenticator* authenticator)
 	{
-		StopAndResetCym();
+		StopAuthenticator();
 	}
 
 	internal static unsafe void ResetAuthenticatorState(CwclAuthenticator* authenticator)

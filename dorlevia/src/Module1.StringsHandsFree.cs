@@ -132,22 +132,22 @@ internal partial class Module1
     {
         // The base connection sees every message first. Message 1066 then gets the GSM modem's own
         // handling.
-        ibh((dorlevia.Interop.CwclCustomClientConnection*)self, uMsg, wParam, lParam);
+        CustomClientWndProc((dorlevia.Interop.CwclCustomClientConnection*)self, uMsg, wParam, lParam);
         if ((uMsg == 1066u))
         {
-            ihv(self);
+            HandleGsmModemEvent(self);
         }
     }
 
     internal static unsafe ATL.NativeHandle* InitString(ATL.NativeHandle* self)
     {
-        hqv((ATL.ComStringRefBase*)self, hsv());
+        InitStringBase((ATL.ComStringRefBase*)self, GetStringManager());
         return self;
     }
 
     internal static unsafe ATL.NativeHandle* InitStringFromChars(ATL.NativeHandle* self, sbyte* pch, int nLength)
     {
-        hqv((ATL.ComStringRefBase*)self, pch, nLength, hsv());
+        InitStringBase((ATL.ComStringRefBase*)self, pch, nLength, GetStringManager());
         return self;
     }
 
@@ -160,9 +160,9 @@ internal partial class Module1
     internal static unsafe ATL.NativeHandle* TrimWhitespace(ATL.NativeHandle* self)
     {
         ATL.NativeHandle* result;
-        // Only trailing spaces are removed here. iko then handles the string that TrimRight has
+        // Only trailing spaces are removed here. TrimLeft then handles the string that TrimRight has
         // shortened in place.
-        result = iko(TrimRight(self));
+        result = TrimLeft(TrimRight(self));
         return result;
     }
 
@@ -207,7 +207,7 @@ internal partial class Module1
         bool result;
         // True only for a one-character string whose first byte equals ch1. An empty string fails
         // the length check before indexing.
-        if ((hpa((ATL.ComStringRefBase*)str2) == 1 && ijq((ATL.ComStringRefBase*)str2, 0) == ch1))
+        if ((GetAnsiLength((ATL.ComStringRefBase*)str2) == 1 && GetAnsiCharAt((ATL.ComStringRefBase*)str2, 0) == ch1))
         {
             match = 1;
         }
@@ -233,7 +233,7 @@ internal partial class Module1
         bool result;
         // Wide-character form of the same test. The length is checked first, so index 0 is never
         // read from an empty string.
-        if ((gba((ATL.AtlStringBase*)str2) == 1 && gay((ATL.AtlStringBase*)str2, 0) == ch1))
+        if ((GetLength((ATL.AtlStringBase*)str2) == 1 && GetStringCharAt((ATL.AtlStringBase*)str2, 0) == ch1))
         {
             match = 1;
         }
@@ -290,30 +290,30 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyList(std.kd* self)
+    internal static unsafe void DestroyList(std.StringListContainer* self)
     {
-        DestroyListBase((std.ke*)self);
+        DestroyListBase((std.StringListBase*)self);
     }
 
-    internal static unsafe void DestroyListBase(std.ke* self)
+    internal static unsafe void DestroyListBase(std.StringListBase* self)
     {
-        DestroyListNodes((std.kf*)self);
+        DestroyListNodes((std.StringNodeHead*)self);
     }
 
-    internal static unsafe void DestroyListNodes(std.kf* self)
+    internal static unsafe void DestroyListNodes(std.StringNodeHead* self)
     {
-        FreeListHead((std.kg*)self);
+        FreeListHead((std.StringNodeBase*)self);
     }
 
     internal static unsafe ATL.NativeHandle* InitStringWithManager(ATL.NativeHandle* self, ATL.IAtlStringMgr* pStringMgr)
     {
-        hqv((ATL.ComStringRefBase*)self, pStringMgr);
+        InitStringBase((ATL.ComStringRefBase*)self, pStringMgr);
         return self;
     }
 
     internal static unsafe ATL.NativeHandle* InitStringCharsWithManager(ATL.NativeHandle* self, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
     {
-        hqv((ATL.ComStringRefBase*)self, pch, nLength, pStringMgr);
+        InitStringBase((ATL.ComStringRefBase*)self, pch, nLength, pStringMgr);
         return self;
     }
 
@@ -322,7 +322,7 @@ internal partial class Module1
         int valid;
         int result;
         // The length argument is ignored by IsNonNullString, which checks only for null. A null
-        // psz is reported through fyw before any comparison is attempted.
+        // psz is reported through ThrowAtlException before any comparison is attempted.
         if ((IsNonNullString(psz, 4294967295UL) != 0))
         {
             valid = 1;
@@ -333,9 +333,9 @@ internal partial class Module1
         }
         if ((valid == 0))
         {
-            // Reached only for a null psz. _mbscmp is still called afterwards unless fyw does not
+            // Reached only for a null psz. _mbscmp is still called afterwards unless ThrowAtlException does not
             // return.
-            fyw(-2147467259);
+            ThrowAtlException(-2147467259);
         }
         // Compares as multibyte characters (_mbscmp) rather than as plain bytes. Zero means equal;
         // the sign gives the order.
@@ -395,16 +395,16 @@ internal partial class Module1
             // A full copy is needed when the old data is locked, or when the first field of the
             // two data blocks differs. Otherwise the source block is shared by reference. The
             // comparison reads only that first 8-byte field.
-            if ((fzk(oldData) || (*(long*)srcData != *(long*)oldData)))
+            if ((IsLocked(oldData) || (*(long*)srcData != *(long*)oldData)))
             {
-                AssignAnsiCString(self, GetCharBuffer(strSrc), hpa(strSrc));
+                AssignAnsiCString(self, GetCharBuffer(strSrc), GetAnsiLength(strSrc));
             }
             else
             {
                 // Takes the new reference before releasing the old one. If the order were reversed
                 // and both held the last reference, the data could be freed while still in use.
-                newData = igh(srcData);
-                fzm(oldData);
+                newData = CloneData(srcData);
+                ReleaseStringData(oldData);
                 AttachStringData(self, newData);
             }
         }
@@ -418,14 +418,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.kf._Node** NodeToHeadPointer(std.kf._Node* _Pnode)
+    internal static unsafe std.StringNodeHead._Node** NodeToHeadPointer(std.StringNodeHead._Node* _Pnode)
     {
-        std.kf._Node** result;
-        result = (std.kf._Node**)_Pnode;
+        std.StringNodeHead._Node** result;
+        result = (std.StringNodeHead._Node**)_Pnode;
         return result;
     }
 
-    internal static unsafe void FreeListHead(std.kg* self)
+    internal static unsafe void FreeListHead(std.StringNodeBase* self)
     {
     }
 
@@ -439,7 +439,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.NativeBuffer2.HandleRef* ResetIteratorToNode(std.NativeBuffer2.HandleRef* self, std.kf._Node* _Pnode)
+    internal static unsafe std.NativeBuffer2.HandleRef* ResetIteratorToNode(std.NativeBuffer2.HandleRef* self, std.StringNodeHead._Node* _Pnode)
     {
         SetIteratorNode((std.NativeBuffer2.HandleWrapper*)self, _Pnode);
         return self;
@@ -464,7 +464,7 @@ internal partial class Module1
     internal static unsafe ATL.NativeHandle* GetIteratorStringValue(std.NativeBuffer2.HandleWrapper* self)
     {
         ATL.NativeHandle* result;
-        result = ilh(*(std.kf._Node**)self);
+        result = GetStringNodeValue(*(std.StringNodeHead._Node**)self);
         return result;
     }
 
@@ -516,58 +516,58 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void FreeNode(std.kh* self, std.kf._Node* _Ptr, ulong __unnamed001)
+    internal static unsafe void FreeNode(std.StringNodeAllocator* self, std.StringNodeHead._Node* _Ptr, ulong __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.kf._Node* AllocateNodes(std.kh* self, ulong _Count)
+    internal static unsafe std.StringNodeHead._Node* AllocateNodes(std.StringNodeAllocator* self, ulong _Count)
     {
-        std.kf._Node* result;
-        result = ilz(_Count, null);
+        std.StringNodeHead._Node* result;
+        result = AllocateStringNodeArray(_Count, null);
         return result;
     }
 
-    internal static unsafe void ConstructNode(std.ki* self, std.kf._Node** _Ptr, std.kf._Node** _Val)
+    internal static unsafe void ConstructNode(std.StringNodePointerAllocator* self, std.StringNodeHead._Node** _Ptr, std.StringNodeHead._Node** _Val)
     {
         ConstructNodeHead(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyNode(std.ki* self, std.kf._Node** _Ptr)
+    internal static unsafe void DestroyNode(std.StringNodePointerAllocator* self, std.StringNodeHead._Node** _Ptr)
     {
         DestroyNodeHead(_Ptr);
     }
 
-    internal static unsafe std.NativeBuffer2.HandleWrapper* SetIteratorNode(std.NativeBuffer2.HandleWrapper* self, std.kf._Node* _Pnode)
+    internal static unsafe std.NativeBuffer2.HandleWrapper* SetIteratorNode(std.NativeBuffer2.HandleWrapper* self, std.StringNodeHead._Node* _Pnode)
     {
-        *(std.kf._Node**)self = _Pnode;
+        *(std.StringNodeHead._Node**)self = _Pnode;
         return self;
     }
 
     internal static unsafe std.NativeBuffer2.HandleWrapper* AdvanceIterator(std.NativeBuffer2.HandleWrapper* self)
     {
-        *(long*)self = *(long*)NodeToHeadPointer(*(std.kf._Node**)self);
+        *(long*)self = *(long*)NodeToHeadPointer(*(std.StringNodeHead._Node**)self);
         return self;
     }
 
-    internal static unsafe std.kf._Node* GetIteratorNode(std.NativeBuffer2.HandleWrapper* self)
+    internal static unsafe std.StringNodeHead._Node* GetIteratorNode(std.NativeBuffer2.HandleWrapper* self)
     {
-        std.kf._Node* result;
-        result = *(std.kf._Node**)self;
+        std.StringNodeHead._Node* result;
+        result = *(std.StringNodeHead._Node**)self;
         return result;
     }
 
     internal static unsafe void ConstructStringNode(std.NativeMover* self, ATL.NativeHandle* _Ptr, ATL.NativeHandle* _Val)
     {
-        imd(_Ptr, _Val);
+        ConstructStringValue(_Ptr, _Val);
     }
 
-    internal static unsafe void DeallocateNode(std.kh* self, std.kf._Node* _Ptr)
+    internal static unsafe void DeallocateNode(std.StringNodeAllocator* self, std.StringNodeHead._Node* _Ptr)
     {
         FreeNodeChain(_Ptr);
     }
 
-    internal static unsafe std.kg* ReturnListHead(std.kg* self, std.NativeMover* other)
+    internal static unsafe std.StringNodeBase* ReturnListHead(std.StringNodeBase* self, std.NativeMover* other)
     {
         return self;
     }
@@ -582,34 +582,34 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ki* ReturnNodeAllocator(std.ki* self, std.NativeMover* other)
+    internal static unsafe std.StringNodePointerAllocator* ReturnNodeAllocator(std.StringNodePointerAllocator* self, std.NativeMover* other)
     {
         return self;
     }
 
-    internal static unsafe void ConstructNodeHead(std.kf._Node** _Ptr, std.kf._Node** _Val)
+    internal static unsafe void ConstructNodeHead(std.StringNodeHead._Node** _Ptr, std.StringNodeHead._Node** _Val)
     {
-        std.kf._Node** node;
+        std.StringNodeHead._Node** node;
         void* place;
         place = ((void*)_Ptr);
         // Copies the node pointer into a caller-provided slot, 8 bytes wide on a 64-bit target.
-        node = (std.kf._Node**)PlacementNew(8UL, place);
+        node = (std.StringNodeHead._Node**)PlacementNew(8UL, place);
         if ((node != null))
         {
             *(long*)node = *(long*)_Val;
         }
     }
 
-    internal static unsafe void DestroyNodeHead(std.kf._Node** _Ptr)
+    internal static unsafe void DestroyNodeHead(std.StringNodeHead._Node** _Ptr)
     {
     }
 
-    internal static unsafe std.kh* ReturnAllocatorHandle(std.kh* self, std.NativeMover* other)
+    internal static unsafe std.StringNodeAllocator* ReturnAllocatorHandle(std.StringNodeAllocator* self, std.NativeMover* other)
     {
         return self;
     }
 
-    internal static unsafe void FreeNodeChain(std.kf._Node* _Ptr)
+    internal static unsafe void FreeNodeChain(std.StringNodeHead._Node* _Ptr)
     {
         ReleaseNodes(_Ptr, 0u);
     }
@@ -618,11 +618,11 @@ internal partial class Module1
     /// Bit 0 of flags decides whether the memory is freed after cleanup. FreeNodeChain passes 0, so
     /// it only runs cleanup.
     /// </summary>
-    internal static unsafe void* ReleaseNodes(std.kf._Node* self, uint flags)
+    internal static unsafe void* ReleaseNodes(std.StringNodeHead._Node* self, uint flags)
     {
         void* result;
         // Cleanup runs in every case, whether or not the memory is then freed.
-        img(self);
+        DestroyStringNodeValue(self);
         if (((flags & 1u) != 0u))
         {
             delete((void*)self);
@@ -638,7 +638,7 @@ internal partial class Module1
         if ((pszFormat == null))
         {
             // A null format string is reported before any buffer is touched.
-            fyw(-2147024809);
+            ThrowAtlException(-2147024809);
         }
         // _vscprintf returns the character count without the terminator. For "%d" with 123 the
         // result is 3, so 4 bytes are handed to vsprintf_s.
@@ -673,7 +673,7 @@ internal partial class Module1
 
     internal static unsafe std.NativeBuffer2.HandleWrapper* IncrementIterator(std.NativeBuffer2.HandleWrapper* self)
     {
-        *(long*)self = *(long*)ilg(*(std.kf._Node**)self);
+        *(long*)self = *(long*)NodeToHeadPointer(*(std.StringNodeHead._Node**)self);
         return self;
     }
 
@@ -692,11 +692,11 @@ internal partial class Module1
         result = -1L;
         // Linear search that stops at the first connection whose window matches. The result is -1
         // when none matches or the collection is empty.
-        for(index = 0L; (index < imy(self)); index++)
+        for(index = 0L; (index < GetConnectionCount(self)); index++)
         {
             dorlevia.Interop.CwclBlueSoleilHFConnection* connection;
-            connection = imz(self, index);
-            if (((nint)ims(connection) == (nint)hWnd))
+            connection = GetConnection(self, index);
+            if (((nint)GetWindowHandle(connection) == (nint)hWnd))
             {
                 result = index;
                 break;
@@ -756,12 +756,12 @@ internal partial class Module1
 
     /// <summary>
     /// Thread entry point: lpParam must be the service client. The thread always exit code 0,
-    /// whatever ioe does.
+    /// whatever RunSpecialServiceThread does.
     /// </summary>
     internal static unsafe uint ServiceThreadProc(void* lpParam)
     {
         uint result;
-        ioe((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)lpParam);
+        RunSpecialServiceThread((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)lpParam);
         result = 0u;
         return result;
     }
@@ -769,11 +769,11 @@ internal partial class Module1
     internal static unsafe void ReleaseReferenceCount()
     {
         // Guards against going below zero when a release has no matching acquire.
-        if ((cns > 0u))
+        if ((ReferenceCount > 0u))
         {
-            cns = (cns - 1u);
+            ReferenceCount = (ReferenceCount - 1u);
             // Shared state is torn down only when the last reference is released.
-            if ((cns == 0u))
+            if ((ReferenceCount == 0u))
             {
                 gxs(null);
                 gwq(null);
@@ -787,19 +787,19 @@ internal partial class Module1
         dorlevia.dorleviaBluetoothAPI api;
         // Every query returns 40 unless the client is connected. The installed stack is looked up
         // only after this check.
-        if ((ing((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
+        if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
             result = 40;
         }
         else
         {
-            api = GetRadioApi(iok((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
+            api = GetRadioApi(GetClientRadio((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
             // Only BlueSoleil does real work. The Microsoft, Toshiba and WidComm handlers always
             // return 4, and an unknown stack returns 15.
             switch (api)
             {
             case dorlevia.dorleviaBluetoothAPI.baBlueSoleil:
-                result = iov(self);
+                result = QueryBlueSoleilVersion(self);
                 break;
             case dorlevia.dorleviaBluetoothAPI.baMicrosoft:
                 result = QueryMicrosoftVersion(self);
@@ -869,17 +869,17 @@ internal partial class Module1
     {
         int result;
         dorlevia.dorleviaBluetoothAPI api;
-        if ((ing((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
+        if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
             result = 40;
         }
         else
         {
-            api = GetRadioApi(iok((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
+            api = GetRadioApi(GetClientRadio((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
             switch (api)
             {
             case dorlevia.dorleviaBluetoothAPI.baBlueSoleil:
-                result = iqf(self);
+                result = QueryBlueSoleilFeatures(self);
                 break;
             case dorlevia.dorleviaBluetoothAPI.baMicrosoft:
                 result = QueryMicrosoftFeatures(self);
@@ -923,17 +923,17 @@ internal partial class Module1
     {
         int result;
         dorlevia.dorleviaBluetoothAPI api;
-        if ((ing((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
+        if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
             result = 40;
         }
         else
         {
-            api = GetRadioApi(iok((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
+            api = GetRadioApi(GetClientRadio((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
             switch (api)
             {
             case dorlevia.dorleviaBluetoothAPI.baBlueSoleil:
-                result = ird(self, rsMan);
+                result = QueryManufacturerBlueSoleil(self, rsMan);
                 break;
             case dorlevia.dorleviaBluetoothAPI.baMicrosoft:
                 result = QueryManufacturerMicrosoft(self, rsMan);
@@ -977,17 +977,17 @@ internal partial class Module1
     {
         int result;
         dorlevia.dorleviaBluetoothAPI api;
-        if ((ing((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
+        if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
             result = 40;
         }
         else
         {
-            api = GetRadioApi(iok((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
+            api = GetRadioApi(GetClientRadio((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
             switch (api)
             {
             case dorlevia.dorleviaBluetoothAPI.baBlueSoleil:
-                result = iri(self, rsModel);
+                result = QueryModelBlueSoleil(self, rsModel);
                 break;
             case dorlevia.dorleviaBluetoothAPI.baMicrosoft:
                 result = QueryModelMicrosoft(self, rsModel);
@@ -1093,38 +1093,38 @@ internal partial class Module1
             break;
         }
         // No window means nowhere to post, and the event is dropped silently.
-        if ((cnq != null))
+        if ((AvrcpWindow != null))
         {
             // The button goes in wParam and the state in lParam. AvrcpWndProc unpacks message 1077
             // in the same order.
-            PostMessageW(cnq, 1077u, (ulong)(int)button, (long)(int)state);
+            PostMessageW(AvrcpWindow, 1077u, (ulong)(int)button, (long)(int)state);
         }
     }
 
     internal static unsafe void OnAvrcpEvent(ushort @event, byte* param)
     {
         // Only event 2819 is turned into a message. The parameter block is freed for every event.
-        if (((cnq != null)
+        if (((AvrcpWindow != null)
                     && (@event == 2819)))
         {
-            PostMessageW(cnq, 1027u, 0UL, 0L);
+            PostMessageW(AvrcpWindow, 1027u, 0UL, 0L);
         }
         // The parameter block is released here whether or not a message was posted, so receivers
         // must not keep the pointer.
         if ((param != null))
         {
-            grj((void*)param);
+            FreeAvrcpParam((void*)param);
         }
     }
 
     internal static unsafe sbyte OnAvrcpResponse(uint hdl, ushort rsp_type, byte* param)
     {
         sbyte result;
-        if ((cnq != null))
+        if ((AvrcpWindow != null))
         {
             // Posts the raw param pointer in lParam. The receiving window reads memory it does not
             // own, which remains valid only as long as the caller keeps it.
-            PostMessageW(cnq, 1082u, (ulong)rsp_type, (long)param);
+            PostMessageW(AvrcpWindow, 1082u, (ulong)rsp_type, (long)param);
         }
         // Returns 1 even when no window exists, so the caller always sees the response as handled.
         result = 1;
@@ -1140,7 +1140,7 @@ internal partial class Module1
     {
         // The target window is cleared first, so callbacks that arrive during teardown post
         // nothing.
-        cnq = null;
+        AvrcpWindow = null;
         inj((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self);
         gvc(null);
         gva(null);
@@ -1154,17 +1154,17 @@ internal partial class Module1
         dorlevia.dorleviaBluetoothAPI api;
         // Buttons are sent only while connected, with the same 40, 4 and 15 codes as the
         // hands-free queries.
-        if ((ing((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
+        if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
             result = 40;
         }
         else
         {
-            api = GetRadioApi(iok((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
+            api = GetRadioApi(GetClientRadio((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self));
             switch (api)
             {
             case dorlevia.dorleviaBluetoothAPI.baBlueSoleil:
-                result = irz(self, Button);
+                result = SendButtonBlueSoleil(self, Button);
                 break;
             case dorlevia.dorleviaBluetoothAPI.baMicrosoft:
                 result = SendButtonMicrosoft(self, Button);
@@ -1208,30 +1208,30 @@ internal partial class Module1
     {
         // The base class handles every message first. Only 1077 is then turned into a button
         // event.
-        iol((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self, uMsg, wParam, lParam);
+        SpecialServiceWndProc((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self, uMsg, wParam, lParam);
         if ((uMsg != 1077u))
         {
             return;
         }
         // Casts wParam and lParam back into the button and state that FireAvrcpButton packed.
-        irx(self, (dorlevia.dorleviaAVRCPButton)(int)wParam, (dorlevia.dorleviaAVRCPButtonState)(int)lParam);
+        DoAvrcpButton(self, (dorlevia.dorleviaAVRCPButton)(int)wParam, (dorlevia.dorleviaAVRCPButtonState)(int)lParam);
     }
 
-    internal static unsafe std.km.ko* ResetMap(std.km.ko* self)
+    internal static unsafe std.HFConnectionMap.MapIteratorHolder* ResetMap(std.HFConnectionMap.MapIteratorHolder* self)
     {
-        ResetMapIterator((std.km.MapIterator*)self);
+        ResetMapIterator((std.HFConnectionMap.MapIterator*)self);
         return self;
     }
 
-    internal static unsafe dorlevia.Interop.CwclBlueSoleilHFConnection** GetMapHead(std.km.ko* self)
+    internal static unsafe dorlevia.Interop.CwclBlueSoleilHFConnection** GetMapHead(std.HFConnectionMap.MapIteratorHolder* self)
     {
         dorlevia.Interop.CwclBlueSoleilHFConnection** result;
-        result = GetMapIteratorHead((std.km.MapIterator*)self);
+        result = GetMapIteratorHead((std.HFConnectionMap.MapIterator*)self);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool MapIteratorNotEquals(std.km.MapIterator* self, std.km.MapIterator* _Right)
+    internal static unsafe bool MapIteratorNotEquals(std.HFConnectionMap.MapIterator* self, std.HFConnectionMap.MapIterator* _Right)
     {
         int different;
         bool result;
@@ -1247,12 +1247,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyMap(std.kt* self)
+    internal static unsafe void DestroyMap(std.HFConnectionMapContainer* self)
     {
-        DestroyMapBase((std.ku*)self);
+        DestroyMapBase((std.HFConnectionMapBase*)self);
     }
 
-    internal static unsafe void DestroyMapBase(std.ku* self)
+    internal static unsafe void DestroyMapBase(std.HFConnectionMapBase* self)
     {
         DestroyMapNodes((std.MapHead*)self);
     }
@@ -1293,33 +1293,33 @@ internal partial class Module1
         DestroyMapNode(_Ptr);
     }
 
-    internal static unsafe std.km.ko* InitMapFromNode(std.km.ko* self, std.MapHead._Node* _Pnode)
+    internal static unsafe std.HFConnectionMap.MapIteratorHolder* InitMapFromNode(std.HFConnectionMap.MapIteratorHolder* self, std.MapHead._Node* _Pnode)
     {
-        SetIteratorNode((std.km.MapIterator*)self, _Pnode);
+        SetIteratorNode((std.HFConnectionMap.MapIterator*)self, _Pnode);
         return self;
     }
 
-    internal static unsafe std.km.ko* ClearMap(std.km.ko* self)
+    internal static unsafe std.HFConnectionMap.MapIteratorHolder* ClearMap(std.HFConnectionMap.MapIteratorHolder* self)
     {
-        AdvanceIteratorNode((std.km.MapIterator*)self);
+        AdvanceIteratorNode((std.HFConnectionMap.MapIterator*)self);
         return self;
     }
 
-    internal static unsafe std.km.MapIterator* ResetMapIterator(std.km.MapIterator* self)
+    internal static unsafe std.HFConnectionMap.MapIterator* ResetMapIterator(std.HFConnectionMap.MapIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe dorlevia.Interop.CwclBlueSoleilHFConnection** GetMapIteratorHead(std.km.MapIterator* self)
+    internal static unsafe dorlevia.Interop.CwclBlueSoleilHFConnection** GetMapIteratorHead(std.HFConnectionMap.MapIterator* self)
     {
         dorlevia.Interop.CwclBlueSoleilHFConnection** result;
-        result = itj(*(std.MapHead._Node**)self);
+        result = GetHFConnectionNodeValue(*(std.MapHead._Node**)self);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool MapIteratorsEqual(std.km.MapIterator* self, std.km.MapIterator* _Right)
+    internal static unsafe bool MapIteratorsEqual(std.HFConnectionMap.MapIterator* self, std.HFConnectionMap.MapIterator* _Right)
     {
         int equal;
         bool result;
@@ -1336,7 +1336,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.MapHead._Node* GetMapIteratorNode(std.km.MapIterator* self)
+    internal static unsafe std.MapHead._Node* GetMapIteratorNode(std.HFConnectionMap.MapIterator* self)
     {
         std.MapHead._Node* result;
         result = *(std.MapHead._Node**)self;
@@ -1346,7 +1346,7 @@ internal partial class Module1
     internal static unsafe std.MapHead._Node* AllocateMapNodes(std.MapRoot* self, ulong _Count)
     {
         std.MapHead._Node* result;
-        result = itw(_Count, null);
+        result = AllocateHFConnectionNodeArray(_Count, null);
         return result;
     }
 }

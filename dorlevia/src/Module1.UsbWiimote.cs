@@ -9,7 +9,7 @@ internal partial class Module1
 {
 /// <summary>
 /// Order matters. Clearing the user-data slot (-21, GWLP_USERDATA) first makes LoaderWindowProc see
-/// null and stop forwarding. The window procedure (-4, GWLP_WNDPROC) is then set back to eqx, so
+/// null and stop forwarding. The window procedure (-4, GWLP_WNDPROC) is then set back to DefaultWindowProc, so
 /// the messages sent during DestroyWindow never reach the loader. *rhWnd must hold a live window
 /// handle because it is not checked.
 /// </summary>
@@ -17,7 +17,7 @@ internal static unsafe void DestroyMessageWindow(HWND__** rhWnd)
 {
 {
 SetWindowLongPtrW(*rhWnd, -21, 0);
-SetWindowLongPtrW(*rhWnd, -4, eqx);
+SetWindowLongPtrW(*rhWnd, -4, DefaultWindowProc);
 DestroyWindow(*rhWnd);
 *rhWnd = null;
 }
@@ -34,7 +34,7 @@ if (loader != null)
 {
 // The loader's handling never replaces default processing. DefWindowProcW still runs for every
 // message, and its value is the one returned.
-kzz(loader, uMsg, wParam, lParam);
+HandleToshibaLoaderMessage(loader, uMsg, wParam, lParam);
 }
 long @result = DefWindowProcW(hWnd, uMsg, wParam, lParam);
 return @result;
@@ -43,7 +43,7 @@ return @result;
 internal static unsafe HWND__* GetWindowHandle()
 {
 {
-HWND__* @result = eyx;
+HWND__* @result = WindowHandle;
 return @result;
 }
 }
@@ -51,7 +51,7 @@ return @result;
 internal static unsafe bool IsWindowCreated()
 {
 {
-bool @result = eyx != null;
+bool @result = WindowHandle != null;
 return @result;
 }
 }
@@ -79,7 +79,7 @@ internal static unsafe void CheckUSBDeviceIndex(CwclUSBDevices* c, long nIndex)
 {
 {
 // Valid indices run from 0 to count minus 1. On an empty list every index throws.
-if (nIndex<0 || nIndex>=lba(c))
+if (nIndex<0 || nIndex>=GetUSBDeviceCount(c))
 {
 throw new dorlevia.dorleviaEIndexOutOfBounds();
 }
@@ -88,11 +88,11 @@ throw new dorlevia.dorleviaEIndexOutOfBounds();
 internal static unsafe void ClearUSBDevices(CwclUSBDevices* c)
 {
 {
-// This always removes the element at index 0 until the count reaches zero. It ends only if lax
+// This always removes the element at index 0 until the count reaches zero. It ends only if RemoveUSBDevice
 // lowers the count on every call.
-while (lba(c)!=0)
+while (GetUSBDeviceCount(c)!=0)
 {
-lax(c, 0);
+RemoveUSBDevice(c, 0);
 }
 }
 }
@@ -120,33 +120,33 @@ ReleaseString((ATL.NativeValue*)c);
 }
 internal static unsafe void UpdateUSBMonitor(CwclUSBMonitor* c)
 {
-// A refresh is skipped when gas reports the USB transport. ForceUpdateUSBMonitor ignores that
+// A refresh is skipped when IsTransportAvailable reports the USB transport. ForceUpdateUSBMonitor ignores that
 // condition.
-if (!gas(dorlevia.dorleviaTransport.trUSB))
+if (!IsTransportAvailable(dorlevia.dorleviaTransport.trUSB))
 {
-lbp(c);
+RefreshUSBMonitor(c);
 }
 }
 internal static unsafe void ForceUpdateUSBMonitor(CwclUSBMonitor* c)
 {
-lbp(c);
+RefreshUSBMonitor(c);
 }
-internal static unsafe std.tj.NodeList* InitNodeList(std.tj.NodeList* c)
+internal static unsafe std.USBDeviceList.NodeList* InitNodeList(std.USBDeviceList.NodeList* c)
 {
 {
-InitNodeListIterator((std.tj.NodeListIterator*)c);
+InitNodeListIterator((std.USBDeviceList.NodeListIterator*)c);
 return c;
 }
 }
-internal static unsafe CwclUSBDevice** DerefNodeList(std.tj.NodeList* c)
+internal static unsafe CwclUSBDevice** DerefNodeList(std.USBDeviceList.NodeList* c)
 {
 {
-CwclUSBDevice** @result = DerefNodeListIterator((std.tj.NodeListIterator*)c);
+CwclUSBDevice** @result = DerefNodeListIterator((std.USBDeviceList.NodeListIterator*)c);
 return @result;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool NodeIteratorNotEquals(std.tj.NodeListIterator* c, std.tj.NodeListIterator* _Right)
+internal static unsafe bool NodeIteratorNotEquals(std.USBDeviceList.NodeListIterator* c, std.USBDeviceList.NodeListIterator* _Right)
 {
 {
 bool @result = !NodeIteratorEquals(c, _Right);
@@ -205,44 +205,44 @@ internal static unsafe void DestroyNode(std.NodeAllocator* c, std.TreeHead._Node
 DestroyNodeValue(_Ptr);
 }
 }
-internal static unsafe std.tj.NodeList* InitNodeList(std.tj.NodeList* c, std.TreeHead._Node* _Pnode)
+internal static unsafe std.USBDeviceList.NodeList* InitNodeList(std.USBDeviceList.NodeList* c, std.TreeHead._Node* _Pnode)
 {
 {
-InitNodeListIterator((std.tj.NodeListIterator*)c, _Pnode);
+InitNodeListIterator((std.USBDeviceList.NodeListIterator*)c, _Pnode);
 return c;
 }
 }
-internal static unsafe std.tj.NodeList* IncrementNodeList(std.tj.NodeList* c)
+internal static unsafe std.USBDeviceList.NodeList* IncrementNodeList(std.USBDeviceList.NodeList* c)
 {
 {
-IncrementNodeListIterator((std.tj.NodeListIterator*)c);
-std.tj.NodeList* @result = c;
+IncrementNodeListIterator((std.USBDeviceList.NodeListIterator*)c);
+std.USBDeviceList.NodeList* @result = c;
 return @result;
 }
 }
-internal static unsafe std.tj.NodeListIterator* InitNodeListIterator(std.tj.NodeListIterator* c)
+internal static unsafe std.USBDeviceList.NodeListIterator* InitNodeListIterator(std.USBDeviceList.NodeListIterator* c)
 {
 {
 *(std.TreeHead._Node**)c = null;
 return c;
 }
 }
-internal static unsafe CwclUSBDevice** DerefNodeListIterator(std.tj.NodeListIterator* c)
+internal static unsafe CwclUSBDevice** DerefNodeListIterator(std.USBDeviceList.NodeListIterator* c)
 {
 {
-CwclUSBDevice** @result = lcz(*(std.TreeHead._Node**)c);
+CwclUSBDevice** @result = GetUSBDeviceNodeValue(*(std.TreeHead._Node**)c);
 return @result;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool NodeIteratorEquals(std.tj.NodeListIterator* c, std.tj.NodeListIterator* _Right)
+internal static unsafe bool NodeIteratorEquals(std.USBDeviceList.NodeListIterator* c, std.USBDeviceList.NodeListIterator* _Right)
 {
 {
 bool @result = *(std.TreeHead._Node**)c == *(std.TreeHead._Node**)_Right;
 return @result;
 }
 }
-internal static unsafe std.TreeHead._Node* GetIteratorNode(std.tj.NodeListIterator* c)
+internal static unsafe std.TreeHead._Node* GetIteratorNode(std.USBDeviceList.NodeListIterator* c)
 {
 {
 std.TreeHead._Node* @result = *(std.TreeHead._Node**)c;
@@ -252,7 +252,7 @@ return @result;
 internal static unsafe std.TreeHead._Node* AllocateNodes(std.NodeAllocator* c, ulong _Count)
 {
 {
-std.TreeHead._Node* @result = ldn(_Count, 0);
+std.TreeHead._Node* @result = AllocateTreeNodeArray(_Count, 0);
 return @result;
 }
 }
@@ -268,14 +268,14 @@ internal static unsafe void DestroyNodePointer(std.PointerAllocator* c, std.Tree
 DestroyNodePointerValue(_Ptr);
 }
 }
-internal static unsafe std.tj.NodeListIterator* InitNodeListIterator(std.tj.NodeListIterator* c, std.TreeHead._Node* _Pnode)
+internal static unsafe std.USBDeviceList.NodeListIterator* InitNodeListIterator(std.USBDeviceList.NodeListIterator* c, std.TreeHead._Node* _Pnode)
 {
 {
 *(std.TreeHead._Node**)c = _Pnode;
 return c;
 }
 }
-internal static unsafe std.tj.NodeListIterator* IncrementNodeListIterator(std.tj.NodeListIterator* c)
+internal static unsafe std.USBDeviceList.NodeListIterator* IncrementNodeListIterator(std.USBDeviceList.NodeListIterator* c)
 {
 {
 *(std.TreeHead._Node**)c = *NextNodePointer(*(std.TreeHead._Node**)c);
@@ -341,21 +341,21 @@ if ((@result = (CwclUSBDevice**)PlacementNew(8UL, (void*)_Ptr)) != null)
 }
 internal static unsafe void DestroyVirtualCOMPort(CwclVirtualCOMPort* c)
 {
-ldy(c);
+ReleaseVirtualCOMPort(c);
 }
 internal static unsafe void PostNotifyMessage()
 {
-if (fom != null)
+if (NotifyWindow != null)
 {
 // PostMessageW queues the message and returns without waiting. 1054 lies in the private range that
-// starts at WM_USER (1024), above the system message numbers. Nothing is posted while fom is null.
-PostMessageW(fom, 1054U, 0UL, 0L);
+// starts at WM_USER (1024), above the system message numbers. Nothing is posted while NotifyWindow is null.
+PostMessageW(NotifyWindow, 1054U, 0UL, 0L);
 }
 }
 internal static void NotifyIfIdle()
 {
 // This posts only when no EnterOperation is still unmatched.
-if (fon==0)
+if (OperationCount==0)
 {
 PostNotifyMessage();
 }
@@ -366,45 +366,45 @@ PostNotifyMessage();
 /// </summary>
 internal static void EnterOperation()
 {
-Interlocked.Increment(ref fon);
+Interlocked.Increment(ref OperationCount);
 }
 internal static void LeaveOperation()
 {
 // Only the call that brings the count to zero posts. With nested or overlapping operations that is
 // the last one to finish.
-if (Interlocked.Decrement(ref fon)==0)
+if (Interlocked.Decrement(ref OperationCount)==0)
 {
 PostNotifyMessage();
 }
 }
 internal static unsafe int AttachWindow(HWND__* hWnd)
 {
-// Attaching is refused with 200 while the window held in eyx exists, and with 201 when lgd returns
-// 0. fmx changes only on success.
+// Attaching is refused with 200 while the window held in WindowHandle exists, and with 201 when IsWindow returns
+// 0. AttachedWindow changes only on success.
 if (IsWindowCreated())
 {
 return 200;
 }
-if (lgd(hWnd)==0)
+if (IsWindow(hWnd)==0)
 {
 return 201;
 }
-fmx = hWnd;
+AttachedWindow = hWnd;
 return dorlevia.dorleviaErrors.DORLEVIA_E_SUCCESS;
 }
 internal static unsafe void DetachWindow()
 {
 if (IsWindowAttached())
 {
-// lge runs while fmx still holds the handle. A call with nothing attached does nothing.
+// lge runs while AttachedWindow still holds the handle. A call with nothing attached does nothing.
 lge();
-fmx = null;
+AttachedWindow = null;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsWindowAttached()
 {
-bool @result = fmx != null;
+bool @result = AttachedWindow != null;
 return @result;
 }
 [return: MarshalAs(UnmanagedType.U1)]
@@ -473,15 +473,15 @@ return 0U;
 /// </summary>
 internal static unsafe void WiimoteDataCallback(void* pParam, void* lpData, ushort uDataLen)
 {
-lkj((CwclWiimote*)pParam, lpData, uDataLen);
+ProcessWiimoteData((CwclWiimote*)pParam, lpData, uDataLen);
 }
 /// <summary>
-/// This follows the same flag rule as DeleteUSBDevice. lih always runs, and bit 0 of e alone
+/// This follows the same flag rule as DeleteUSBDevice. DestroyWiimoteHIDParams always runs, and bit 0 of e alone
 /// decides whether the memory is freed.
 /// </summary>
 internal static unsafe void* DeleteWiimoteHIDParams(CwclWiimoteHIDParams* c, uint e)
 {
-lih(c);
+DestroyWiimoteHIDParams(c);
 if ((e&1U)!=0U)
 {
 delete((void*)c);
@@ -522,47 +522,47 @@ internal static unsafe int SetReportType(CwclWiimote* c, dorlevia.dorleviaWiimot
 {
 // The IR sensitivity is always set to its maximum level. Only the report type and the continuous
 // flag come from the caller.
-int @result = ljn(c, aType, dorlevia.dorleviaWiimoteIRSensitivity.WiiLevelMaximum, fContinuous);
+int @result = SetReportTypeWithSensitivity(c, aType, dorlevia.dorleviaWiimoteIRSensitivity.WiiLevelMaximum, fContinuous);
 return @result;
 }
 }
 internal static unsafe void ForwardWiimoteData(CwclWiimote* c, byte* pData, uint dwSize)
 {
-// ForwardWiimoteData and ForwardWiimoteDataEx both pass the same arguments to ljz.
-ljz(c, pData, dwSize);
+// ForwardWiimoteData and ForwardWiimoteDataEx both pass the same arguments to HandleWiimoteData.
+HandleWiimoteData(c, pData, dwSize);
 }
 internal static unsafe void ForwardWiimoteDataEx(CwclWiimote* c, byte* pData, uint dwSize)
 {
-ljz(c, pData, dwSize);
+HandleWiimoteData(c, pData, dwSize);
 }
 internal static unsafe void ReleaseWiimote(CwclWiimote* c)
 {
-lik(c);
+DestroyWiimote(c);
 }
-internal static unsafe void** DerefDeviceList(std.tw.DeviceListContainer* c)
+internal static unsafe void** DerefDeviceList(std.DeviceHandleList.DeviceListContainer* c)
 {
 {
-void** @result = DerefDeviceListIterator((std.tw.DeviceListIterator*)c);
+void** @result = DerefDeviceListIterator((std.DeviceHandleList.DeviceListIterator*)c);
 return @result;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool DeviceIteratorNotEquals(std.tw.DeviceListIterator* c, std.tw.DeviceListIterator* _Right)
+internal static unsafe bool DeviceIteratorNotEquals(std.DeviceHandleList.DeviceListIterator* c, std.DeviceHandleList.DeviceListIterator* _Right)
 {
 {
 bool @result = !DeviceIteratorEquals(c, _Right);
 return @result;
 }
 }
-internal static unsafe _dorleviaWiimoteReadRecord** DerefReadRecordList(std.tz.ReadRecordListContainer* c)
+internal static unsafe _dorleviaWiimoteReadRecord** DerefReadRecordList(std.ReadRecordList.ReadRecordListContainer* c)
 {
 {
-_dorleviaWiimoteReadRecord** @result = DerefReadRecordListIterator((std.tz.ReadRecordListIterator*)c);
+_dorleviaWiimoteReadRecord** @result = DerefReadRecordListIterator((std.ReadRecordList.ReadRecordListIterator*)c);
 return @result;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool ReadRecordIteratorNotEquals(std.tz.ReadRecordListIterator* c, std.tz.ReadRecordListIterator* _Right)
+internal static unsafe bool ReadRecordIteratorNotEquals(std.ReadRecordList.ReadRecordListIterator* c, std.ReadRecordList.ReadRecordListIterator* _Right)
 {
 {
 bool @result = !ReadRecordIteratorEquals(c, _Right);
@@ -653,66 +653,66 @@ internal static unsafe void DestroyReadRecordNode(std.ReadRecordNodeAllocator* c
 DestroyReadRecordNodeValue(_Ptr);
 }
 }
-internal static unsafe std.tw.DeviceListContainer* InitDeviceList(std.tw.DeviceListContainer* c, std.DeviceTreeHead._Node* _Pnode)
+internal static unsafe std.DeviceHandleList.DeviceListContainer* InitDeviceList(std.DeviceHandleList.DeviceListContainer* c, std.DeviceTreeHead._Node* _Pnode)
 {
 {
-InitDeviceListIterator((std.tw.DeviceListIterator*)c, _Pnode);
+InitDeviceListIterator((std.DeviceHandleList.DeviceListIterator*)c, _Pnode);
 return c;
 }
 }
-internal static unsafe void** DerefDeviceListIterator(std.tw.DeviceListIterator* c)
+internal static unsafe void** DerefDeviceListIterator(std.DeviceHandleList.DeviceListIterator* c)
 {
 {
-void** @result = lmy(*(std.DeviceTreeHead._Node**)c);
+void** @result = GetDeviceTreeNodeValue(*(std.DeviceTreeHead._Node**)c);
 return @result;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool DeviceIteratorEquals(std.tw.DeviceListIterator* c, std.tw.DeviceListIterator* _Right)
+internal static unsafe bool DeviceIteratorEquals(std.DeviceHandleList.DeviceListIterator* c, std.DeviceHandleList.DeviceListIterator* _Right)
 {
 {
 bool @result = *(std.DeviceTreeHead._Node**)c == *(std.DeviceTreeHead._Node**)_Right;
 return @result;
 }
 }
-internal static unsafe std.DeviceTreeHead._Node* GetDeviceIteratorNode(std.tw.DeviceListIterator* c)
+internal static unsafe std.DeviceTreeHead._Node* GetDeviceIteratorNode(std.DeviceHandleList.DeviceListIterator* c)
 {
 {
 std.DeviceTreeHead._Node* @result = *(std.DeviceTreeHead._Node**)c;
 return @result;
 }
 }
-internal static unsafe std.tz.ReadRecordListContainer* InitReadRecordList(std.tz.ReadRecordListContainer* c, std.ReadRecordTreeHead._Node* _Pnode)
+internal static unsafe std.ReadRecordList.ReadRecordListContainer* InitReadRecordList(std.ReadRecordList.ReadRecordListContainer* c, std.ReadRecordTreeHead._Node* _Pnode)
 {
 {
-InitReadRecordListIterator((std.tz.ReadRecordListIterator*)c, _Pnode);
+InitReadRecordListIterator((std.ReadRecordList.ReadRecordListIterator*)c, _Pnode);
 return c;
 }
 }
-internal static unsafe std.tz.ReadRecordListContainer* IncrementReadRecordList(std.tz.ReadRecordListContainer* c)
+internal static unsafe std.ReadRecordList.ReadRecordListContainer* IncrementReadRecordList(std.ReadRecordList.ReadRecordListContainer* c)
 {
 {
-IncrementReadRecordListIterator((std.tz.ReadRecordListIterator*)c);
-std.tz.ReadRecordListContainer* @result = c;
+IncrementReadRecordListIterator((std.ReadRecordList.ReadRecordListIterator*)c);
+std.ReadRecordList.ReadRecordListContainer* @result = c;
 return @result;
 }
 }
-internal static unsafe _dorleviaWiimoteReadRecord** DerefReadRecordListIterator(std.tz.ReadRecordListIterator* c)
+internal static unsafe _dorleviaWiimoteReadRecord** DerefReadRecordListIterator(std.ReadRecordList.ReadRecordListIterator* c)
 {
 {
-_dorleviaWiimoteReadRecord** @result = lnf(*(std.ReadRecordTreeHead._Node**)c);
+_dorleviaWiimoteReadRecord** @result = GetReadRecordTreeNodeValue(*(std.ReadRecordTreeHead._Node**)c);
 return @result;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool ReadRecordIteratorEquals(std.tz.ReadRecordListIterator* c, std.tz.ReadRecordListIterator* _Right)
+internal static unsafe bool ReadRecordIteratorEquals(std.ReadRecordList.ReadRecordListIterator* c, std.ReadRecordList.ReadRecordListIterator* _Right)
 {
 {
 bool @result = *(std.ReadRecordTreeHead._Node**)c == *(std.ReadRecordTreeHead._Node**)_Right;
 return @result;
 }
 }
-internal static unsafe std.ReadRecordTreeHead._Node* GetReadRecordIteratorNode(std.tz.ReadRecordListIterator* c)
+internal static unsafe std.ReadRecordTreeHead._Node* GetReadRecordIteratorNode(std.ReadRecordList.ReadRecordListIterator* c)
 {
 {
 std.ReadRecordTreeHead._Node* @result = *(std.ReadRecordTreeHead._Node**)c;
@@ -722,7 +722,7 @@ return @result;
 internal static unsafe std.DeviceTreeHead._Node* AllocateDeviceNodes(std.DeviceNodeAllocator* c, ulong _Count)
 {
 {
-std.DeviceTreeHead._Node* @result = lob(_Count, 0);
+std.DeviceTreeHead._Node* @result = AllocateDeviceTreeNodeArray(_Count, 0);
 return @result;
 }
 }
@@ -741,7 +741,7 @@ DestroyDeviceNodePointerValue(_Ptr);
 internal static unsafe std.ReadRecordTreeHead._Node* AllocateReadRecordNodes(std.ReadRecordNodeAllocator* c, ulong _Count)
 {
 {
-std.ReadRecordTreeHead._Node* @result = lof(_Count, 0);
+std.ReadRecordTreeHead._Node* @result = AllocateReadRecordTreeNodeArray(_Count, 0);
 return @result;
 }
 }
@@ -757,28 +757,28 @@ internal static unsafe void DestroyReadRecordNodePointer(std.ReadRecordNodePoint
 DestroyReadRecordNodePointerValue(_Ptr);
 }
 }
-internal static unsafe std.tw.DeviceListIterator* InitDeviceListIterator(std.tw.DeviceListIterator* c, std.DeviceTreeHead._Node* _Pnode)
+internal static unsafe std.DeviceHandleList.DeviceListIterator* InitDeviceListIterator(std.DeviceHandleList.DeviceListIterator* c, std.DeviceTreeHead._Node* _Pnode)
 {
 {
 *(std.DeviceTreeHead._Node**)c = _Pnode;
 return c;
 }
 }
-internal static unsafe std.tw.DeviceListIterator* IncrementDeviceListIterator(std.tw.DeviceListIterator* c)
+internal static unsafe std.DeviceHandleList.DeviceListIterator* IncrementDeviceListIterator(std.DeviceHandleList.DeviceListIterator* c)
 {
 {
 *(std.DeviceTreeHead._Node**)c = *NextDeviceNodePointer(*(std.DeviceTreeHead._Node**)c);
 return c;
 }
 }
-internal static unsafe std.tz.ReadRecordListIterator* InitReadRecordListIterator(std.tz.ReadRecordListIterator* c, std.ReadRecordTreeHead._Node* _Pnode)
+internal static unsafe std.ReadRecordList.ReadRecordListIterator* InitReadRecordListIterator(std.ReadRecordList.ReadRecordListIterator* c, std.ReadRecordTreeHead._Node* _Pnode)
 {
 {
 *(std.ReadRecordTreeHead._Node**)c = _Pnode;
 return c;
 }
 }
-internal static unsafe std.tz.ReadRecordListIterator* IncrementReadRecordListIterator(std.tz.ReadRecordListIterator* c)
+internal static unsafe std.ReadRecordList.ReadRecordListIterator* IncrementReadRecordListIterator(std.ReadRecordList.ReadRecordListIterator* c)
 {
 {
 *(std.ReadRecordTreeHead._Node**)c = *NextReadRecordNodePointer(*(std.ReadRecordTreeHead._Node**)c);

@@ -27,6 +27,6 @@ using Microsoft.VisualC;
     /// </summary>
     [SpecialName()]
     public static unsafe void AssignFrom(NativeCppValue* self, NativeCppValue* other) {
-      Module1.jnp(self, other);
+      Module1.AssignNativeCppValue(self, other);
     }
   }

@@ -14,7 +14,7 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 
 	private GCHandle gch_OnChanged;
 
-	private dorleviaBLECharacteristicValueChangedEventHandler mcx;
+	private dorleviaBLECharacteristicValueChangedEventHandler onChangedHandler;
 
 	/// <summary>
 	/// Copies the native radio and value into new managed wrappers, raises OnChanged, then disposes
@@ -103,7 +103,7 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 			if (this.m_pObj == null) throw new ObjectDisposedException(this.ToString());
 			// Every read builds a new service wrapper, so callers get a distinct object each time.
 			Result = new dorleviaBLEService();
-			Module1.wevBLECharacteristic_tref_GetService(
+			Module1.clBLEService_Assign(
 				Result.m_pObj, Module1.dorleviaBLECharacteristic_GetService(this.m_pObj));
 			return Result;
 		}
@@ -229,9 +229,9 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 		// Synchronized accessors lock on this instance, so a concurrent add and remove cannot lose
 		// a handler.
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		add { mcx = (dorleviaBLECharacteristicValueChangedEventHandler)System.Delegate.Combine(mcx, value); }
+		add { onChangedHandler = (dorleviaBLECharacteristicValueChangedEventHandler)System.Delegate.Combine(onChangedHandler, value); }
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		remove { mcx = (dorleviaBLECharacteristicValueChangedEventHandler)System.Delegate.Remove(mcx, value); }
+		remove { onChangedHandler = (dorleviaBLECharacteristicValueChangedEventHandler)System.Delegate.Remove(onChangedHandler, value); }
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -239,7 +239,7 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 	{
 		// Reading the field once stops a removal on another thread from nulling the delegate
 		// between the check and the call.
-		dorleviaBLECharacteristicValueChangedEventHandler eventDelegate = mcx;
+		dorleviaBLECharacteristicValueChangedEventHandler eventDelegate = onChangedHandler;
 		if (eventDelegate != null) { eventDelegate(value0, value1); }
 	}
 

@@ -67,7 +67,7 @@ namespace dorlevia
                     dorleviaFileSystemObject = new dorleviaFileSystemObject();
                     // Each source entry is copied into a freshly created object, so this list
                     // never shares entries with the source list.
-                    Module1.jjl(dorleviaFileSystemObject.m_pObject, FileSystemObjects[i].m_pObject);
+                    Module1.dorleviaFileSystemObject_Assign(dorleviaFileSystemObject.m_pObject, FileSystemObjects[i].m_pObject);
                     Add(dorleviaFileSystemObject);
                 }
             }

@@ -40,7 +40,7 @@ private dorleviaOBEXProgressEventHandler onOBEXProgressHandler;
 
 
 private void ReleaseManaged() {
- mss();
+ DestroyUnmanaged();
 }
 
   public unsafe int Connect() {
@@ -49,19 +49,19 @@ private void ReleaseManaged() {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
    // The client pointer is cast to its base connection type, so one entry point serves every
    // client kind; the integer result is returned to the caller unchanged.
-   int int_result = Module1.hzu((Interop.CwclCustomClientConnection*)m_pClient);
+   int int_result = Module1.dorleviaPBAPClient_Connect((Interop.CwclCustomClientConnection*)m_pClient);
    return int_result;
   }
 
   public unsafe int CloseOBEXSession() {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   int int_result = Module1.jkn((Interop.CwclCustomOBEXClient*)m_pClient);
+   int int_result = Module1.dorleviaPBAPClient_CloseOBEXSession((Interop.CwclCustomOBEXClient*)m_pClient);
    return int_result;
   }
 
   public unsafe int OpenOBEXSession() {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   int int_result = Module1.jls((Interop.CwclCustomOBEXClient*)m_pClient);
+   int int_result = Module1.dorleviaPBAPClient_OpenOBEXSession((Interop.CwclCustomOBEXClient*)m_pClient);
    return int_result;
   }
 
@@ -71,13 +71,13 @@ private void ReleaseManaged() {
   /// </summary>
   public unsafe int ReadPhoneboook(dorleviaPhonebookType Type,dorleviaPhonebookStorage Storage) {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   int int_result = Module1.jqz(m_pClient,Type,Storage);
+   int int_result = Module1.dorleviaPBAPClient_ReadPhoneboook(m_pClient,Type,Storage);
    return int_result;
   }
 
   public unsafe int Terminate() {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   int int_result = Module1.jml((Interop.CwclCustomOBEXClient*)m_pClient);
+   int int_result = Module1.dorleviaPBAPClient_Terminate((Interop.CwclCustomOBEXClient*)m_pClient);
    return int_result;
   }
 
@@ -90,18 +90,18 @@ private void ReleaseManaged() {
    int_value = new dorleviaClientBluetoothParams();
    // The wrapper holds a pointer into the client's own data, not a copy, and is only usable while
    // this component is undisposed.
-   int_value.m_pParams = Module1.iba((Interop.CwclCustomClientConnection*)m_pClient);
+   int_value.m_pParams = Module1.dorleviaPBAPClient_GetBluetoothParams((Interop.CwclCustomClientConnection*)m_pClient);
    return int_value;
   }
 }
  public unsafe uint ConnectTimeout { get {
    uint int_value;
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   int_value = Module1.ibc((Interop.CwclCustomClientConnection*)m_pClient);
+   int_value = Module1.dorleviaPBAPClient_GetConnectTimeout((Interop.CwclCustomClientConnection*)m_pClient);
    return int_value;
   } set {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   Module1.ibb((Interop.CwclCustomClientConnection*)m_pClient,value);
+   Module1.dorleviaPBAPClient_SetConnectTimeout((Interop.CwclCustomClientConnection*)m_pClient,value);
   }
 }
  public unsafe dorleviaClientIrDAParams IrDAParams { get {
@@ -112,7 +112,7 @@ private void ReleaseManaged() {
 
    int_value = new dorleviaClientIrDAParams();
    // Same as BluetoothParams: a new wrapper per call around the client's IrDA data.
-   int_value.m_pParams = Module1.ibe((Interop.CwclCustomClientConnection*)m_pClient);
+   int_value.m_pParams = Module1.dorleviaPBAPClient_GetIrDAParams((Interop.CwclCustomClientConnection*)m_pClient);
    return int_value;
   }
 }
@@ -124,34 +124,34 @@ private void ReleaseManaged() {
 
    int_value = new dorleviaClientSerialParams();
    // Same as BluetoothParams: a new wrapper per call around the client's serial data.
-   int_value.m_pParams = Module1.ibg((Interop.CwclCustomClientConnection*)m_pClient);
+   int_value.m_pParams = Module1.dorleviaPBAPClient_GetSerialParams((Interop.CwclCustomClientConnection*)m_pClient);
    return int_value;
   }
 }
  public unsafe dorleviaTransport Transport { get {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   dorleviaTransport int_result = Module1.hxe((Interop.CwclCustomConnection*)m_pClient);
+   dorleviaTransport int_result = Module1.dorleviaPBAPClient_GetTransport((Interop.CwclCustomConnection*)m_pClient);
    return int_result;
   } set {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   Module1.hxd((Interop.CwclCustomConnection*)m_pClient,value);
+   Module1.dorleviaPBAPClient_SetTransport((Interop.CwclCustomConnection*)m_pClient,value);
   }
 }
  public unsafe dorleviaClientState State { get {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   dorleviaClientState int_result = Module1.icg((Interop.CwclCustomClientConnection*)m_pClient);
+   dorleviaClientState int_result = Module1.dorleviaPBAPClient_GetState((Interop.CwclCustomClientConnection*)m_pClient);
    return int_result;
   }
 }
  public unsafe dorleviaOBEXOperation OBEXOperation { get {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   dorleviaOBEXOperation int_result = Module1.jkl((Interop.CwclCustomOBEXClient*)m_pClient);
+   dorleviaOBEXOperation int_result = Module1.dorleviaPBAPClient_GetOBEXOperation((Interop.CwclCustomOBEXClient*)m_pClient);
    return int_result;
   }
 }
  public unsafe dorleviaOBEXState OBEXState { get {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   dorleviaOBEXState int_result = Module1.jkk((Interop.CwclCustomOBEXClient*)m_pClient);
+   dorleviaOBEXState int_result = Module1.dorleviaPBAPClient_GetOBEXState((Interop.CwclCustomOBEXClient*)m_pClient);
    return int_result;
   }
 }
@@ -163,13 +163,13 @@ private void ReleaseManaged() {
 
    int_value = new dorleviaClientOBEXParams();
    // A new wrapper per call; it points into the client's OBEX data.
-   int_value.m_pParams = Module1.jmm((Interop.CwclCustomOBEXClient*)m_pClient);
+   int_value.m_pParams = Module1.dorleviaPBAPClient_GetOBEXParams((Interop.CwclCustomOBEXClient*)m_pClient);
    return int_value;
   }
 }
  public unsafe dorleviaPhonebookOperation PhonebookOperation { get {
    if( m_pClient == null ) throw new ObjectDisposedException(ToString());
-   dorleviaPhonebookOperation int_result = Module1.jra(m_pClient);
+   dorleviaPhonebookOperation int_result = Module1.dorleviaPBAPClient_GetPhonebookOperation(m_pClient);
    return int_result;
   }
 }
@@ -318,9 +318,9 @@ protected void raise_OnOBEXProgress(
  }
 
  /// <summary>
- /// Dispose(true) and finalization both end in mss(); the disposing path reaches it through
+ /// Dispose(true) and finalization both end in DestroyUnmanaged(); the disposing path reaches it through
  /// ReleaseManaged. base.Dispose runs in a finally block so the Component base still cleans up if
- /// mss() throws.
+ /// DestroyUnmanaged() throws.
  /// </summary>
  protected sealed override void Dispose(
   [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -333,7 +333,7 @@ protected void raise_OnOBEXProgress(
    }
   } else {
    try {
-    mss();
+    DestroyUnmanaged();
    } finally {
     base.Dispose(false);
    }

@@ -13,13 +13,13 @@ public sealed class dorleviaServerBluetoothParams
 {
   internal unsafe CwclServerBluetoothParams* m_pParams; // 0x8
   
-  public unsafe bool Authentication { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.hxr((CwclCustomBluetoothParams*)
-          this.m_pParams); } [param: MarshalAs(UnmanagedType.U1)] set { Module1.hxq((CwclCustomBluetoothParams*)this.m_pParams, value); } }
+  public unsafe bool Authentication { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.dorleviaServerBluetoothParams_GetAuthentication((CwclCustomBluetoothParams*)
+          this.m_pParams); } [param: MarshalAs(UnmanagedType.U1)] set { Module1.dorleviaServerBluetoothParams_SetAuthentication((CwclCustomBluetoothParams*)this.m_pParams, value); } }
 
-  public unsafe byte Channel { get { return Module1.hxt((CwclCustomBluetoothParams*)this.m_pParams); } set { Module1.hxs((CwclCustomBluetoothParams*)this.m_pParams, value); } }
+  public unsafe byte Channel { get { return Module1.dorleviaServerBluetoothParams_GetChannel((CwclCustomBluetoothParams*)this.m_pParams); } set { Module1.dorleviaServerBluetoothParams_SetChannel((CwclCustomBluetoothParams*)this.m_pParams, value); } }
 
-  public unsafe bool Encryption { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.hxv((CwclCustomBluetoothParams*)
-          this.m_pParams); } [param: MarshalAs(UnmanagedType.U1)] set { Module1.hxu((CwclCustomBluetoothParams*)this.m_pParams, value); } }
+  public unsafe bool Encryption { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.dorleviaServerBluetoothParams_GetEncryption((CwclCustomBluetoothParams*)
+          this.m_pParams); } [param: MarshalAs(UnmanagedType.U1)] set { Module1.dorleviaServerBluetoothParams_SetEncryption((CwclCustomBluetoothParams*)this.m_pParams, value); } }
 
   /// <summary>
   /// Returns a new wrapper on each read, so two reads never yield the same instance; null when no
@@ -28,7 +28,7 @@ public sealed class dorleviaServerBluetoothParams
   public unsafe dorleviaBluetoothRadio Radio { get {
         dorleviaBluetoothRadio radio = null;
         dorleviaBluetoothRadio result;
-        CwclBluetoothRadio* nativeRadio = Module1.hxx((CwclCustomBluetoothParams*)this.m_pParams);
+        CwclBluetoothRadio* nativeRadio = Module1.dorleviaServerBluetoothParams_GetRadioPtr((CwclCustomBluetoothParams*)this.m_pParams);
         if (nativeRadio == null) {
           result = null;
         } else {
@@ -42,16 +42,16 @@ public sealed class dorleviaServerBluetoothParams
       } set {
         // Passing null clears the native radio rather than dereferencing a missing wrapper.
         if (value == null) {
-          Module1.hxw((CwclCustomBluetoothParams*)this.m_pParams, null);
+          Module1.dorleviaServerBluetoothParams_SetRadioPtr((CwclCustomBluetoothParams*)this.m_pParams, null);
         } else {
-          Module1.hxw((CwclCustomBluetoothParams*)this.m_pParams, value.m_pRadio);
+          Module1.dorleviaServerBluetoothParams_SetRadioPtr((CwclCustomBluetoothParams*)this.m_pParams, value.m_pRadio);
         }
       } }
 
   /// <summary>
   /// Write-only: the managed Guid is converted to a native _GUID before being stored.
   /// </summary>
-  public unsafe Guid Service { set { _GUID nativeGuid = Module1.ien(value); Module1.hxy((CwclCustomBluetoothParams*)
+  public unsafe Guid Service { set { _GUID nativeGuid = Module1.dorleviaGuidToNative(value); Module1.dorleviaServerBluetoothParams_SetService((CwclCustomBluetoothParams*)
           this.m_pParams, nativeGuid); } }
 
   /// <summary>
@@ -59,7 +59,7 @@ public sealed class dorleviaServerBluetoothParams
   /// Bluetooth base.
   /// </summary>
   public unsafe byte AssignedChannel { get {
-        byte channel = Module1.kll(this.m_pParams);
+        byte channel = Module1.dorleviaServerBluetoothParams_GetAssignedChannel(this.m_pParams);
         return (channel);
       } }
 

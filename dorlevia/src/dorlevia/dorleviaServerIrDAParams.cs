@@ -11,7 +11,7 @@ public sealed class dorleviaServerIrDAParams
   /// Reads and writes go through the shared IrDA base view of the server parameters; m_pParams must
   /// be set first.
   /// </summary>
-  public unsafe bool NineWire { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.hyl((CwclCustomIrDAParams*)this.m_pParams); } [param: MarshalAs(UnmanagedType.U1)] set { Module1.hyk((CwclCustomIrDAParams*)
+  public unsafe bool NineWire { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.dorleviaServerIrDAParams_GetNineWire((CwclCustomIrDAParams*)this.m_pParams); } [param: MarshalAs(UnmanagedType.U1)] set { Module1.dorleviaServerIrDAParams_SetNineWire((CwclCustomIrDAParams*)
           this.m_pParams, value); } }
 }
 }
