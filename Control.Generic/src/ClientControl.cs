@@ -80,7 +80,7 @@ namespace Control.Generic
         #endregion
 
         #region 事件
-        private void OnThresholdReached(ACPINotifyEventArgs e)
+        private void OnACPINotify(ACPINotifyEventArgs e)
         {
             var handler = ACPINotify;
             if (handler != null)
@@ -192,62 +192,61 @@ namespace Control.Generic
                         Monitor.PulseAll(locker);
                     }
                 }
-                else if (data[1] == 0x40)//boardcast
+                else if (data[1] == 0x40)//broadcast
                 {
-                    switch ((int)data[3])
+                    switch (data[3])
                     {
                         case 0xd3:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.Stealth));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.Stealth));
                             break;
                         case 0xE5:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.BrightnessDec));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.BrightnessDec));
                             break;
                         case 0xE6:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.BrightnessInc));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.BrightnessInc));
                             break;
                         case 0xFD:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.ALS));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.ALS));
                             break;
                         case 0xd6:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.Dock));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.Dock));
                             break;
                         case 0xd7:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.S14AK));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.S14AK));
                             break;
                         case 0xd8:
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.X11BK));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.X11BK));
                             break;
                         default:
 
                             // Codes not listed here are logged and passed through as Normal with
                             // the raw code.
                             Console.WriteLine("buffer[3]=" + data[3].ToString("x"));
-                            OnThresholdReached(new ACPINotifyEventArgs(EventType.Normal, data[3]));
+                            OnACPINotify(new ACPINotifyEventArgs(EventType.Normal, data[3]));
                             break;
                     }
                 }
                 else if (data[1] == 0x80)
                 {
-                    OnThresholdReached(new ACPINotifyEventArgs(EventType.AirMode, data[3]));
+                    OnACPINotify(new ACPINotifyEventArgs(EventType.AirMode, data[3]));
                 }
                 else if (data[1] == 0xC0)
                 {
                     int size = Marshal.SizeOf(typeof(TWHD_EVENT_TYPE));
                     IntPtr ptr = Marshal.AllocHGlobal(size);
                     Marshal.Copy(data, 3, ptr, size);
-                    TWHD_EVENT_TYPE _gData = new TWHD_EVENT_TYPE();
-                    _gData = (TWHD_EVENT_TYPE)Marshal.PtrToStructure(ptr, typeof(TWHD_EVENT_TYPE));
+                    TWHD_EVENT_TYPE eventData = (TWHD_EVENT_TYPE)Marshal.PtrToStructure(ptr, typeof(TWHD_EVENT_TYPE));
                     Marshal.FreeHGlobal(ptr);
 
                     UInt32 scancode=0;
                     // Only event id 2 is turned into a scancode; any other id inside a 0xC0 packet
                     // is ignored.
-                    if (_gData.EventId == 0x00000002)
+                    if (eventData.EventId == 0x00000002)
                     {
                         // The low 16 bits of Flag choose a prefix. Example: Flag 0x001D0003 gives
                         // 0xE080 | 0x1D = 0xE09D. Any other value leaves the prefix at 0, so the
                         // result is just the high half of Flag.
-                        switch (_gData.Flag & 0xFFFF)
+                        switch (eventData.Flag & 0xFFFF)
                         {
                             case 0x1:
                                 scancode = 0x80;
@@ -264,10 +263,10 @@ namespace Control.Generic
                             case 0x5:
                                 scancode = 0xE180;
                                 break;
-                        };
-                        scancode = (_gData.Flag >> 16) | scancode;
-                        OnThresholdReached(new ACPINotifyEventArgs(EventType.Scancode, (int)scancode));
-                    };
+                        }
+                        scancode = (eventData.Flag >> 16) | scancode;
+                        OnACPINotify(new ACPINotifyEventArgs(EventType.Scancode, (int)scancode));
+                    }
                 }
             }, data);
         }
@@ -703,7 +702,7 @@ namespace Control.Generic
         /// <returns>...</returns>
         public uint GetBatteryCalibration()
         {
-            return InOut(0x01, EC_READ, ECRam.GetBatteryCalibration, 0);
+            return InOut(0x01, EC_READ, ECRam.BatteryCalibration, 0);
         }
         /// <summary>
         /// 设置电池校准值
@@ -711,7 +710,7 @@ namespace Control.Generic
         /// <param name="data">...</param>
         public void SetBatteryCalibration(uint data)
         {
-            uint method = data | ECRam.GetBatteryCalibration;
+            uint method = data | ECRam.BatteryCalibration;
             Out(0x02, EC_WRITE, method, 0);
         }
         /// <summary>
@@ -859,12 +858,12 @@ namespace Control.Generic
 
         public uint GetBatteryAttached()
         {
-            return InOut(0x01, EC_READ, 0, 0); ;
+            return InOut(0x01, EC_READ, 0, 0);
         }
 
         public uint GetBatteryStatus()
         {
-            return InOut(0x01, EC_READ, ECRam.AttachedBattery, 0); ;
+            return InOut(0x01, EC_READ, ECRam.AttachedBattery, 0);
         }
         /// <summary>
         /// Same SMBus sequence as GetFCC but with command 0x17. Returns uint.MaxValue when the
@@ -1050,7 +1049,7 @@ namespace Control.Generic
         /// </summary>
         public uint GetRFSwitchStatus()
         {
-            return InOut(0x03, AUX_READ, 0x3, 0); ;
+            return InOut(0x03, AUX_READ, 0x3, 0);
         }
 
         private void SetRFSwitchStatus(uint data)
@@ -1073,7 +1072,7 @@ namespace Control.Generic
         /// <returns></returns>
         public uint GetLCDType()
         {
-            return InOut(0x03, AUX_READ, 0x4, 0); ;
+            return InOut(0x03, AUX_READ, 0x4, 0);
         }
 
         /// <summary>

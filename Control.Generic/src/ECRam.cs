@@ -17,7 +17,7 @@ namespace Control.Generic
         public const uint AutoPowerOffCount = 0x7A0000; //自动关机计数
         public const uint KeypadID = 0x7C0000; //键盘码
         public const uint AttachedBattery = 0xA90000; //附加电池
-        public const uint GetBatteryCalibration = 0xAE0000; //电池校准
+        public const uint BatteryCalibration = 0xAE0000; //电池校准
         public const uint ProximitySensor = 0xB00000; //接近传感器状态
         public const uint NightVisionStatus = 0xC20000; //当前设备状态
         public const uint OEMVersion = 0xD20000; //OEM版本

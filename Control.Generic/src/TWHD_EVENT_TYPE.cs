@@ -13,5 +13,5 @@ namespace Control.Generic
         public UInt32 Flag;
         public UInt32 EventId;
         public UInt32 EventCode;
-    };
+    }
 }
