@@ -32,7 +32,7 @@ internal static unsafe partial class Module1
                     break;
                 // An API value outside the four known stacks yields 15 rather than an exception.
                 default:
-                    result = 15;
+                    result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -45,19 +45,19 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static int ReadCharacteristicsMicrosoft(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static int ReadCharacteristicsToshiba(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static int ReadCharacteristicsWidComm(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
@@ -137,7 +137,7 @@ internal static unsafe partial class Module1
                     result = Module1.ResetBleDeviceWidComm(self);
                     break;
                 default:
-                    result = 15;
+                    result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -146,19 +146,19 @@ internal static unsafe partial class Module1
 
     internal static int ResetBleDeviceMicrosoft(CwclBLEDevice* self)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static int ResetBleDeviceToshiba(CwclBLEDevice* self)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static int ResetBleDeviceWidComm(CwclBLEDevice* self)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
@@ -191,7 +191,7 @@ internal static unsafe partial class Module1
                     result = Module1.DiscoverServicesWidComm(self, rServices);
                     break;
                 default:
-                    result = 15;
+                    result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -200,19 +200,19 @@ internal static unsafe partial class Module1
 
     internal static int DiscoverServicesMicrosoft(CwclBLEDevice* self, CwclBLEServices* rServices)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static int DiscoverServicesToshiba(CwclBLEDevice* self, CwclBLEServices* rServices)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static int DiscoverServicesWidComm(CwclBLEDevice* self, CwclBLEServices* rServices)
     {
-        int result = 4;
+        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
     
@@ -971,34 +971,34 @@ internal static unsafe partial class Module1
                 result = dorleviaErrors.DORLEVIA_E_SUCCESS;
                 break;
             case 3u:
-                result = 14;
+                result = dorleviaErrors.DORLEVIA_E_BLUETOOTH_API_NOT_AVAILABLE;
                 break;
             case 4u:
-                result = 30;
+                result = dorleviaErrors.DORLEVIA_E_ALREADY_PAIRED;
                 break;
             case 5u:
-                result = 31;
+                result = dorleviaErrors.DORLEVIA_E_AUTHENTICATION_FAILED;
                 break;
             case 7u:
-                result = 42;
+                result = dorleviaErrors.DORLEVIA_E_CONNECTION_EXISTS;
                 break;
             // Codes 8 and 11 both map to 40, so the reverse mapping from 40 is ambiguous.
             case 8u:
-                result = 40;
+                result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
                 break;
             case 9u:
-                result = 5;
+                result = dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
                 break;
             case 10u:
-                result = 44;
+                result = dorleviaErrors.DORLEVIA_E_SERVICE_NOT_FOUND;
                 break;
             case 11u:
-                result = 40;
+                result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
                 break;
             // Every unrecognised stack code, including ones added to the stack later, collapses to
             // 2.
             default:
-                result = 2;
+                result = dorleviaErrors.DORLEVIA_E_INTERNAL;
                 break;
         }
         return result;

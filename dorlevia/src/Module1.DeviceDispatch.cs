@@ -14,7 +14,7 @@ internal unsafe partial class Module1
         int result;
         if (handle == null)
         {
-            result = 2;
+            result = dorleviaErrors.DORLEVIA_E_INTERNAL;
         }
         else
         {
@@ -23,7 +23,7 @@ internal unsafe partial class Module1
             if (SetRadioHandlePower(handle, fValue ? 1 : 0) == 0)
             {
                 CloseHandle(handle);
-                result = 2;
+                result = dorleviaErrors.DORLEVIA_E_INTERNAL;
             }
             else
             {
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
                     break;
                 // Any API value outside the four known stacks yields error 15.
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -81,14 +81,14 @@ internal unsafe partial class Module1
         int result;
         if (handle == null)
         {
-            result = 2;
+            result = dorleviaErrors.DORLEVIA_E_INTERNAL;
         }
         else
         {
             if (SetRadioHandleDiscoverable(handle, fValue ? 1 : 0) == 0)
             {
                 CloseHandle(handle);
-                result = 2;
+                result = dorleviaErrors.DORLEVIA_E_INTERNAL;
             }
             else
             {
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
                     error = RemoveServiceWidComm(device, Service);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -203,11 +203,11 @@ internal unsafe partial class Module1
     /// These stack routines return 4 without touching the device, so removal only does work on the
     /// Microsoft path.
     /// </summary>
-    internal static int RemoveServiceGeneric(CwclBluetoothDevice* device, _GUID Service) => 4;
+    internal static int RemoveServiceGeneric(CwclBluetoothDevice* device, _GUID Service) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
-    internal static int RemoveServiceToshiba(CwclBluetoothDevice* device, _GUID Service) => 4;
+    internal static int RemoveServiceToshiba(CwclBluetoothDevice* device, _GUID Service) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
-    internal static int RemoveServiceWidComm(CwclBluetoothDevice* device, _GUID Service) => 4;
+    internal static int RemoveServiceWidComm(CwclBluetoothDevice* device, _GUID Service) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
     /// <summary>
     /// Mirrors RemoveDeviceService: a status check, then dispatch on the radio's stack, with 15 for
@@ -233,7 +233,7 @@ internal unsafe partial class Module1
                     error = AddServiceWidComm(device, Service);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -244,11 +244,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// These return 4 unconditionally, so adding a service only acts through the Microsoft path.
     /// </summary>
-    internal static int AddServiceGeneric(CwclBluetoothDevice* device, _GUID Service) => 4;
+    internal static int AddServiceGeneric(CwclBluetoothDevice* device, _GUID Service) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
-    internal static int AddServiceToshiba(CwclBluetoothDevice* device, _GUID Service) => 4;
+    internal static int AddServiceToshiba(CwclBluetoothDevice* device, _GUID Service) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
-    internal static int AddServiceWidComm(CwclBluetoothDevice* device, _GUID Service) => 4;
+    internal static int AddServiceWidComm(CwclBluetoothDevice* device, _GUID Service) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
     /// <summary>
     /// The result is written through rfValue only by the chosen stack routine. On a status failure
@@ -274,7 +274,7 @@ internal unsafe partial class Module1
                     error = GetDeviceAuthenticatedWidComm(device, rRadio, rfValue);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
                     error = GetDeviceRssiWidComm(device, rRadio, rcRSSI);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -317,7 +317,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Always returns 4 without writing rcRSSI.
     /// </summary>
-    internal static int GetDeviceRssiMicrosoft(CwclBluetoothDevice* device, CwclBluetoothRadio* rRadio, sbyte* rcRSSI) => 4;
+    internal static int GetDeviceRssiMicrosoft(CwclBluetoothDevice* device, CwclBluetoothRadio* rRadio, sbyte* rcRSSI) => dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
     /// <summary>
     /// Services found are placed into rServices by the stack routine. pUUID is passed through
@@ -343,7 +343,7 @@ internal unsafe partial class Module1
                     error = EnumerateDeviceServicesWidComm(device, rServices, pUUID);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -374,7 +374,7 @@ internal unsafe partial class Module1
                     error = GetDeviceFlagsWidComm(device, rdwValue);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -405,7 +405,7 @@ internal unsafe partial class Module1
                     error = GetDeviceNameWidComm(device, rsValue);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -433,7 +433,7 @@ internal unsafe partial class Module1
                     error = GetDeviceConnectedWidComm(device, rfValue);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
                     error = ResetDeviceWidComm(device);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            LastErrorCode = 2;
+            LastErrorCode = dorleviaErrors.DORLEVIA_E_INTERNAL;
             result = 0U;
         }
 
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
                     error = CloseDeviceWidComm(device);
                     break;
                 default:
-                    error = 15;
+                    error = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                     break;
             }
         }
@@ -970,7 +970,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            result = 13;
+            result = dorleviaErrors.DORLEVIA_E_TRANSPORT_NOT_AVAILABLE;
         }
 
         return result;

@@ -201,7 +201,7 @@ internal static unsafe int StartDiscovery(dorlevia.Interop.CwclIrDADiscovery *_t
 int _t0;
 if (!((bool)(IsDiscovering(_this))))
 {
-_t0 = 20;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_DISCOVERY_NOT_STARTED;
 }
 else
 {
@@ -527,79 +527,79 @@ switch (hrStatus)
 {
 case -2147023729:
 case -2097086444:
-_t0 = 902;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NOT_CONNECTED;
 break;
 case -2147024875:
-_t0 = 903;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_DEVICE_NOT_READY;
 break;
 case -2147023649:
-_t0 = 901;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_ALREADY_INITIALIZED;
 break;
 case -2147024637:
-_t0 = 904;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NO_MORE_SENSORS;
 break;
 case -2097086463:
-_t0 = 906;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NO_FRAMES;
 break;
 case -2097086462:
-_t0 = 907;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_STREAM_NOT_ENABLED;
 break;
 case -2097086461:
-_t0 = 908;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_IMAGE_STREAM_IN_USE;
 break;
 case -2097086460:
-_t0 = 909;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_FRAME_LIMIT_EXCEEDED;
 break;
 case -2097086459:
-_t0 = 910;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_FEATURE_NOT_INITIALIZED;
 break;
 case -2097086458:
-_t0 = 911;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NOT_GENUINE;
 break;
 case -2097086457:
-_t0 = 912;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_INSUFFICIENT_BANDWIDTH;
 break;
 case -2097086456:
-_t0 = 913;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NOT_SUPPORTED;
 break;
 case -2097086455:
-_t0 = 914;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_DEVICE_IN_USE;
 break;
 case -2097086451:
-_t0 = 915;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_DATABASE_NOT_FOUND;
 break;
 case -2097086450:
-_t0 = 916;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_DATABASE_VERSION_MISMATCH;
 break;
 case -2097086449:
-_t0 = 917;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_FEATURE_UNAVAILABLE;
 break;
 case -2097086443:
-_t0 = 919;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NOT_READY;
 break;
 case -2097086294:
-_t0 = 920;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_SKELETAL_ENGINE_BUSY;
 break;
 case -2097085825:
-_t0 = 921;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_NOT_POWERED;
 break;
 case -2097085051:
-_t0 = 922;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_BAD_INDEX;
 break;
 case 0:
 _t0 = dorlevia.dorleviaErrors.DORLEVIA_E_SUCCESS;
 break;
 case 56:
-_t0 = 923;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_TOO_MANY_COMMANDS;
 break;
 case 1237:
-_t0 = 924;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_RETRY;
 break;
 case 50397185:
-_t0 = 905;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_KINECT_INITIALIZING;
 break;
 default:
-_t0 = 2;
+_t0 = dorlevia.dorleviaErrors.DORLEVIA_E_INTERNAL;
 break;
 }
 return _t0;

@@ -271,19 +271,19 @@ internal partial class Module1
                 result = dorlevia.dorleviaErrors.DORLEVIA_E_SUCCESS;
                 break;
             case 5U:
-                result = 33;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_ACCESS_DENIED;
                 break;
             case 258U:
-                result = 43;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_TIMEOUT;
                 break;
             case 259U:
-                result = 30;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_ALREADY_PAIRED;
                 break;
             case 1223U:
-                result = 32;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_CANCELLED_BY_USER;
                 break;
             default:
-                result = 31;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_AUTHENTICATION_FAILED;
                 break;
         }
 
@@ -464,109 +464,109 @@ internal partial class Module1
                 result = dorlevia.dorleviaErrors.DORLEVIA_E_SUCCESS;
                 break;
             case 19:
-                result = 106;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_NON_AUTHORITATIVE;
                 break;
             case 20:
-                result = 103;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_NO_CONTENT;
                 break;
             case 21:
-                result = 105;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_RESET_CONTENT;
                 break;
             case 22:
-                result = 107;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_PARTIAL_CONTENT;
                 break;
             case 32:
-                result = 108;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_MULTIPLE_CHOISES;
                 break;
             case 33:
-                result = 109;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_MOVED_PERMANENTLY;
                 break;
             case 34:
-                result = 110;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_MOVED_TEMPORARY;
                 break;
             case 35:
-                result = 111;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_SEE_OTHER;
                 break;
             case 36:
-                result = 112;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_NOT_MODIFIED;
                 break;
             case 37:
-                result = 113;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_USE_PROXY;
                 break;
             case 48:
-                result = 114;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_BAD_REQUEST;
                 break;
             case 49:
-                result = 115;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_UNAUTHORIZED;
                 break;
             case 50:
-                result = 116;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_PAYMENT_REQUIRED;
                 break;
             case 51:
-                result = 117;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_FORBIDDEN;
                 break;
             case 52:
-                result = 118;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_NOT_FOUND;
                 break;
             case 53:
-                result = 119;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_METHOD_NOT_ALLOWED;
                 break;
             case 54:
-                result = 120;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_NOT_ACCEPTABLE;
                 break;
             case 55:
-                result = 121;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_PROXY_AUTHENTICATION_REQUIRED;
                 break;
             case 56:
-                result = 122;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_REQUEST_TIME_OUT;
                 break;
             case 57:
-                result = 123;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_CONFLICT;
                 break;
             case 58:
-                result = 124;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_GONE;
                 break;
             case 59:
-                result = 125;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_LENGTH_REQUIRED;
                 break;
             case 60:
-                result = 126;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_PRECONDITION_FAILED;
                 break;
             case 61:
-                result = 127;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_REQUIESTED_ENTITY_TOO_LARGE;
                 break;
             case 62:
-                result = 128;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_REQUEST_URL_TOO_LARGE;
                 break;
             case 63:
-                result = 129;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_UNSUPPORTED_MEDIA_TYPE;
                 break;
             case 64:
-                result = 130;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_INTERNAL_SERVER_ERROR;
                 break;
             case 65:
-                result = 131;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_NOT_IMPLEMENTED;
                 break;
             case 66:
-                result = 132;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_BAD_GATEWAY;
                 break;
             case 67:
-                result = 133;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_SERVICES_UNAVAILABLE;
                 break;
             case 68:
-                result = 134;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_GATEWAY_TIME_OUT;
                 break;
             case 69:
-                result = 135;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_HTTP_VERSION_NOT_SUPPORTED;
                 break;
             case 80:
-                result = 136;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_DATABASE_FULL;
                 break;
             case 81:
-                result = 137;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_DATABASE_LOCKED;
                 break;
             default:
-                result = 199;
+                result = dorlevia.dorleviaErrors.DORLEVIA_E_OBEX_UNKNOWN;
                 break;
         }
 

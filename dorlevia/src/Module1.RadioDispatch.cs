@@ -21,29 +21,29 @@ internal partial class Module1
 			num = dorlevia.dorleviaErrors.DORLEVIA_E_SUCCESS;
 			break;
 		case 1037u:
-			num = 1;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_OUT_OF_RESOURCE;
 			break;
 		case 776u:
 		case 1041u:
-			num = 4;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 			break;
 		case 772u:
 		case 773u:
-			num = 5;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
 			break;
 		case 774u:
 		case 775u:
 		case 1031u:
-			num = 6;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_OUT_OF_MEMORY;
 			break;
 		case 771u:
-			num = 14;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_BLUETOOTH_API_NOT_AVAILABLE;
 			break;
 		case 1029u:
-			num = 31;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_AUTHENTICATION_FAILED;
 			break;
 		case 1043u:
-			num = 32;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_CANCELLED_BY_USER;
 			break;
 		case 1030u:
 		case 1038u:
@@ -56,33 +56,33 @@ internal partial class Module1
 		case 2051u:
 		case 2053u:
 		case 2056u:
-			num = 33;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_ACCESS_DENIED;
 			break;
 		case 1026u:
-			num = 40;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
 			break;
 		case 192u:
 		case 2302u:
-			num = 41;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_CONNECTION_ACTIVE;
 			break;
 		case 778u:
 		case 1035u:
-			num = 42;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_CONNECTION_EXISTS;
 			break;
 		case 1032u:
 		case 1040u:
 		case 1058u:
-			num = 43;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_TIMEOUT;
 			break;
 		case 193u:
 		case 769u:
 		case 2049u:
 		case 2058u:
-			num = 44;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_SERVICE_NOT_FOUND;
 			break;
 		case 1033u:
 		case 1034u:
-			num = 45;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_UNABLE_CONNECT;
 			break;
 		case 1044u:
 		case 1045u:
@@ -90,19 +90,19 @@ internal partial class Module1
 		case 1052u:
 		case 1053u:
 		case 2303u:
-			num = 46;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_CONNECTION_REJECTED;
 			break;
 		case 1047u:
-			num = 47;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_CONNECTION_TERMINATED;
 			break;
 		case 1050u:
 		case 2054u:
-			num = 50;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_REMOTE_FEATURE_NOT_SUPPORTED;
 			break;
 		// Unlisted codes, including ones from a newer native stack, land here rather than
 		// throwing.
 		default:
-			num = 2;
+			num = dorlevia.dorleviaErrors.DORLEVIA_E_INTERNAL;
 			break;
 		}
 		return num;
@@ -382,7 +382,7 @@ internal partial class Module1
 				break;
 			// 15 is returned for a selector value that matches none of the four stacks.
 			default:
-				num = 15;
+				num = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -409,7 +409,7 @@ internal partial class Module1
 				num = GetRadioEnabledUnsupported(c, rfValue);
 				break;
 			default:
-				num = 15;
+				num = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -424,7 +424,7 @@ internal partial class Module1
 		int result;
 		if (ptr == null)
 		{
-			result = 2;
+			result = dorlevia.dorleviaErrors.DORLEVIA_E_INTERNAL;
 		}
 		else
 		{
@@ -446,32 +446,32 @@ internal partial class Module1
 	{
 		// 4 is returned to callers when an operation is not available on this stack. The output
 		// value is never written.
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetRadioDiscoverableMode(CwclBluetoothRadio* c, [MarshalAs(UnmanagedType.U1)] bool fValue)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetRadioConnectableMode(CwclBluetoothRadio* c, [MarshalAs(UnmanagedType.U1)] bool fValue)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int GetRadioConnectableMode(CwclBluetoothRadio* c, bool* rfValue)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetRadioAuthenticationMode(CwclBluetoothRadio* c, [MarshalAs(UnmanagedType.U1)] bool fValue)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetRadioEncryptionMode(CwclBluetoothRadio* c, [MarshalAs(UnmanagedType.U1)] bool fValue)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int GetRadioDiscoverableMode(CwclBluetoothRadio* c, bool* rfValue)
@@ -496,7 +496,7 @@ internal partial class Module1
 				num = GetRadioConnectableMode(c, rfValue);
 				break;
 			default:
-				num = 15;
+				num = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -511,7 +511,7 @@ internal partial class Module1
 		int result;
 		if (ptr == null)
 		{
-			result = 2;
+			result = dorlevia.dorleviaErrors.DORLEVIA_E_INTERNAL;
 		}
 		else
 		{
@@ -549,7 +549,7 @@ internal partial class Module1
 				num = GetRadioDeviceNameBth(c, sValue);
 				break;
 			default:
-				num = 15;
+				num = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -584,7 +584,7 @@ internal partial class Module1
 				result = GetRadioVersionBth(c, rbVersion, rwRevision);
 				break;
 			default:
-				result = 15;
+				result = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -593,7 +593,7 @@ internal partial class Module1
 
 	internal static unsafe int GetRadioVersionUnsupported(CwclBluetoothRadio* c, byte* rbVersion, ushort* rwRevision)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int GetRadioSubVersion(CwclBluetoothRadio* c, byte* rbVersion, ushort* rwSubVersion)
@@ -621,7 +621,7 @@ internal partial class Module1
 				result = GetRadioSubVersionBth(c, rbVersion, rwSubVersion);
 				break;
 			default:
-				result = 15;
+				result = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -653,7 +653,7 @@ internal partial class Module1
 				result = GetRadioManufacturerBth(c, rwManu);
 				break;
 			default:
-				result = 15;
+				result = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -687,7 +687,7 @@ internal partial class Module1
 				result = GetRadioServicesByName(c, rServices);
 				break;
 			default:
-				result = 15;
+				result = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}
@@ -696,17 +696,17 @@ internal partial class Module1
 
 	internal static unsafe int GetRadioServicesByType(CwclBluetoothRadio* c, CwclBluetoothServices* rServices)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int GetRadioServicesByAddress(CwclBluetoothRadio* c, CwclBluetoothServices* rServices)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int GetRadioServicesByName(CwclBluetoothRadio* c, CwclBluetoothServices* rServices)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int DisconnectDevice(CwclBluetoothRadio* c, uint dwHdl)
@@ -716,7 +716,7 @@ internal partial class Module1
 		// handle reports 5 even when no stack is ready.
 		if (dwHdl == 0)
 		{
-			result = 5;
+			result = dorlevia.dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
 		}
 		else
 		{
@@ -744,7 +744,7 @@ internal partial class Module1
 					result = DisconnectDeviceNotImplemented(c, dwHdl);
 					break;
 				default:
-					result = 15;
+					result = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 					break;
 				}
 			}
@@ -759,7 +759,7 @@ internal partial class Module1
 		// before any stack check.
 		if (dwHdl == 0)
 		{
-			result = 5;
+			result = dorlevia.dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
 		}
 		else
 		{
@@ -785,7 +785,7 @@ internal partial class Module1
 					result = RemoveDeviceRecordNotImplemented(c, dwHdl);
 					break;
 				default:
-					result = 15;
+					result = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 					break;
 				}
 			}
@@ -801,7 +801,7 @@ internal partial class Module1
 		// as 2.
 		if (!HasActiveConnection())
 		{
-			result = 4;
+			result = dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		}
 		else
 		{
@@ -812,17 +812,17 @@ internal partial class Module1
 
 	internal static unsafe int DisconnectDeviceUnsupported(CwclBluetoothRadio* c, uint dwHdl)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int DisconnectDeviceNotSupported(CwclBluetoothRadio* c, uint dwHdl)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int DisconnectDeviceNotImplemented(CwclBluetoothRadio* c, uint dwHdl)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int RemoveDeviceRecordWin32(CwclBluetoothRadio* c, uint dwHdl)
@@ -831,7 +831,7 @@ internal partial class Module1
 		// Uses the same active-connection gate and error translation as DisconnectDeviceWin32.
 		if (!HasActiveConnection())
 		{
-			result = 4;
+			result = dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		}
 		else
 		{
@@ -842,17 +842,17 @@ internal partial class Module1
 
 	internal static unsafe int RemoveDeviceRecordUnsupported(CwclBluetoothRadio* c, uint dwHdl)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int RemoveDeviceRecordNotSupported(CwclBluetoothRadio* c, uint dwHdl)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int RemoveDeviceRecordNotImplemented(CwclBluetoothRadio* c, uint dwHdl)
 	{
-		return 4;
+		return dorlevia.dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetRadioPowerMode(CwclBluetoothRadio* c, [MarshalAs(UnmanagedType.U1)] bool fValue)
@@ -878,7 +878,7 @@ internal partial class Module1
 				num = SetRadioConnectableMode(c, fValue);
 				break;
 			default:
-				num = 15;
+				num = dorlevia.dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				break;
 			}
 		}

@@ -536,11 +536,11 @@ internal partial class Module1
 		int result;
 		if (!IsTransportAvailable(dorleviaTransport.trBluetooth))
 		{
-			result = 13;
+			result = dorleviaErrors.DORLEVIA_E_TRANSPORT_NOT_AVAILABLE;
 		}
 		else if (!IsApiAvailable(API))
 		{
-			result = 14;
+			result = dorleviaErrors.DORLEVIA_E_BLUETOOTH_API_NOT_AVAILABLE;
 		}
 		else
 		{
@@ -1094,7 +1094,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = 15;
+				result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 			}
 		}
 		return result;
@@ -1102,19 +1102,19 @@ internal partial class Module1
 
 	internal static unsafe int QueryCharacteristicsMicrosoft(CwclBLECharacteristic* characteristic, CwclBLEDescriptors* rDescriptors)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
 	internal static unsafe int QueryCharacteristicsToshiba(CwclBLECharacteristic* characteristic, CwclBLEDescriptors* rDescriptors)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
 	internal static unsafe int QueryCharacteristicsWidComm(CwclBLECharacteristic* characteristic, CwclBLEDescriptors* rDescriptors)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
@@ -1124,7 +1124,7 @@ internal partial class Module1
 		// A null buffer or zero size is rejected with 5 before the stack is even checked.
 		if (pValue == null || dwSize == 0u)
 		{
-			result = 5;
+			result = dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
 		}
 		else
 		{
@@ -1154,7 +1154,7 @@ internal partial class Module1
 				}
 				else
 				{
-					result = 15;
+					result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 				}
 			}
 		}
@@ -1163,19 +1163,19 @@ internal partial class Module1
 
 	internal static unsafe int WriteValueMicrosoft(CwclBLECharacteristic* characteristic, byte* pValue, uint dwSize)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
 	internal static unsafe int WriteValueToshiba(CwclBLECharacteristic* characteristic, byte* pValue, uint dwSize)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
 	internal static unsafe int WriteValueWidComm(CwclBLECharacteristic* characteristic, byte* pValue, uint dwSize)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
@@ -1208,7 +1208,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = 15;
+				result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
 			}
 		}
 		return result;
@@ -1216,19 +1216,19 @@ internal partial class Module1
 
 	internal static unsafe int SetValueMicrosoft(CwclBLECharacteristic* characteristic, CwclBLECharacteristicValue* rValue)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
 	internal static unsafe int SetValueToshiba(CwclBLECharacteristic* characteristic, CwclBLECharacteristicValue* rValue)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 
 	internal static unsafe int SetValueWidComm(CwclBLECharacteristic* characteristic, CwclBLECharacteristicValue* rValue)
 	{
-		int result = 4;
+		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 		return result;
 	}
 

@@ -789,7 +789,7 @@ internal partial class Module1
         // only after this check.
         if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
-            result = 40;
+            result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
         }
         else
         {
@@ -811,7 +811,7 @@ internal partial class Module1
                 result = QueryWidCommVersion(self);
                 break;
             default:
-                result = 15;
+                result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                 break;
             }
         }
@@ -826,42 +826,42 @@ internal partial class Module1
     internal static unsafe int QueryMicrosoftVersion(dorlevia.Interop.CwclBluetoothHandsFreeClient* self)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryToshibaVersion(dorlevia.Interop.CwclBluetoothHandsFreeClient* self)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryWidCommVersion(dorlevia.Interop.CwclBluetoothHandsFreeClient* self)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryMicrosoftFeatures(dorlevia.Interop.CwclBluetoothHandsFreeClient* self)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryToshibaFeatures(dorlevia.Interop.CwclBluetoothHandsFreeClient* self)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryWidCommFeatures(dorlevia.Interop.CwclBluetoothHandsFreeClient* self)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
@@ -871,7 +871,7 @@ internal partial class Module1
         dorlevia.dorleviaBluetoothAPI api;
         if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
-            result = 40;
+            result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
         }
         else
         {
@@ -891,7 +891,7 @@ internal partial class Module1
                 result = QueryWidCommFeatures(self);
                 break;
             default:
-                result = 15;
+                result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                 break;
             }
         }
@@ -901,21 +901,21 @@ internal partial class Module1
     internal static unsafe int SetEchoCancel(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, [MarshalAs(UnmanagedType.U1)] bool fTurnOn)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int SetNoiseReduction(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, [MarshalAs(UnmanagedType.U1)] bool fTurnOn)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int SetVoiceRecognition(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, [MarshalAs(UnmanagedType.U1)] bool fTurnOn)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
@@ -925,7 +925,7 @@ internal partial class Module1
         dorlevia.dorleviaBluetoothAPI api;
         if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
-            result = 40;
+            result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
         }
         else
         {
@@ -945,7 +945,7 @@ internal partial class Module1
                 result = QueryManufacturerWidComm(self, rsMan);
                 break;
             default:
-                result = 15;
+                result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                 break;
             }
         }
@@ -955,21 +955,21 @@ internal partial class Module1
     internal static unsafe int QueryManufacturerMicrosoft(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, ATL.NativeValue* rsMan)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryManufacturerToshiba(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, ATL.NativeValue* rsMan)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryManufacturerWidComm(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, ATL.NativeValue* rsMan)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
@@ -979,7 +979,7 @@ internal partial class Module1
         dorlevia.dorleviaBluetoothAPI api;
         if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
-            result = 40;
+            result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
         }
         else
         {
@@ -999,7 +999,7 @@ internal partial class Module1
                 result = QueryModelWidComm(self, rsModel);
                 break;
             default:
-                result = 15;
+                result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                 break;
             }
         }
@@ -1009,21 +1009,21 @@ internal partial class Module1
     internal static unsafe int QueryModelMicrosoft(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, ATL.NativeValue* rsModel)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryModelToshiba(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, ATL.NativeValue* rsModel)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int QueryModelWidComm(dorlevia.Interop.CwclBluetoothHandsFreeClient* self, ATL.NativeValue* rsModel)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
@@ -1156,7 +1156,7 @@ internal partial class Module1
         // hands-free queries.
         if ((GetClientState((dorlevia.Interop.CwclBluetoothSpecialServiceClient*)self) != dorlevia.dorleviaClientState.csConnected))
         {
-            result = 40;
+            result = dorleviaErrors.DORLEVIA_E_NOT_CONNECTED;
         }
         else
         {
@@ -1176,7 +1176,7 @@ internal partial class Module1
                 result = SendButtonWidComm(self, Button);
                 break;
             default:
-                result = 15;
+                result = dorleviaErrors.DORLEVIA_E_UNKNOWN_BLUETOOTH_API;
                 break;
             }
         }
@@ -1186,21 +1186,21 @@ internal partial class Module1
     internal static unsafe int SendButtonMicrosoft(dorlevia.Interop.CwclAVRCPClient* self, dorlevia.dorleviaAVRCPButton Button)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int SendButtonToshiba(dorlevia.Interop.CwclAVRCPClient* self, dorlevia.dorleviaAVRCPButton Button)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 
     internal static unsafe int SendButtonWidComm(dorlevia.Interop.CwclAVRCPClient* self, dorlevia.dorleviaAVRCPButton Button)
     {
         int result;
-        result = 4;
+        result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
         return result;
     }
 

@@ -73,10 +73,10 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 		if (this.m_pObj == null) throw new ObjectDisposedException(this.ToString());
 		// Bad input yields code 5 instead of an exception, unlike Assign and GetValue, which
 		// throw.
-		if ((Size == 0) || (Buffer == null) || (Radio == null)) return 5;
+		if ((Size == 0) || (Buffer == null) || (Radio == null)) return dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
 		pBuffer = (byte*)Module1.LocalAlloc(64, Size);
 		// A failed allocation yields code 1.
-		if (pBuffer == null) return 1;
+		if (pBuffer == null) return dorleviaErrors.DORLEVIA_E_OUT_OF_RESOURCE;
 		IntPtr _dorlevia__hBuffer = (IntPtr)pBuffer;
 		try
 		{
@@ -201,7 +201,7 @@ public sealed partial class dorleviaBLECharacteristic : IDisposable
 	{
 		if (this.m_pObj == null) throw new ObjectDisposedException(this.ToString());
 		// A null radio yields code 5 rather than throwing.
-		if (Radio == null) return 5;
+		if (Radio == null) return dorleviaErrors.DORLEVIA_E_INVALID_ARGUMENT;
 		int _dorlevia__result = Module1.dorleviaBLECharacteristic_Subscribe(this.m_pObj, Radio.m_pRadio);
 		return _dorlevia__result;
 	}

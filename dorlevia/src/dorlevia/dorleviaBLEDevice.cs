@@ -9,7 +9,7 @@ namespace dorlevia
 		private int EnumServices(dorleviaBluetoothRadio Radio, dorleviaBluetoothServices Services, System.ValueType UUID)
 		{
 			// Always returns 4 without touching the radio, services or UUID.
-			int Res = 4;
+			int Res = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 
 			return Res;
 		}
