@@ -353,12 +353,12 @@ internal static unsafe partial class Module1
     {
     }
 
-    internal static NativeCopyOperand* GetDescriptorAllocator(NativeCopyOperand* self)
+    internal static BLEDescriptorAllocator* GetDescriptorAllocator(BLEDescriptorAllocator* self)
     {
         return self;
     }
 
-    internal static NativeCopyOperand* SetDescriptorAllocator(NativeCopyOperand* self, NativeCopyOperand* other)
+    internal static BLEDescriptorAllocator* SetDescriptorAllocator(BLEDescriptorAllocator* self, BLEDescriptorAllocator* other)
     {
         return self;
     }
@@ -387,12 +387,12 @@ internal static unsafe partial class Module1
     {
     }
 
-    internal static NativeMoveOperand* GetCharacteristicAllocator(NativeMoveOperand* self)
+    internal static BLECharacteristicAllocator* GetCharacteristicAllocator(BLECharacteristicAllocator* self)
     {
         return self;
     }
 
-    internal static NativeMoveOperand* SetCharacteristicAllocator(NativeMoveOperand* self, NativeMoveOperand* other)
+    internal static BLECharacteristicAllocator* SetCharacteristicAllocator(BLECharacteristicAllocator* self, BLECharacteristicAllocator* other)
     {
         return self;
     }
@@ -417,12 +417,12 @@ internal static unsafe partial class Module1
     {
     }
 
-    internal static NativeSwapOperand* GetServiceAllocator(NativeSwapOperand* self)
+    internal static BLEServiceAllocator* GetServiceAllocator(BLEServiceAllocator* self)
     {
         return self;
     }
 
-    internal static NativeSwapOperand* SetServiceAllocator(NativeSwapOperand* self, NativeSwapOperand* other)
+    internal static BLEServiceAllocator* SetServiceAllocator(BLEServiceAllocator* self, BLEServiceAllocator* other)
     {
         return self;
     }
@@ -647,22 +647,22 @@ internal static unsafe partial class Module1
         return result;
     }
 
-    internal static void ConstructDescriptorPointers(NativeCopyOperand* self, CwclBLEDescriptor** _Ptr, CwclBLEDescriptor** _Val)
+    internal static void ConstructDescriptorPointers(BLEDescriptorAllocator* self, CwclBLEDescriptor** _Ptr, CwclBLEDescriptor** _Val)
     {
         Module1.CopyDescriptorPointer((CwclBLEDescriptor**)(_Ptr), (CwclBLEDescriptor**)(_Val));
     }
 
-    internal static void ConstructCharacteristicPointers(NativeMoveOperand* self, CwclBLECharacteristic** _Ptr, CwclBLECharacteristic** _Val)
+    internal static void ConstructCharacteristicPointers(BLECharacteristicAllocator* self, CwclBLECharacteristic** _Ptr, CwclBLECharacteristic** _Val)
     {
         Module1.CopyCharacteristicPointer((CwclBLECharacteristic**)(_Ptr), (CwclBLECharacteristic**)(_Val));
     }
 
-    internal static void ConstructServicePointers(NativeSwapOperand* self, CwclBLEService** _Ptr, CwclBLEService** _Val)
+    internal static void ConstructServicePointers(BLEServiceAllocator* self, CwclBLEService** _Ptr, CwclBLEService** _Val)
     {
         Module1.CopyServicePointer((CwclBLEService**)(_Ptr), (CwclBLEService**)(_Val));
     }
 
-    internal static BLEDescriptorNodeBase* InitDescriptorNodeBase(BLEDescriptorNodeBase* self, NativeCopyOperand* allocator)
+    internal static BLEDescriptorNodeBase* InitDescriptorNodeBase(BLEDescriptorNodeBase* self, BLEDescriptorAllocator* allocator)
     {
         return self;
     }
@@ -671,29 +671,29 @@ internal static unsafe partial class Module1
     /// 2305843009213693951 is 2^61 - 1, the largest count of 8-byte elements whose total byte size
     /// still fits in 64 bits (2^61 × 8 = 2^64). The ternary can never pick 1.
     /// </summary>
-    internal static ulong GetDescriptorMaxSize(NativeCopyOperand* self)
+    internal static ulong GetDescriptorMaxSize(BLEDescriptorAllocator* self)
     {
         ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
         return result;
     }
 
-    internal static BLECharacteristicNodeBase* InitCharacteristicNodeBase(BLECharacteristicNodeBase* self, NativeMoveOperand* allocator)
+    internal static BLECharacteristicNodeBase* InitCharacteristicNodeBase(BLECharacteristicNodeBase* self, BLECharacteristicAllocator* allocator)
     {
         return self;
     }
 
-    internal static ulong GetCharacteristicMaxSize(NativeMoveOperand* self)
+    internal static ulong GetCharacteristicMaxSize(BLECharacteristicAllocator* self)
     {
         ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
         return result;
     }
 
-    internal static BLEServiceNodeBase* InitServiceNodeBase(BLEServiceNodeBase* self, NativeSwapOperand* allocator)
+    internal static BLEServiceNodeBase* InitServiceNodeBase(BLEServiceNodeBase* self, BLEServiceAllocator* allocator)
     {
         return self;
     }
 
-    internal static ulong GetServiceMaxSize(NativeSwapOperand* self)
+    internal static ulong GetServiceMaxSize(BLEServiceAllocator* self)
     {
         ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
         return result;
@@ -711,7 +711,7 @@ internal static unsafe partial class Module1
     {
     }
 
-    internal static BLEDescriptorNodePointerAllocator* InitDescriptorNodePointerAllocator(BLEDescriptorNodePointerAllocator* self, NativeCopyOperand* allocator)
+    internal static BLEDescriptorNodePointerAllocator* InitDescriptorNodePointerAllocator(BLEDescriptorNodePointerAllocator* self, BLEDescriptorAllocator* allocator)
     {
         return self;
     }
@@ -741,7 +741,7 @@ internal static unsafe partial class Module1
     {
     }
 
-    internal static BLECharacteristicNodePointerAllocator* InitCharacteristicNodePointerAllocator(BLECharacteristicNodePointerAllocator* self, NativeMoveOperand* allocator)
+    internal static BLECharacteristicNodePointerAllocator* InitCharacteristicNodePointerAllocator(BLECharacteristicNodePointerAllocator* self, BLECharacteristicAllocator* allocator)
     {
         return self;
     }
@@ -766,7 +766,7 @@ internal static unsafe partial class Module1
     {
     }
 
-    internal static BLEServiceNodePointerAllocator* InitServiceNodePointerAllocator(BLEServiceNodePointerAllocator* self, NativeSwapOperand* allocator)
+    internal static BLEServiceNodePointerAllocator* InitServiceNodePointerAllocator(BLEServiceNodePointerAllocator* self, BLEServiceAllocator* allocator)
     {
         return self;
     }
@@ -792,7 +792,7 @@ internal static unsafe partial class Module1
     {
     }
     
-    internal static BLEDescriptorNodeAllocator* InitDescriptorAllocator(BLEDescriptorNodeAllocator* self, NativeCopyOperand* allocator)
+    internal static BLEDescriptorNodeAllocator* InitDescriptorAllocator(BLEDescriptorNodeAllocator* self, BLEDescriptorAllocator* allocator)
     {
         return self;
     }
@@ -813,7 +813,7 @@ internal static unsafe partial class Module1
         }
     }
     
-    internal static BLECharacteristicNodeAllocator* InitCharacteristicAllocator(BLECharacteristicNodeAllocator* self, NativeMoveOperand* allocator)
+    internal static BLECharacteristicNodeAllocator* InitCharacteristicAllocator(BLECharacteristicNodeAllocator* self, BLECharacteristicAllocator* allocator)
     {
         return self;
     }
@@ -834,7 +834,7 @@ internal static unsafe partial class Module1
         }
     }
     
-    internal static BLEServiceNodeAllocator* InitServiceAllocator(BLEServiceNodeAllocator* self, NativeSwapOperand* allocator)
+    internal static BLEServiceNodeAllocator* InitServiceAllocator(BLEServiceNodeAllocator* self, BLEServiceAllocator* allocator)
     {
         return self;
     }

@@ -196,7 +196,7 @@ return _t0;
 /// Returns 20 when IsDiscovering is false. Otherwise it stops discovery, waiting for the thread,
 /// and returns DORLEVIA_E_SUCCESS.
 /// </summary>
-internal static unsafe int StartDiscovery(dorlevia.Interop.CwclIrDADiscovery *_this)
+internal static unsafe int TerminateDiscovery(dorlevia.Interop.CwclIrDADiscovery *_this)
 {
 int _t0;
 if (!((bool)(IsDiscovering(_this))))
@@ -252,19 +252,19 @@ WaitDiscoveryThread(_this, fWait);
 }
 
 /// <summary>
-/// StartDiscovery is called only when CheckTransportState returns false for trIrDA.
+/// TerminateDiscovery is called only when CheckTransportState returns false for trIrDA.
 /// </summary>
 internal static unsafe void StartDiscoveryIfAvailable(dorlevia.Interop.CwclIrDADiscovery *_this)
 {
 if (!((bool)(CheckTransportState(dorlevia.dorleviaTransport.trIrDA))))
 {
-StartDiscovery(_this);
+TerminateDiscovery(_this);
 }
 }
 
 internal static unsafe void RestartDiscovery(dorlevia.Interop.CwclIrDADiscovery *_this)
 {
-StartDiscovery(_this);
+TerminateDiscovery(_this);
 }
 
 internal static unsafe std.DeviceList.Iterator *ResetDeviceList(std.DeviceList.Iterator *_this)
@@ -328,7 +328,7 @@ internal static unsafe void DestroyListHead(std.ListHead *_this)
 {
 }
 
-internal static unsafe std.NativeOperandA *GetIteratorBase(std.NativeOperandA *_this)
+internal static unsafe std.IrDADeviceAllocator *GetIteratorBase(std.IrDADeviceAllocator *_this)
 {
 return _this;
 }
@@ -337,7 +337,7 @@ return _this;
 /// The assigned value is discarded; only _this is returned.
 /// </summary>
 [SpecialName()]
-internal static unsafe std.NativeOperandA *SetIteratorBase(std.NativeOperandA *_this, std.NativeOperandA *val)
+internal static unsafe std.IrDADeviceAllocator *SetIteratorBase(std.IrDADeviceAllocator *_this, std.IrDADeviceAllocator *val)
 {
 return _this;
 }
@@ -442,12 +442,12 @@ std.DeviceList.ConstIterator *_t0 = _this;
 return _t0;
 }
 
-internal static unsafe void CopyDeviceSlots(std.NativeOperandA *_this, dorlevia.Interop.CwclIrDADevice **_Ptr, dorlevia.Interop.CwclIrDADevice **_Val)
+internal static unsafe void CopyDeviceSlots(std.IrDADeviceAllocator *_this, dorlevia.Interop.CwclIrDADevice **_Ptr, dorlevia.Interop.CwclIrDADevice **_Val)
 {
 AllocateDeviceSlot(_Ptr, _Val);
 }
 
-internal static unsafe std.ListHead *AsListHeadBase(std.ListHead *_this, std.NativeOperandA *_al)
+internal static unsafe std.ListHead *AsListHeadBase(std.ListHead *_this, std.IrDADeviceAllocator *_al)
 {
 return _this;
 }
@@ -455,7 +455,7 @@ return _this;
 /// <summary>
 /// This uses the same limit as MaxMapSize: 2305843009213693951, at least 1.
 /// </summary>
-internal static unsafe ulong MaxListSize(std.NativeOperandA *_this)
+internal static unsafe ulong MaxListSize(std.IrDADeviceAllocator *_this)
 {
 ulong _t0 = ((ulong)(2305843009213693951ul));
 ulong _t1;
@@ -475,7 +475,7 @@ internal static unsafe void DestroyListNodeValue(std.ListNodeBase._Node *_Ptr)
 {
 }
 
-internal static unsafe std.NodeAllocator *AsNodeAllocatorBase(std.NodeAllocator *_this, std.NativeOperandA *_al)
+internal static unsafe std.NodeAllocator *AsNodeAllocatorBase(std.NodeAllocator *_this, std.IrDADeviceAllocator *_al)
 {
 return _this;
 }
@@ -497,7 +497,7 @@ internal static unsafe void FreeListNodeSlot2(std.ListNodeBase._Node **_Ptr)
 {
 }
 
-internal static unsafe std.NodeBlockAllocator *AsNodeBlockBase(std.NodeBlockAllocator *_this, std.NativeOperandA *_al)
+internal static unsafe std.NodeBlockAllocator *AsNodeBlockBase(std.NodeBlockAllocator *_this, std.IrDADeviceAllocator *_al)
 {
 return _this;
 }
@@ -810,13 +810,13 @@ internal static unsafe void DestroySkeletonTreeHead(std.SkeletonTreeHead *_this)
 {
 }
 
-internal static unsafe std.NativeOperandB *GetSkeletonAllocator(std.NativeOperandB *_this)
+internal static unsafe std.SkeletonAllocator *GetSkeletonAllocator(std.SkeletonAllocator *_this)
 {
 return _this;
 }
 
 [SpecialName()]
-internal static unsafe std.NativeOperandB *SetSkeletonAllocator(std.NativeOperandB *_this, std.NativeOperandB *val)
+internal static unsafe std.SkeletonAllocator *SetSkeletonAllocator(std.SkeletonAllocator *_this, std.SkeletonAllocator *val)
 {
 return _this;
 }
@@ -844,13 +844,13 @@ internal static unsafe void DestroySensorListHead(std.SensorListHead *_this)
 {
 }
 
-internal static unsafe std.NativeOperandC *GetSensorAllocator(std.NativeOperandC *_this)
+internal static unsafe std.SensorAllocator *GetSensorAllocator(std.SensorAllocator *_this)
 {
 return _this;
 }
 
 [SpecialName()]
-internal static unsafe std.NativeOperandC *SetSensorAllocator(std.NativeOperandC *_this, std.NativeOperandC *val)
+internal static unsafe std.SensorAllocator *SetSensorAllocator(std.SensorAllocator *_this, std.SensorAllocator *val)
 {
 return _this;
 }

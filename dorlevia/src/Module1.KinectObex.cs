@@ -100,17 +100,17 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ConstructSkeletonLink(std.NativeOperandB* self, dorlevia.Interop.CwclKinectSkeleton** _Ptr, dorlevia.Interop.CwclKinectSkeleton** _Val)
+    internal unsafe static void ConstructSkeletonLink(std.SkeletonAllocator* self, dorlevia.Interop.CwclKinectSkeleton** _Ptr, dorlevia.Interop.CwclKinectSkeleton** _Val)
     {
         AllocateSkeletonAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static void ConstructSensorLink(std.NativeOperandC* self, dorlevia.Interop.CwclKinectSensor** _Ptr, dorlevia.Interop.CwclKinectSensor** _Val)
+    internal unsafe static void ConstructSensorLink(std.SensorAllocator* self, dorlevia.Interop.CwclKinectSensor** _Ptr, dorlevia.Interop.CwclKinectSensor** _Val)
     {
         AllocateSensorAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static std.SkeletonTreeHead* ForwardSkeletonAllocator(std.SkeletonTreeHead* self, std.NativeOperandB* other)
+    internal unsafe static std.SkeletonTreeHead* ForwardSkeletonAllocator(std.SkeletonTreeHead* self, std.SkeletonAllocator* other)
     {
         std.SkeletonTreeHead* result = self;
         return result;
@@ -120,20 +120,20 @@ internal partial class Module1
     /// The ceiling is 2^61 - 1, which is the largest element count whose byte size, at 8 bytes per
     /// pointer element, still fits in 64 bits. The ternary makes sure the result is never 0.
     /// </summary>
-    internal unsafe static ulong MaxSkeletonAllocation(std.NativeOperandB* self)
+    internal unsafe static ulong MaxSkeletonAllocation(std.SkeletonAllocator* self)
     {
         ulong _max_size = 2305843009213693951UL;
         ulong result = (0UL < _max_size) ? _max_size : 1UL;
         return result;
     }
 
-    internal unsafe static std.SensorListHead* ForwardSensorAllocator(std.SensorListHead* self, std.NativeOperandC* other)
+    internal unsafe static std.SensorListHead* ForwardSensorAllocator(std.SensorListHead* self, std.SensorAllocator* other)
     {
         std.SensorListHead* result = self;
         return result;
     }
 
-    internal unsafe static ulong MaxSensorAllocation(std.NativeOperandC* self)
+    internal unsafe static ulong MaxSensorAllocation(std.SensorAllocator* self)
     {
         ulong _max_size = 2305843009213693951UL;
         ulong result = (0UL < _max_size) ? _max_size : 1UL;
@@ -148,7 +148,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.SkeletonNodePointerAllocator* ForwardTreeAllocator(std.SkeletonNodePointerAllocator* self, std.NativeOperandB* other)
+    internal unsafe static std.SkeletonNodePointerAllocator* ForwardTreeAllocator(std.SkeletonNodePointerAllocator* self, std.SkeletonAllocator* other)
     {
         std.SkeletonNodePointerAllocator* result = self;
         return result;
@@ -173,7 +173,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.SensorNodePointerAllocator* ForwardListAllocator(std.SensorNodePointerAllocator* self, std.NativeOperandC* other)
+    internal unsafe static std.SensorNodePointerAllocator* ForwardListAllocator(std.SensorNodePointerAllocator* self, std.SensorAllocator* other)
     {
         std.SensorNodePointerAllocator* result = self;
         return result;
@@ -193,7 +193,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.SkeletonNodeAllocator* ForwardTreeNodeAllocator(std.SkeletonNodeAllocator* self, std.NativeOperandB* other)
+    internal unsafe static std.SkeletonNodeAllocator* ForwardTreeNodeAllocator(std.SkeletonNodeAllocator* self, std.SkeletonAllocator* other)
     {
         std.SkeletonNodeAllocator* result = self;
         return result;
@@ -209,7 +209,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.SensorNodeAllocator* ForwardListSensorAllocator(std.SensorNodeAllocator* self, std.NativeOperandC* other)
+    internal unsafe static std.SensorNodeAllocator* ForwardListSensorAllocator(std.SensorNodeAllocator* self, std.SensorAllocator* other)
     {
         std.SensorNodeAllocator* result = self;
         return result;
@@ -922,15 +922,15 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.NativeValueA* ForwardProximityAllocator(std.NativeValueA* self)
+    internal unsafe static std.ProximityDeviceAllocator* ForwardProximityAllocator(std.ProximityDeviceAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal unsafe static std.NativeValueA* AssignProximityAllocator(std.NativeValueA* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceAllocator* AssignProximityAllocator(std.ProximityDeviceAllocator* self, std.ProximityDeviceAllocator* other)
     {
-        std.NativeValueA* result = self;
+        std.ProximityDeviceAllocator* result = self;
         return result;
     }
 
@@ -1013,18 +1013,18 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ConstructProximityDeviceLink(std.NativeValueA* self, dorlevia.Interop.CwclProximityDevice** _Ptr, dorlevia.Interop.CwclProximityDevice** _Val)
+    internal unsafe static void ConstructProximityDeviceLink(std.ProximityDeviceAllocator* self, dorlevia.Interop.CwclProximityDevice** _Ptr, dorlevia.Interop.CwclProximityDevice** _Val)
     {
         AllocateProximityDeviceAndCopy(_Ptr, _Val);
     }
 
-    internal unsafe static std.ProximityDeviceNodeBase* ForwardProximityTreeAllocator(std.ProximityDeviceNodeBase* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceNodeBase* ForwardProximityTreeAllocator(std.ProximityDeviceNodeBase* self, std.ProximityDeviceAllocator* other)
     {
         std.ProximityDeviceNodeBase* result = self;
         return result;
     }
 
-    internal unsafe static ulong MaxProximityAllocation(std.NativeValueA* self)
+    internal unsafe static ulong MaxProximityAllocation(std.ProximityDeviceAllocator* self)
     {
         ulong _max_size = 2305843009213693951UL;
         ulong result = (0UL < _max_size) ? _max_size : 1UL;
@@ -1035,7 +1035,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.ProximityDeviceNodePointerAllocator* ForwardProximityListAllocator(std.ProximityDeviceNodePointerAllocator* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceNodePointerAllocator* ForwardProximityListAllocator(std.ProximityDeviceNodePointerAllocator* self, std.ProximityDeviceAllocator* other)
     {
         std.ProximityDeviceNodePointerAllocator* result = self;
         return result;
@@ -1055,7 +1055,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.ProximityDeviceNodeAllocator* ForwardProximityNodeAllocator(std.ProximityDeviceNodeAllocator* self, std.NativeValueA* other)
+    internal unsafe static std.ProximityDeviceNodeAllocator* ForwardProximityNodeAllocator(std.ProximityDeviceNodeAllocator* self, std.ProximityDeviceAllocator* other)
     {
         std.ProximityDeviceNodeAllocator* result = self;
         return result;

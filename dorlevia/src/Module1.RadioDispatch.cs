@@ -163,12 +163,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeAssignOperand* GetAllocator(NativeAssignOperand* _Move)
+	internal static unsafe BlueSoleilConnectionAllocator* GetAllocator(BlueSoleilConnectionAllocator* _Move)
 	{
 		return _Move;
 	}
 
-	internal static unsafe NativeAssignOperand* CopyAllocator(NativeAssignOperand* _Move, NativeAssignOperand* _Copy)
+	internal static unsafe BlueSoleilConnectionAllocator* CopyAllocator(BlueSoleilConnectionAllocator* _Move, BlueSoleilConnectionAllocator* _Copy)
 	{
 		return _Move;
 	}
@@ -251,17 +251,17 @@ internal partial class Module1
 		return c;
 	}
 
-	internal static unsafe void ConstructBucket(NativeAssignOperand* _Al, CwclBlueSoleilConnection** _Ptr, CwclBlueSoleilConnection** _Val)
+	internal static unsafe void ConstructBucket(BlueSoleilConnectionAllocator* _Al, CwclBlueSoleilConnection** _Ptr, CwclBlueSoleilConnection** _Val)
 	{
 		AllocateBucketStorage(_Ptr, _Val);
 	}
 
-	internal static unsafe std.ContainerProxy* GetProxyFromAllocator(std.ContainerProxy* _Al, NativeAssignOperand* _Right)
+	internal static unsafe std.ContainerProxy* GetProxyFromAllocator(std.ContainerProxy* _Al, BlueSoleilConnectionAllocator* _Right)
 	{
 		return _Al;
 	}
 
-	internal static unsafe ulong GetMaxSize(NativeAssignOperand* _Al)
+	internal static unsafe ulong GetMaxSize(BlueSoleilConnectionAllocator* _Al)
 	{
 		// This is the largest element count whose byte size, at 8 bytes per pointer, fits in a
 		// ulong. ulong.MaxValue >> 3 equals 2^61 - 1, and 2^61 - 1 times 8 stays below 2^64.
@@ -283,7 +283,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.NodePointerAllocator* GetAllocatorReference(std.NodePointerAllocator* _Al, NativeAssignOperand* _Right)
+	internal static unsafe std.NodePointerAllocator* GetAllocatorReference(std.NodePointerAllocator* _Al, BlueSoleilConnectionAllocator* _Right)
 	{
 		return _Al;
 	}
@@ -303,7 +303,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.NodeAllocator* GetHeapAllocator(std.NodeAllocator* _Al, NativeAssignOperand* _Right)
+	internal static unsafe std.NodeAllocator* GetHeapAllocator(std.NodeAllocator* _Al, BlueSoleilConnectionAllocator* _Right)
 	{
 		return _Al;
 	}

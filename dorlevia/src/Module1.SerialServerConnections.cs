@@ -6,7 +6,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyListBase(ListBase* self)
     {
-        DestroyMapBase((MapHead2*)self);
+        DestroyMapBase((SdpServiceRecordMapHead*)self);
     }
 
     internal static unsafe void DestroyListHead(ListHead* self)
@@ -19,7 +19,7 @@ internal partial class Module1
         FinishSetAllocator((SetAllocator*)self);
     }
 
-    internal static unsafe void DestroyMapBase(MapHead2* self)
+    internal static unsafe void DestroyMapBase(SdpServiceRecordMapHead* self)
     {
         FinishMapAllocator((MapAllocator*)self);
     }
@@ -37,13 +37,13 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe NativeValueB* ListAllocatorSelf(NativeValueB* self)
+    internal static unsafe SdpElementAllocator* ListAllocatorSelf(SdpElementAllocator* self)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeValueB* AssignListAllocator(NativeValueB* self, NativeValueB* other)
+    internal static unsafe SdpElementAllocator* AssignListAllocator(SdpElementAllocator* self, SdpElementAllocator* other)
     {
         return self;
     }
@@ -71,13 +71,13 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe NativeValueC* SetAllocatorSelf(NativeValueC* self)
+    internal static unsafe SdpAttributeAllocator* SetAllocatorSelf(SdpAttributeAllocator* self)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeValueC* AssignSetAllocator(NativeValueC* self, NativeValueC* other)
+    internal static unsafe SdpAttributeAllocator* AssignSetAllocator(SdpAttributeAllocator* self, SdpAttributeAllocator* other)
     {
         return self;
     }
@@ -92,32 +92,32 @@ internal partial class Module1
         FreeSetNodeStorage(_Ptr);
     }
 
-    internal static unsafe MapHead2._Node** MapHeadNodePointer(MapHead2._Node* _Pnode)
+    internal static unsafe SdpServiceRecordMapHead._Node** MapHeadNodePointer(SdpServiceRecordMapHead._Node* _Pnode)
     {
-        return (MapHead2._Node**)_Pnode;
+        return (SdpServiceRecordMapHead._Node**)_Pnode;
     }
 
     internal static unsafe void FinishMapAllocator(MapAllocator* self)
     {
     }
 
-    internal static unsafe NativeValueD* MapAllocatorSelf(NativeValueD* self)
+    internal static unsafe SdpServiceRecordAllocator* MapAllocatorSelf(SdpServiceRecordAllocator* self)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeValueD* AssignMapAllocator(NativeValueD* self, NativeValueD* other)
+    internal static unsafe SdpServiceRecordAllocator* AssignMapAllocator(SdpServiceRecordAllocator* self, SdpServiceRecordAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void FreeMapNode(MapNodeAllocator* self, MapHead2._Node* _Ptr, ulong count)
+    internal static unsafe void FreeMapNode(MapNodeAllocator* self, SdpServiceRecordMapHead._Node* _Ptr, ulong count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void DeallocateMapNode(MapNodeAllocator* self, MapHead2._Node* _Ptr)
+    internal static unsafe void DeallocateMapNode(MapNodeAllocator* self, SdpServiceRecordMapHead._Node* _Ptr)
     {
         FreeMapNodeStorage(_Ptr);
     }
@@ -195,7 +195,7 @@ internal partial class Module1
         return *(long*)self == *(long*)_Right;
     }
 
-    internal static unsafe MapIteratorHolder* AssignMapIterator(MapIteratorHolder* self, MapHead2._Node* _Pnode)
+    internal static unsafe MapIteratorHolder* AssignMapIterator(MapIteratorHolder* self, SdpServiceRecordMapHead._Node* _Pnode)
     {
         SetMapIteratorNode((MapIterator*)self, _Pnode);
 
@@ -261,17 +261,17 @@ internal partial class Module1
         DestroySetNodeHeadSlot(_Ptr);
     }
 
-    internal static unsafe MapHead2._Node* AllocateMapNodes(MapNodeAllocator* self, ulong _Count)
+    internal static unsafe SdpServiceRecordMapHead._Node* AllocateMapNodes(MapNodeAllocator* self, ulong _Count)
     {
         return AllocateMapNodeArray(_Count, 0L);
     }
 
-    internal static unsafe void CopyConstructMapNode(MapNodePointers* self, MapHead2._Node** _Ptr, MapHead2._Node** _Val)
+    internal static unsafe void CopyConstructMapNode(MapNodePointers* self, SdpServiceRecordMapHead._Node** _Ptr, SdpServiceRecordMapHead._Node** _Val)
     {
         CopyConstructMapNodeHead(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyMapNodeSlot(MapNodePointers* self, MapHead2._Node** _Ptr)
+    internal static unsafe void DestroyMapNodeSlot(MapNodePointers* self, SdpServiceRecordMapHead._Node** _Ptr)
     {
         DestroyMapNodeHeadSlot(_Ptr);
     }
@@ -322,7 +322,7 @@ internal partial class Module1
         return (SetHead._Node*)*(long*)self;
     }
 
-    internal static unsafe MapIterator* SetMapIteratorNode(MapIterator* self, MapHead2._Node* _Pnode)
+    internal static unsafe MapIterator* SetMapIteratorNode(MapIterator* self, SdpServiceRecordMapHead._Node* _Pnode)
     {
         *(long*)self = (long)_Pnode;
 
@@ -334,32 +334,32 @@ internal partial class Module1
     /// </summary>
     internal static unsafe MapIterator* AdvanceMapIterator(MapIterator* self)
     {
-        *(long*)self = *(long*)MapHeadNodePointer((MapHead2._Node*)*(long*)self);
+        *(long*)self = *(long*)MapHeadNodePointer((SdpServiceRecordMapHead._Node*)*(long*)self);
 
         return self;
     }
 
-    internal static unsafe MapHead2._Node* MapIteratorNode(MapIterator* self)
+    internal static unsafe SdpServiceRecordMapHead._Node* MapIteratorNode(MapIterator* self)
     {
-        return (MapHead2._Node*)*(long*)self;
+        return (SdpServiceRecordMapHead._Node*)*(long*)self;
     }
 
-    internal static unsafe void CopyConstructSdpElementNodes(NativeValueB* self, dorlevia.Interop.CwclSDPElement** _Ptr, dorlevia.Interop.CwclSDPElement** _Val)
+    internal static unsafe void CopyConstructSdpElementNodes(SdpElementAllocator* self, dorlevia.Interop.CwclSDPElement** _Ptr, dorlevia.Interop.CwclSDPElement** _Val)
     {
         CopyConstructSdpElementSlot(_Ptr, _Val);
     }
 
-    internal static unsafe void CopyConstructSdpAttributeNodes(NativeValueC* self, dorlevia.Interop.CwclSDPAttribute** _Ptr, dorlevia.Interop.CwclSDPAttribute** _Val)
+    internal static unsafe void CopyConstructSdpAttributeNodes(SdpAttributeAllocator* self, dorlevia.Interop.CwclSDPAttribute** _Ptr, dorlevia.Interop.CwclSDPAttribute** _Val)
     {
         CopyConstructSdpAttributeSlot(_Ptr, _Val);
     }
 
-    internal static unsafe void CopyConstructSdpServiceRecordNodes(NativeValueD* self, dorlevia.Interop.CwclSDPServiceRecord** _Ptr, dorlevia.Interop.CwclSDPServiceRecord** _Val)
+    internal static unsafe void CopyConstructSdpServiceRecordNodes(SdpServiceRecordAllocator* self, dorlevia.Interop.CwclSDPServiceRecord** _Ptr, dorlevia.Interop.CwclSDPServiceRecord** _Val)
     {
         CopyConstructSdpServiceRecordSlot(_Ptr, _Val);
     }
 
-    internal static unsafe ListAllocator* ListAllocatorRebind(ListAllocator* self, NativeValueB* other)
+    internal static unsafe ListAllocator* ListAllocatorRebind(ListAllocator* self, SdpElementAllocator* other)
     {
         return self;
     }
@@ -368,7 +368,7 @@ internal partial class Module1
     /// Largest element count the allocator reports: 2^61 - 1, which keeps a count times 8 bytes
     /// within 64 bits. The zero check can never pick 1, because the constant is nonzero.
     /// </summary>
-    internal static unsafe ulong ListMaxSize(NativeValueB* self)
+    internal static unsafe ulong ListMaxSize(SdpElementAllocator* self)
     {
         ulong num = 2305843009213693951uL;
         ulong num2;
@@ -383,7 +383,7 @@ internal partial class Module1
         return num2;
     }
 
-    internal static unsafe SetAllocator* SetAllocatorRebind(SetAllocator* self, NativeValueC* other)
+    internal static unsafe SetAllocator* SetAllocatorRebind(SetAllocator* self, SdpAttributeAllocator* other)
     {
         return self;
     }
@@ -391,7 +391,7 @@ internal partial class Module1
     /// <summary>
     /// Same 2^61 - 1 limit as ListMaxSize.
     /// </summary>
-    internal static unsafe ulong SetMaxSize(NativeValueC* self)
+    internal static unsafe ulong SetMaxSize(SdpAttributeAllocator* self)
     {
         ulong num = 2305843009213693951uL;
         ulong num2;
@@ -406,7 +406,7 @@ internal partial class Module1
         return num2;
     }
 
-    internal static unsafe MapAllocator* MapAllocatorRebind(MapAllocator* self, NativeValueD* other)
+    internal static unsafe MapAllocator* MapAllocatorRebind(MapAllocator* self, SdpServiceRecordAllocator* other)
     {
         return self;
     }
@@ -414,7 +414,7 @@ internal partial class Module1
     /// <summary>
     /// Same 2^61 - 1 limit as ListMaxSize.
     /// </summary>
-    internal static unsafe ulong MapMaxSize(NativeValueD* self)
+    internal static unsafe ulong MapMaxSize(SdpServiceRecordAllocator* self)
     {
         ulong num = 2305843009213693951uL;
         ulong num2;
@@ -437,11 +437,11 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void FreeMapNodeStorage(MapHead2._Node* _Ptr)
+    internal static unsafe void FreeMapNodeStorage(SdpServiceRecordMapHead._Node* _Ptr)
     {
     }
 
-    internal static unsafe ListNodePointers* ListNodePointersRebind(ListNodePointers* self, NativeValueB* other)
+    internal static unsafe ListNodePointers* ListNodePointersRebind(ListNodePointers* self, SdpElementAllocator* other)
     {
         return self;
     }
@@ -464,7 +464,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe SetNodePointers* SetNodePointersRebind(SetNodePointers* self, NativeValueC* other)
+    internal static unsafe SetNodePointers* SetNodePointersRebind(SetNodePointers* self, SdpAttributeAllocator* other)
     {
         return self;
     }
@@ -487,7 +487,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe MapNodePointers* MapNodePointersRebind(MapNodePointers* self, NativeValueD* other)
+    internal static unsafe MapNodePointers* MapNodePointersRebind(MapNodePointers* self, SdpServiceRecordAllocator* other)
     {
         return self;
     }
@@ -495,21 +495,21 @@ internal partial class Module1
     /// <summary>
     /// Map counterpart of CopyConstructListNodeHead, with the same 8-byte copy and null skip.
     /// </summary>
-    internal static unsafe void CopyConstructMapNodeHead(MapHead2._Node** _Ptr, MapHead2._Node** _Val)
+    internal static unsafe void CopyConstructMapNodeHead(SdpServiceRecordMapHead._Node** _Ptr, SdpServiceRecordMapHead._Node** _Val)
     {
         void* value = (void*)_Ptr;
-        MapHead2._Node** ptr = (MapHead2._Node**)PlacementNew(8uL, value);
+        SdpServiceRecordMapHead._Node** ptr = (SdpServiceRecordMapHead._Node**)PlacementNew(8uL, value);
         if (ptr != null)
         {
             *(long*)ptr = *(long*)_Val;
         }
     }
 
-    internal static unsafe void DestroyMapNodeHeadSlot(MapHead2._Node** _Ptr)
+    internal static unsafe void DestroyMapNodeHeadSlot(SdpServiceRecordMapHead._Node** _Ptr)
     {
     }
 
-    internal static unsafe ListNodeAllocator* ListNodeAllocatorRebind(ListNodeAllocator* self, NativeValueB* other)
+    internal static unsafe ListNodeAllocator* ListNodeAllocatorRebind(ListNodeAllocator* self, SdpElementAllocator* other)
     {
         return self;
     }
@@ -528,7 +528,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe SetNodeAllocator* SetNodeAllocatorRebind(SetNodeAllocator* self, NativeValueC* other)
+    internal static unsafe SetNodeAllocator* SetNodeAllocatorRebind(SetNodeAllocator* self, SdpAttributeAllocator* other)
     {
         return self;
     }
@@ -546,7 +546,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MapNodeAllocator* MapNodeAllocatorRebind(MapNodeAllocator* self, NativeValueD* other)
+    internal static unsafe MapNodeAllocator* MapNodeAllocatorRebind(MapNodeAllocator* self, SdpServiceRecordAllocator* other)
     {
         return self;
     }

@@ -260,21 +260,21 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.NativeBuffer2.HandleRef* ResetIterator(std.NativeBuffer2.HandleRef* self)
+    internal static unsafe std.StringList.Iterator* ResetIterator(std.StringList.Iterator* self)
     {
-        NullifyIterator((std.NativeBuffer2.HandleWrapper*)self);
+        NullifyIterator((std.StringList.ConstIterator*)self);
         return self;
     }
 
-    internal static unsafe ATL.NativeHandle* GetIteratorString(std.NativeBuffer2.HandleRef* self)
+    internal static unsafe ATL.NativeHandle* GetIteratorString(std.StringList.Iterator* self)
     {
         ATL.NativeHandle* result;
-        result = GetIteratorStringValue((std.NativeBuffer2.HandleWrapper*)self);
+        result = GetIteratorStringValue((std.StringList.ConstIterator*)self);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.NativeBuffer2.HandleWrapper* self, std.NativeBuffer2.HandleWrapper* _Right)
+    internal static unsafe bool IteratorNotEquals(std.StringList.ConstIterator* self, std.StringList.ConstIterator* _Right)
     {
         int different;
         bool result;
@@ -439,15 +439,15 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.NativeBuffer2.HandleRef* ResetIteratorToNode(std.NativeBuffer2.HandleRef* self, std.StringNodeHead._Node* _Pnode)
+    internal static unsafe std.StringList.Iterator* ResetIteratorToNode(std.StringList.Iterator* self, std.StringNodeHead._Node* _Pnode)
     {
-        SetIteratorNode((std.NativeBuffer2.HandleWrapper*)self, _Pnode);
+        SetIteratorNode((std.StringList.ConstIterator*)self, _Pnode);
         return self;
     }
 
-    internal static unsafe std.NativeBuffer2.HandleRef* ClearIterator(std.NativeBuffer2.HandleRef* self)
+    internal static unsafe std.StringList.Iterator* ClearIterator(std.StringList.Iterator* self)
     {
-        AdvanceIterator((std.NativeBuffer2.HandleWrapper*)self);
+        AdvanceIterator((std.StringList.ConstIterator*)self);
         return self;
     }
 
@@ -455,13 +455,13 @@ internal partial class Module1
     /// A zero node pointer is the cleared state, and it compares equal only to other cleared
     /// iterators.
     /// </summary>
-    internal static unsafe std.NativeBuffer2.HandleWrapper* NullifyIterator(std.NativeBuffer2.HandleWrapper* self)
+    internal static unsafe std.StringList.ConstIterator* NullifyIterator(std.StringList.ConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe ATL.NativeHandle* GetIteratorStringValue(std.NativeBuffer2.HandleWrapper* self)
+    internal static unsafe ATL.NativeHandle* GetIteratorStringValue(std.StringList.ConstIterator* self)
     {
         ATL.NativeHandle* result;
         result = GetStringNodeValue(*(std.StringNodeHead._Node**)self);
@@ -469,7 +469,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorsEqual(std.NativeBuffer2.HandleWrapper* self, std.NativeBuffer2.HandleWrapper* _Right)
+    internal static unsafe bool IteratorsEqual(std.StringList.ConstIterator* self, std.StringList.ConstIterator* _Right)
     {
         int equal;
         bool result;
@@ -538,19 +538,19 @@ internal partial class Module1
         DestroyNodeHead(_Ptr);
     }
 
-    internal static unsafe std.NativeBuffer2.HandleWrapper* SetIteratorNode(std.NativeBuffer2.HandleWrapper* self, std.StringNodeHead._Node* _Pnode)
+    internal static unsafe std.StringList.ConstIterator* SetIteratorNode(std.StringList.ConstIterator* self, std.StringNodeHead._Node* _Pnode)
     {
         *(std.StringNodeHead._Node**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.NativeBuffer2.HandleWrapper* AdvanceIterator(std.NativeBuffer2.HandleWrapper* self)
+    internal static unsafe std.StringList.ConstIterator* AdvanceIterator(std.StringList.ConstIterator* self)
     {
         *(long*)self = *(long*)NodeToHeadPointer(*(std.StringNodeHead._Node**)self);
         return self;
     }
 
-    internal static unsafe std.StringNodeHead._Node* GetIteratorNode(std.NativeBuffer2.HandleWrapper* self)
+    internal static unsafe std.StringNodeHead._Node* GetIteratorNode(std.StringList.ConstIterator* self)
     {
         std.StringNodeHead._Node* result;
         result = *(std.StringNodeHead._Node**)self;
@@ -666,12 +666,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* ToBidirectionalTag(std.bidirectional_iterator_tag* self, std.NativeBuffer2.HandleWrapper* other)
+    internal static unsafe std.bidirectional_iterator_tag* ToBidirectionalTag(std.bidirectional_iterator_tag* self, std.StringList.ConstIterator* other)
     {
         return self;
     }
 
-    internal static unsafe std.NativeBuffer2.HandleWrapper* IncrementIterator(std.NativeBuffer2.HandleWrapper* self)
+    internal static unsafe std.StringList.ConstIterator* IncrementIterator(std.StringList.ConstIterator* self)
     {
         *(long*)self = *(long*)NodeToHeadPointer(*(std.StringNodeHead._Node**)self);
         return self;
