@@ -16,16 +16,16 @@ internal class Module1
     /// access, so a field read and written from more than one thread needs its own synchronization.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static App.Progress.State CurrentProgressState;
+    internal static CrtImplementationDetails.Progress.State CurrentProgressState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool IsProgressActive;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static App.Progress.State PreviousProgressState;
+    internal static CrtImplementationDetails.Progress.State PreviousProgressState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static App.Progress.State PendingProgressState;
+    internal static CrtImplementationDetails.Progress.State PendingProgressState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int ProgressStepIndex;
@@ -34,7 +34,7 @@ internal class Module1
     internal static int ProgressStepCount;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static App.Progress.State FinalProgressState;
+    internal static CrtImplementationDetails.Progress.State FinalProgressState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static ulong __exit_list_size_app_domain;
