@@ -45,20 +45,17 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static int ReadCharacteristicsMicrosoft(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     internal static int ReadCharacteristicsToshiba(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     internal static int ReadCharacteristicsWidComm(CwclBLEService* self, CwclBLECharacteristics* rCharacteristics)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     /// <summary>
@@ -73,12 +70,11 @@ internal static unsafe partial class Module1
         bool flag = (flags & 1u) > 0u;
         if (flag)
         {
-            Module1.delete((void*)(self));
+            Module1.delete(self);
         }
         // The pointer is returned even when it has just been freed, so callers must not
         // dereference it when bit 0 was set.
-        void* result = (void*)(self);
-        return result;
+        return self;
     }
 
     internal static void ReleaseBluetoothDevice(CwclBLEDevice* self)
@@ -146,20 +142,17 @@ internal static unsafe partial class Module1
 
     internal static int ResetBleDeviceMicrosoft(CwclBLEDevice* self)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     internal static int ResetBleDeviceToshiba(CwclBLEDevice* self)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     internal static int ResetBleDeviceWidComm(CwclBLEDevice* self)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     /// <summary>
@@ -200,20 +193,17 @@ internal static unsafe partial class Module1
 
     internal static int DiscoverServicesMicrosoft(CwclBLEDevice* self, CwclBLEServices* rServices)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     internal static int DiscoverServicesToshiba(CwclBLEDevice* self, CwclBLEServices* rServices)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
 
     internal static int DiscoverServicesWidComm(CwclBLEDevice* self, CwclBLEServices* rServices)
     {
-        int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-        return result;
+        return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
     }
     
     /// <summary>
@@ -236,8 +226,7 @@ internal static unsafe partial class Module1
     
     internal static bool HasBaseComponent(CwclBLEDiscovery* self)
     {
-        bool result = Module1.GetBaseComponent((CwclBaseComponent*)(self)) != null;
-        return result;
+        return Module1.GetBaseComponent((CwclBaseComponent*)(self)) != null;
     }
     
     internal static BLEDescriptorList.Iterator* ClearDescriptorList(BLEDescriptorList.Iterator* self)
@@ -248,14 +237,12 @@ internal static unsafe partial class Module1
     
     internal static CwclBLEDescriptor** GetDescriptorListHead(BLEDescriptorList.Iterator* self)
     {
-        CwclBLEDescriptor** result = Module1.GetDescriptorLinkHead((BLEDescriptorList.ConstIterator*)(self));
-        return result;
+        return Module1.GetDescriptorLinkHead((BLEDescriptorList.ConstIterator*)(self));
     }
     
     internal static bool DescriptorListNotEqual(BLEDescriptorList.ConstIterator* self, BLEDescriptorList.ConstIterator* _Right)
     {
-        bool result = !(Module1.DescriptorLinkEquals(self, _Right));
-        return result;
+        return !(Module1.DescriptorLinkEquals(self, _Right));
     }
     
     internal static BLECharacteristicList.Iterator* ClearCharacteristicList(BLECharacteristicList.Iterator* self)
@@ -266,14 +253,12 @@ internal static unsafe partial class Module1
     
     internal static CwclBLECharacteristic** GetCharacteristicListHead(BLECharacteristicList.Iterator* self)
     {
-        CwclBLECharacteristic** result = Module1.GetCharacteristicLinkHead((BLECharacteristicList.ConstIterator*)(self));
-        return result;
+        return Module1.GetCharacteristicLinkHead((BLECharacteristicList.ConstIterator*)(self));
     }
     
     internal static bool CharacteristicListNotEqual(BLECharacteristicList.ConstIterator* self, BLECharacteristicList.ConstIterator* _Right)
     {
-        bool result = !(Module1.CharacteristicLinkEquals(self, _Right));
-        return result;
+        return !(Module1.CharacteristicLinkEquals(self, _Right));
     }
     
     internal static BLEServiceList.Iterator* ClearServiceList(BLEServiceList.Iterator* self)
@@ -284,14 +269,12 @@ internal static unsafe partial class Module1
     
     internal static CwclBLEService** GetServiceListHead(BLEServiceList.Iterator* self)
     {
-        CwclBLEService** result = Module1.GetServiceLinkHead((BLEServiceList.ConstIterator*)(self));
-        return result;
+        return Module1.GetServiceLinkHead((BLEServiceList.ConstIterator*)(self));
     }
     
     internal static bool ServiceListNotEqual(BLEServiceList.ConstIterator* self, BLEServiceList.ConstIterator* _Right)
     {
-        bool result = !(Module1.ServiceLinkEquals(self, _Right));
-        return result;
+        return !(Module1.ServiceLinkEquals(self, _Right));
     }
     
     internal static void FreeDescriptorListContainer(BLEDescriptorListContainer* self)
@@ -345,8 +328,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static BLEDescriptorNodeHead._Node** GetDescriptorNodeLink(BLEDescriptorNodeHead._Node* _Pnode)
     {
-        BLEDescriptorNodeHead._Node** result = (BLEDescriptorNodeHead._Node**)(_Pnode);
-        return result;
+        return (BLEDescriptorNodeHead._Node**)(_Pnode);
     }
     
     internal static void FreeDescriptorNodeBase(BLEDescriptorNodeBase* self)
@@ -369,7 +351,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static void DeallocateDescriptorNode(BLEDescriptorNodeAllocator* self, BLEDescriptorNodeHead._Node* _Ptr, ulong count)
     {
-        Module1.delete((void*)(_Ptr));
+        Module1.delete(_Ptr);
     }
 
     internal static void DestroyDescriptorNode(BLEDescriptorNodeAllocator* self, BLEDescriptorNodeHead._Node* _Ptr)
@@ -379,8 +361,7 @@ internal static unsafe partial class Module1
 
     internal static BLECharacteristicNodeHead._Node** GetCharacteristicNodeLink(BLECharacteristicNodeHead._Node* _Pnode)
     {
-        BLECharacteristicNodeHead._Node** result = (BLECharacteristicNodeHead._Node**)(_Pnode);
-        return result;
+        return (BLECharacteristicNodeHead._Node**)(_Pnode);
     }
     
     internal static void FreeCharacteristicNodeBase(BLECharacteristicNodeBase* self)
@@ -399,7 +380,7 @@ internal static unsafe partial class Module1
 
     internal static void DeallocateCharacteristicNode(BLECharacteristicNodeAllocator* self, BLECharacteristicNodeHead._Node* _Ptr, ulong count)
     {
-        Module1.delete((void*)(_Ptr));
+        Module1.delete(_Ptr);
     }
 
     internal static void DestroyCharacteristicNode(BLECharacteristicNodeAllocator* self, BLECharacteristicNodeHead._Node* _Ptr)
@@ -409,8 +390,7 @@ internal static unsafe partial class Module1
 
     internal static BLEServiceNodeHead._Node** GetServiceNodeLink(BLEServiceNodeHead._Node* _Pnode)
     {
-        BLEServiceNodeHead._Node** result = (BLEServiceNodeHead._Node**)(_Pnode);
-        return result;
+        return (BLEServiceNodeHead._Node**)(_Pnode);
     }
     
     internal static void FreeServiceNodeBase(BLEServiceNodeBase* self)
@@ -429,7 +409,7 @@ internal static unsafe partial class Module1
 
     internal static void DeallocateServiceNode(BLEServiceNodeAllocator* self, BLEServiceNodeHead._Node* _Ptr, ulong count)
     {
-        Module1.delete((void*)(_Ptr));
+        Module1.delete(_Ptr);
     }
 
     internal static void DestroyServiceNode(BLEServiceNodeAllocator* self, BLEServiceNodeHead._Node* _Ptr)
@@ -446,8 +426,7 @@ internal static unsafe partial class Module1
     internal static BLEDescriptorList.Iterator* AdvanceDescriptorList(BLEDescriptorList.Iterator* self)
     {
         Module1.AdvanceDescriptorLink((BLEDescriptorList.ConstIterator*)(self));
-        BLEDescriptorList.Iterator* result = self;
-        return result;
+        return self;
     }
     
     /// <summary>
@@ -462,8 +441,7 @@ internal static unsafe partial class Module1
     
     internal static CwclBLEDescriptor** GetDescriptorLinkHead(BLEDescriptorList.ConstIterator* self)
     {
-        CwclBLEDescriptor** result = Module1.GetDescriptorNodeValue(*(long*)self);
-        return result;
+        return Module1.GetDescriptorNodeValue(*(long*)self);
     }
     
     /// <summary>
@@ -472,14 +450,12 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static bool DescriptorLinkEquals(BLEDescriptorList.ConstIterator* self, BLEDescriptorList.ConstIterator* _Right)
     {
-        bool result = *(long*)self == *(long*)_Right;
-        return result;
+        return *(long*)self == *(long*)_Right;
     }
     
     internal static BLEDescriptorNodeHead._Node* GetDescriptorLinkNode(BLEDescriptorList.ConstIterator* self)
     {
-        BLEDescriptorNodeHead._Node* result = *(BLEDescriptorNodeHead._Node**)self;
-        return result;
+        return *(BLEDescriptorNodeHead._Node**)self;
     }
     
     internal static BLECharacteristicList.Iterator* SetCharacteristicListNode(BLECharacteristicList.Iterator* self, BLECharacteristicNodeHead._Node* _Pnode)
@@ -491,8 +467,7 @@ internal static unsafe partial class Module1
     internal static BLECharacteristicList.Iterator* AdvanceCharacteristicList(BLECharacteristicList.Iterator* self)
     {
         Module1.AdvanceCharacteristicLink((BLECharacteristicList.ConstIterator*)(self));
-        BLECharacteristicList.Iterator* result = self;
-        return result;
+        return self;
     }
     
     internal static BLECharacteristicList.ConstIterator* ClearCharacteristicLink(BLECharacteristicList.ConstIterator* self)
@@ -503,20 +478,17 @@ internal static unsafe partial class Module1
     
     internal static CwclBLECharacteristic** GetCharacteristicLinkHead(BLECharacteristicList.ConstIterator* self)
     {
-        CwclBLECharacteristic** result = Module1.GetCharacteristicNodeValue(*(long*)self);
-        return result;
+        return Module1.GetCharacteristicNodeValue(*(long*)self);
     }
     
     internal static bool CharacteristicLinkEquals(BLECharacteristicList.ConstIterator* self, BLECharacteristicList.ConstIterator* _Right)
     {
-        bool result = *(long*)self == *(long*)_Right;
-        return result;
+        return *(long*)self == *(long*)_Right;
     }
     
     internal static BLECharacteristicNodeHead._Node* GetCharacteristicLinkNode(BLECharacteristicList.ConstIterator* self)
     {
-        BLECharacteristicNodeHead._Node* result = *(BLECharacteristicNodeHead._Node**)self;
-        return result;
+        return *(BLECharacteristicNodeHead._Node**)self;
     }
     
     internal static BLEServiceList.Iterator* SetServiceListNode(BLEServiceList.Iterator* self, BLEServiceNodeHead._Node* _Pnode)
@@ -528,8 +500,7 @@ internal static unsafe partial class Module1
     internal static BLEServiceList.Iterator* AdvanceServiceList(BLEServiceList.Iterator* self)
     {
         Module1.AdvanceServiceLink((BLEServiceList.ConstIterator*)(self));
-        BLEServiceList.Iterator* result = self;
-        return result;
+        return self;
     }
     
     internal static BLEServiceList.ConstIterator* ClearServiceLink(BLEServiceList.ConstIterator* self)
@@ -540,26 +511,22 @@ internal static unsafe partial class Module1
     
     internal static CwclBLEService** GetServiceLinkHead(BLEServiceList.ConstIterator* self)
     {
-        CwclBLEService** result = Module1.GetServiceNodeValue(*(long*)self);
-        return result;
+        return Module1.GetServiceNodeValue(*(long*)self);
     }
     
     internal static bool ServiceLinkEquals(BLEServiceList.ConstIterator* self, BLEServiceList.ConstIterator* _Right)
     {
-        bool result = *(long*)self == *(long*)_Right;
-        return result;
+        return *(long*)self == *(long*)_Right;
     }
     
     internal static BLEServiceNodeHead._Node* GetServiceLinkNode(BLEServiceList.ConstIterator* self)
     {
-        BLEServiceNodeHead._Node* result = *(BLEServiceNodeHead._Node**)self;
-        return result;
+        return *(BLEServiceNodeHead._Node**)self;
     }
 
     internal static BLEDescriptorNodeHead._Node* AllocateDescriptorNodes(BLEDescriptorNodeAllocator* self, ulong _Count)
     {
-        BLEDescriptorNodeHead._Node* result = Module1.AllocateDescriptorNodeArray(_Count, 0L);
-        return result;
+        return Module1.AllocateDescriptorNodeArray(_Count, 0L);
     }
 
     internal static void ConstructDescriptorNodes(BLEDescriptorNodePointerAllocator* self, BLEDescriptorNodeHead._Node** _Ptr, BLEDescriptorNodeHead._Node** _Val)
@@ -574,8 +541,7 @@ internal static unsafe partial class Module1
 
     internal static BLECharacteristicNodeHead._Node* AllocateCharacteristicNodes(BLECharacteristicNodeAllocator* self, ulong _Count)
     {
-        BLECharacteristicNodeHead._Node* result = Module1.AllocateCharacteristicNodeArray(_Count, 0L);
-        return result;
+        return Module1.AllocateCharacteristicNodeArray(_Count, 0L);
     }
 
     internal static void ConstructCharacteristicNodes(BLECharacteristicNodePointerAllocator* self, BLECharacteristicNodeHead._Node** _Ptr, BLECharacteristicNodeHead._Node** _Val)
@@ -590,8 +556,7 @@ internal static unsafe partial class Module1
 
     internal static BLEServiceNodeHead._Node* AllocateServiceNodes(BLEServiceNodeAllocator* self, ulong _Count)
     {
-        BLEServiceNodeHead._Node* result = Module1.AllocateServiceNodeArray(_Count, 0L);
-        return result;
+        return Module1.AllocateServiceNodeArray(_Count, 0L);
     }
 
     internal static void ConstructServiceNodes(BLEServiceNodePointerAllocator* self, BLEServiceNodeHead._Node** _Ptr, BLEServiceNodeHead._Node** _Val)
@@ -617,8 +582,7 @@ internal static unsafe partial class Module1
     internal static BLEDescriptorList.ConstIterator* AdvanceDescriptorLink(BLEDescriptorList.ConstIterator* self)
     {
         *(BLEDescriptorNodeHead._Node**)self = Module1.GetDescriptorNodeLink(*(BLEDescriptorNodeHead._Node**)self)[0];
-        BLEDescriptorList.ConstIterator* result = self;
-        return result;
+        return self;
     }
     
     internal static BLECharacteristicList.ConstIterator* SetCharacteristicLink(BLECharacteristicList.ConstIterator* self, BLECharacteristicNodeHead._Node* _Pnode)
@@ -630,8 +594,7 @@ internal static unsafe partial class Module1
     internal static BLECharacteristicList.ConstIterator* AdvanceCharacteristicLink(BLECharacteristicList.ConstIterator* self)
     {
         *(BLECharacteristicNodeHead._Node**)self = Module1.GetCharacteristicNodeLink(*(BLECharacteristicNodeHead._Node**)self)[0];
-        BLECharacteristicList.ConstIterator* result = self;
-        return result;
+        return self;
     }
     
     internal static BLEServiceList.ConstIterator* SetServiceLink(BLEServiceList.ConstIterator* self, BLEServiceNodeHead._Node* _Pnode)
@@ -643,8 +606,7 @@ internal static unsafe partial class Module1
     internal static BLEServiceList.ConstIterator* AdvanceServiceLink(BLEServiceList.ConstIterator* self)
     {
         *(BLEServiceNodeHead._Node**)self = Module1.GetServiceNodeLink(*(BLEServiceNodeHead._Node**)self)[0];
-        BLEServiceList.ConstIterator* result = self;
-        return result;
+        return self;
     }
 
     internal static void ConstructDescriptorPointers(BLEDescriptorAllocator* self, CwclBLEDescriptor** _Ptr, CwclBLEDescriptor** _Val)
@@ -673,8 +635,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static ulong GetDescriptorMaxSize(BLEDescriptorAllocator* self)
     {
-        ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
-        return result;
+        return 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
     }
 
     internal static BLECharacteristicNodeBase* InitCharacteristicNodeBase(BLECharacteristicNodeBase* self, BLECharacteristicAllocator* allocator)
@@ -684,8 +645,7 @@ internal static unsafe partial class Module1
 
     internal static ulong GetCharacteristicMaxSize(BLECharacteristicAllocator* self)
     {
-        ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
-        return result;
+        return 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
     }
 
     internal static BLEServiceNodeBase* InitServiceNodeBase(BLEServiceNodeBase* self, BLEServiceAllocator* allocator)
@@ -695,8 +655,7 @@ internal static unsafe partial class Module1
 
     internal static ulong GetServiceMaxSize(BLEServiceAllocator* self)
     {
-        ulong result = 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
-        return result;
+        return 2305843009213693951uL > 0uL ? 2305843009213693951uL : 1uL;
     }
 
     internal static void FreeDescriptorNode(BLEDescriptorNodeHead._Node* _Ptr)
@@ -860,8 +819,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static uint GetConnectionHandle(CwclBlueSoleilConnection* self)
     {
-        uint result = (uint)(*(int*)self);
-        return result;
+        return (uint)(*(int*)self);
     }
     
     /// <summary>
@@ -881,8 +839,7 @@ internal static unsafe partial class Module1
             }
             i++;
         }
-        long result = -1L;
-        return result;
+        return -1L;
     }
     
     /// <summary>
@@ -911,8 +868,7 @@ internal static unsafe partial class Module1
     internal static bool IsBlueSoleilLoaded(CwclBlueSoleilLoader* self)
     {
         // Any nonzero answer to the query with argument 0 counts as loaded.
-        bool result = Module1.QueryBlueSoleil((uint)(0)) != 0;
-        return result;
+        return Module1.QueryBlueSoleil((uint)(0)) != 0;
     }
     
     /// <summary>
@@ -920,20 +876,17 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static bool HasActiveConnection()
     {
-        bool result = (Module1.ConnectionMonitor == null) ? false : Module1.IsMonitorActive(Module1.ConnectionMonitor);
-        return result;
+        return (Module1.ConnectionMonitor == null) ? false : Module1.IsMonitorActive(Module1.ConnectionMonitor);
     }
 
     internal static bool HasAwvHandle()
     {
-        bool result = Module1.AwvHandle != null;
-        return result;
+        return Module1.AwvHandle != null;
     }
 
     internal static bool HasAwsHandle()
     {
-        bool result = Module1.AwsHandle != null;
-        return result;
+        return Module1.AwsHandle != null;
     }
     
     /// <summary>
@@ -942,20 +895,17 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static bool HasAvzHandle()
     {
-        bool result = Module1.HasAwsHandle() && Module1.AvzHandle != null;
-        return result;
+        return Module1.HasAwsHandle() && Module1.AvzHandle != null;
     }
     
     internal static bool HasAvoHandle()
     {
-        bool result = Module1.HasAwsHandle() && Module1.AvoHandle != null;
-        return result;
+        return Module1.HasAwsHandle() && Module1.AvoHandle != null;
     }
     
     internal static bool HasAuwHandle()
     {
-        bool result = Module1.AuwHandle != null;
-        return result;
+        return Module1.AuwHandle != null;
     }
 
     /// <summary>

@@ -161,10 +161,10 @@ internal unsafe partial class Module1
         DestroyServiceMembers(service);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)service);
+            delete(service);
         }
 
-        return (void*)service;
+        return service;
     }
 
     /// <summary>

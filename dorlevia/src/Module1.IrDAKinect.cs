@@ -134,8 +134,7 @@ if (pObj != null)
 {
 LoaderWindowProc(pObj, uMsg, wParam, lParam);
 }
-long _t0 = ((long)(DefWindowProcW(hWnd, uMsg, wParam, lParam)));
-return _t0;
+return ((long)(DefWindowProcW(hWnd, uMsg, wParam, lParam)));
 }
 
 /// <summary>
@@ -188,8 +187,7 @@ if (lpParam != null)
 {
 RunDiscoveryThread(((dorlevia.Interop.CwclIrDADiscovery *)lpParam));
 }
-uint _t0 = 0;
-return _t0;
+return 0;
 }
 
 /// <summary>
@@ -670,8 +668,7 @@ if (lpParam != null)
 {
 RunKinectSensorThread(((dorlevia.Interop.CwclKinectSensor *)lpParam));
 }
-uint _t0 = 0;
-return _t0;
+return 0;
 }
 
 internal static unsafe void StartKinectIfAvailable(dorlevia.Interop.CwclKinect *_this)

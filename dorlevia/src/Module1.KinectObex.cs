@@ -8,8 +8,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static dorlevia.Interop.CwclKinectSensor** GetSensorListHead(std.SensorList.ConstIterator* self)
     {
-        dorlevia.Interop.CwclKinectSensor** result = GetSensorNodeValue((std.SensorListNodeBase._Node*)*(long*)self);
-        return result;
+        return GetSensorNodeValue((std.SensorListNodeBase._Node*)*(long*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -17,14 +16,12 @@ internal partial class Module1
     {
         // Two sensor iterators are equal only when they hold the same node address; the nodes'
         // contents are never compared.
-        bool result = *(long*)self == *(long*)_Right;
-        return result;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal unsafe static std.SkeletonTreeNodeBase._Node* AllocateTreeNodes(std.SkeletonNodeAllocator* self, ulong _Count)
     {
-        std.SkeletonTreeNodeBase._Node* result = AllocateSkeletonNodeArray(_Count, null);
-        return result;
+        return AllocateSkeletonNodeArray(_Count, null);
     }
 
     internal unsafe static void ConstructTreeNodeLink(std.SkeletonNodePointerAllocator* self, std.SkeletonTreeNodeBase._Node** _Ptr, std.SkeletonTreeNodeBase._Node** _Val)
@@ -39,8 +36,7 @@ internal partial class Module1
 
     internal unsafe static std.SensorListNodeBase._Node* AllocateListNodes(std.SensorNodeAllocator* self, ulong _Count)
     {
-        std.SensorListNodeBase._Node* result = AllocateSensorNodeArray(_Count, null);
-        return result;
+        return AllocateSensorNodeArray(_Count, null);
     }
 
     internal unsafe static void ConstructListNodeLink(std.SensorNodePointerAllocator* self, std.SensorListNodeBase._Node** _Ptr, std.SensorListNodeBase._Node** _Val)
@@ -74,8 +70,7 @@ internal partial class Module1
 
     internal unsafe static std.SkeletonTreeNodeBase._Node* GetTreeNodeHandle(std.SkeletonList.ConstIterator* self)
     {
-        std.SkeletonTreeNodeBase._Node* result = (std.SkeletonTreeNodeBase._Node*)*(long*)self;
-        return result;
+        return (std.SkeletonTreeNodeBase._Node*)*(long*)self;
     }
 
     internal unsafe static std.SensorList.ConstIterator* SetListNodeHandle(std.SensorList.ConstIterator* self, std.SensorListNodeBase._Node* _Pnode)
@@ -96,8 +91,7 @@ internal partial class Module1
 
     internal unsafe static std.SensorListNodeBase._Node* GetListNodeHandle(std.SensorList.ConstIterator* self)
     {
-        std.SensorListNodeBase._Node* result = (std.SensorListNodeBase._Node*)*(long*)self;
-        return result;
+        return (std.SensorListNodeBase._Node*)*(long*)self;
     }
 
     internal unsafe static void ConstructSkeletonLink(std.SkeletonAllocator* self, dorlevia.Interop.CwclKinectSkeleton** _Ptr, dorlevia.Interop.CwclKinectSkeleton** _Val)
@@ -112,8 +106,7 @@ internal partial class Module1
 
     internal unsafe static std.SkeletonTreeHead* ForwardSkeletonAllocator(std.SkeletonTreeHead* self, std.SkeletonAllocator* other)
     {
-        std.SkeletonTreeHead* result = self;
-        return result;
+        return self;
     }
 
     /// <summary>
@@ -123,21 +116,18 @@ internal partial class Module1
     internal unsafe static ulong MaxSkeletonAllocation(std.SkeletonAllocator* self)
     {
         ulong _max_size = 2305843009213693951UL;
-        ulong result = (0UL < _max_size) ? _max_size : 1UL;
-        return result;
+        return (0UL < _max_size) ? _max_size : 1UL;
     }
 
     internal unsafe static std.SensorListHead* ForwardSensorAllocator(std.SensorListHead* self, std.SensorAllocator* other)
     {
-        std.SensorListHead* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static ulong MaxSensorAllocation(std.SensorAllocator* self)
     {
         ulong _max_size = 2305843009213693951UL;
-        ulong result = (0UL < _max_size) ? _max_size : 1UL;
-        return result;
+        return (0UL < _max_size) ? _max_size : 1UL;
     }
 
     internal unsafe static void ReleaseTreeNode(std.SkeletonTreeNodeBase._Node* _Ptr)
@@ -150,8 +140,7 @@ internal partial class Module1
 
     internal unsafe static std.SkeletonNodePointerAllocator* ForwardTreeAllocator(std.SkeletonNodePointerAllocator* self, std.SkeletonAllocator* other)
     {
-        std.SkeletonNodePointerAllocator* result = self;
-        return result;
+        return self;
     }
 
     /// <summary>
@@ -175,8 +164,7 @@ internal partial class Module1
 
     internal unsafe static std.SensorNodePointerAllocator* ForwardListAllocator(std.SensorNodePointerAllocator* self, std.SensorAllocator* other)
     {
-        std.SensorNodePointerAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateListNodeAndCopy(std.SensorListNodeBase._Node** _Ptr, std.SensorListNodeBase._Node** _Val)
@@ -195,8 +183,7 @@ internal partial class Module1
 
     internal unsafe static std.SkeletonNodeAllocator* ForwardTreeNodeAllocator(std.SkeletonNodeAllocator* self, std.SkeletonAllocator* other)
     {
-        std.SkeletonNodeAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateSkeletonAndCopy(dorlevia.Interop.CwclKinectSkeleton** _Ptr, dorlevia.Interop.CwclKinectSkeleton** _Val)
@@ -211,8 +198,7 @@ internal partial class Module1
 
     internal unsafe static std.SensorNodeAllocator* ForwardListSensorAllocator(std.SensorNodeAllocator* self, std.SensorAllocator* other)
     {
-        std.SensorNodeAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateSensorAndCopy(dorlevia.Interop.CwclKinectSensor** _Ptr, dorlevia.Interop.CwclKinectSensor** _Val)
@@ -238,8 +224,7 @@ internal partial class Module1
             HandleMicrosoftLoaderMessage(microsoftLoader, uMsg, wParam, lParam);
         }
 
-        long result = DefWindowProcW(hWnd, uMsg, wParam, lParam);
-        return result;
+        return DefWindowProcW(hWnd, uMsg, wParam, lParam);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -308,8 +293,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool HasAuthenticatorHandle()
     {
-        bool result = AuthenticatorHandle != null;
-        return result;
+        return AuthenticatorHandle != null;
     }
 
     /// <summary>
@@ -350,8 +334,7 @@ internal partial class Module1
     /// </summary>
     internal static ushort GetDepthFromPacked(ushort packedPixel)
     {
-        ushort result = (ushort)(packedPixel >> 3);
-        return result;
+        return (ushort)(packedPixel >> 3);
     }
 
     /// <summary>
@@ -360,8 +343,7 @@ internal partial class Module1
     /// </summary>
     internal static ushort GetPlayerFromPacked(ushort packedPixel)
     {
-        ushort result = (ushort)(packedPixel & 7);
-        return result;
+        return (ushort)(packedPixel & 7);
     }
 
     /// <summary>
@@ -380,8 +362,7 @@ internal partial class Module1
 
     internal static dorlevia.Interop._Vector4 MapDepthPixelToPoint(int lDepthX, int lDepthY, ushort usDepthValue)
     {
-        dorlevia.Interop._Vector4 result = MapDepthPixelToPointAtResolution(lDepthX, lDepthY, usDepthValue, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
-        return result;
+        return MapDepthPixelToPointAtResolution(lDepthX, lDepthY, usDepthValue, dorlevia.Interop._NUI_IMAGE_RESOLUTION.NUI_IMAGE_RESOLUTION_320x240);
     }
 
     /// <summary>
@@ -439,11 +420,10 @@ internal partial class Module1
         DestroyFileSystemObject(self);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)self);
+            delete(self);
         }
 
-        void* result = (void*)self;
-        return result;
+        return self;
     }
 
     /// <summary>
@@ -578,11 +558,10 @@ internal partial class Module1
         ResetClientObexParams(self);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)self);
+            delete(self);
         }
 
-        void* result = (void*)self;
-        return result;
+        return self;
     }
 
     internal unsafe static void ResetClientObexParams(dorlevia.Interop.CwclClientOBEXParams* self)
@@ -627,8 +606,7 @@ internal partial class Module1
 
     internal unsafe static int GetFtpStatus(dorlevia.Interop.CwclFTPClient* self)
     {
-        int result = GetObexClientStatus((dorlevia.Interop.CwclCustomOBEXClient*)self);
-        return result;
+        return GetObexClientStatus((dorlevia.Interop.CwclCustomOBEXClient*)self);
     }
 
     /// <summary>
@@ -641,8 +619,7 @@ internal partial class Module1
         char* ptr = GetBufferSetLength((ATL.AtlStringBase*)self, num);
         _wcsupr_s(ptr, unchecked((ulong)(num + 1)));
         SetLength((ATL.AtlStringBase*)self, num);
-        ATL.NativeValue* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static dorlevia.Interop.NativeCppValue* ClearNativeCppValue(dorlevia.Interop.NativeCppValue* self)
@@ -666,15 +643,13 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclFileSystemObject** GetFileSystemListHead(std.FileSystemList.Iterator* self)
     {
-        dorlevia.Interop.CwclFileSystemObject** result = GetFileSystemEntries((std.FileSystemList.ConstIterator*)self);
-        return result;
+        return GetFileSystemEntries((std.FileSystemList.ConstIterator*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool FileSystemIteratorNotEqual(std.FileSystemList.ConstIterator* self, std.FileSystemList.ConstIterator* _Right)
     {
-        bool result = !FileSystemIteratorEquals(self, _Right);
-        return result;
+        return !FileSystemIteratorEquals(self, _Right);
     }
 
     internal unsafe static void ClearFileSystemTree(std.FileSystemListContainer* self)
@@ -694,8 +669,7 @@ internal partial class Module1
 
     internal unsafe static std.FileSystemNodeHead._Node** GetFileSystemNodeLink(std.FileSystemNodeHead._Node* _Pnode)
     {
-        std.FileSystemNodeHead._Node** result = (std.FileSystemNodeHead._Node**)_Pnode;
-        return result;
+        return (std.FileSystemNodeHead._Node**)_Pnode;
     }
 
     internal unsafe static void FinalizeFileSystemTree(std.FileSystemNodeBase* self)
@@ -710,15 +684,14 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static std.NativeCppRecord* AssignFileSystemAllocator(std.NativeCppRecord* self, std.NativeCppRecord* other)
     {
-        std.NativeCppRecord* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void FreeFileSystemNode(std.FileSystemNodeAllocator* self, std.FileSystemNodeHead._Node* _Ptr, ulong count)
     {
         // Frees the node block and ignores count, which means the block has to come from a
         // single-node allocation.
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static void DestroyFileSystemNodeEntry(std.FileSystemNodeAllocator* self, std.FileSystemNodeHead._Node* _Ptr)
@@ -746,27 +719,23 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclFileSystemObject** GetFileSystemEntries(std.FileSystemList.ConstIterator* self)
     {
-        dorlevia.Interop.CwclFileSystemObject** result = GetFileSystemNodeValue((std.FileSystemNodeHead._Node*)*(long*)self);
-        return result;
+        return GetFileSystemNodeValue((std.FileSystemNodeHead._Node*)*(long*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool FileSystemIteratorEquals(std.FileSystemList.ConstIterator* self, std.FileSystemList.ConstIterator* _Right)
     {
-        bool result = *(long*)self == *(long*)_Right;
-        return result;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal unsafe static std.FileSystemNodeHead._Node* GetFileSystemNodeHandle(std.FileSystemList.ConstIterator* self)
     {
-        std.FileSystemNodeHead._Node* result = (std.FileSystemNodeHead._Node*)*(long*)self;
-        return result;
+        return (std.FileSystemNodeHead._Node*)*(long*)self;
     }
 
     internal unsafe static std.FileSystemNodeHead._Node* AllocateFileSystemNodes(std.FileSystemNodeAllocator* self, ulong _Count)
     {
-        std.FileSystemNodeHead._Node* result = AllocateFileSystemNodeArray(_Count, null);
-        return result;
+        return AllocateFileSystemNodeArray(_Count, null);
     }
 
     internal unsafe static void ConstructFileSystemNodeLink(std.FileSystemNodePointerAllocator* self, std.FileSystemNodeHead._Node** _Ptr, std.FileSystemNodeHead._Node** _Val)
@@ -802,15 +771,13 @@ internal partial class Module1
 
     internal unsafe static std.FileSystemNodeBase* ForwardFileSystemBase(std.FileSystemNodeBase* self, std.NativeCppRecord* other)
     {
-        std.FileSystemNodeBase* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static ulong MaxFileSystemAllocation(std.NativeCppRecord* self)
     {
         ulong _max_size = 2305843009213693951UL;
-        ulong result = (0UL < _max_size) ? _max_size : 1UL;
-        return result;
+        return (0UL < _max_size) ? _max_size : 1UL;
     }
 
     internal unsafe static void ReleaseFileSystemNode(std.FileSystemNodeHead._Node* _Ptr)
@@ -819,8 +786,7 @@ internal partial class Module1
 
     internal unsafe static std.FileSystemNodePointerAllocator* ForwardFileSystemListAllocator(std.FileSystemNodePointerAllocator* self, std.NativeCppRecord* other)
     {
-        std.FileSystemNodePointerAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateFileSystemNodeAndCopy(std.FileSystemNodeHead._Node** _Ptr, std.FileSystemNodeHead._Node** _Val)
@@ -839,8 +805,7 @@ internal partial class Module1
 
     internal unsafe static std.FileSystemNodeAllocator* ForwardFileSystemNodeAllocator(std.FileSystemNodeAllocator* self, std.NativeCppRecord* other)
     {
-        std.FileSystemNodeAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateFileSystemObjectAndCopy(dorlevia.Interop.CwclFileSystemObject** _Ptr, dorlevia.Interop.CwclFileSystemObject** _Val)
@@ -886,15 +851,13 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclProximityDevice** GetProximityDeviceListHead(std.ProximityDeviceList.Iterator* self)
     {
-        dorlevia.Interop.CwclProximityDevice** result = GetProximityDeviceHandle((std.ProximityDeviceList.ConstIterator*)self);
-        return result;
+        return GetProximityDeviceHandle((std.ProximityDeviceList.ConstIterator*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool ProximityDeviceIteratorNotEqual(std.ProximityDeviceList.ConstIterator* self, std.ProximityDeviceList.ConstIterator* _Right)
     {
-        bool result = !ProximityHeadEquals(self, _Right);
-        return result;
+        return !ProximityHeadEquals(self, _Right);
     }
 
     internal unsafe static void ReleaseProximityBuffer(std.ProximityDeviceListContainer* self)
@@ -914,8 +877,7 @@ internal partial class Module1
 
     internal unsafe static std.ProximityDeviceNodeHead._Node** GetProximityNodeLink(std.ProximityDeviceNodeHead._Node* _Pnode)
     {
-        std.ProximityDeviceNodeHead._Node** result = (std.ProximityDeviceNodeHead._Node**)_Pnode;
-        return result;
+        return (std.ProximityDeviceNodeHead._Node**)_Pnode;
     }
 
     internal unsafe static void FinalizeProximityTree(std.ProximityDeviceNodeBase* self)
@@ -930,13 +892,12 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static std.ProximityDeviceAllocator* AssignProximityAllocator(std.ProximityDeviceAllocator* self, std.ProximityDeviceAllocator* other)
     {
-        std.ProximityDeviceAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void FreeProximityNode(std.ProximityDeviceNodeAllocator* self, std.ProximityDeviceNodeHead._Node* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static void DestroyProximityNode(std.ProximityDeviceNodeAllocator* self, std.ProximityDeviceNodeHead._Node* _Ptr)
@@ -964,21 +925,18 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclProximityDevice** GetProximityDeviceHandle(std.ProximityDeviceList.ConstIterator* self)
     {
-        dorlevia.Interop.CwclProximityDevice** result = GetProximityNodeValue((std.ProximityDeviceNodeHead._Node*)*(long*)self);
-        return result;
+        return GetProximityNodeValue((std.ProximityDeviceNodeHead._Node*)*(long*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool ProximityHeadEquals(std.ProximityDeviceList.ConstIterator* self, std.ProximityDeviceList.ConstIterator* _Right)
     {
-        bool result = *(long*)self == *(long*)_Right;
-        return result;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal unsafe static std.ProximityDeviceNodeHead._Node* AllocateProximityNodes(std.ProximityDeviceNodeAllocator* self, ulong _Count)
     {
-        std.ProximityDeviceNodeHead._Node* result = AllocateProximityNodeArray(_Count, null);
-        return result;
+        return AllocateProximityNodeArray(_Count, null);
     }
 
     internal unsafe static void ConstructProximityNodeLink(std.ProximityDeviceNodePointerAllocator* self, std.ProximityDeviceNodeHead._Node** _Ptr, std.ProximityDeviceNodeHead._Node** _Val)
@@ -1009,8 +967,7 @@ internal partial class Module1
 
     internal unsafe static std.ProximityDeviceNodeHead._Node* GetProximityNodeHandle(std.ProximityDeviceList.ConstIterator* self)
     {
-        std.ProximityDeviceNodeHead._Node* result = (std.ProximityDeviceNodeHead._Node*)*(long*)self;
-        return result;
+        return (std.ProximityDeviceNodeHead._Node*)*(long*)self;
     }
 
     internal unsafe static void ConstructProximityDeviceLink(std.ProximityDeviceAllocator* self, dorlevia.Interop.CwclProximityDevice** _Ptr, dorlevia.Interop.CwclProximityDevice** _Val)
@@ -1020,15 +977,13 @@ internal partial class Module1
 
     internal unsafe static std.ProximityDeviceNodeBase* ForwardProximityTreeAllocator(std.ProximityDeviceNodeBase* self, std.ProximityDeviceAllocator* other)
     {
-        std.ProximityDeviceNodeBase* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static ulong MaxProximityAllocation(std.ProximityDeviceAllocator* self)
     {
         ulong _max_size = 2305843009213693951UL;
-        ulong result = (0UL < _max_size) ? _max_size : 1UL;
-        return result;
+        return (0UL < _max_size) ? _max_size : 1UL;
     }
 
     internal unsafe static void ReleaseProximityNode(std.ProximityDeviceNodeHead._Node* _Ptr)
@@ -1037,8 +992,7 @@ internal partial class Module1
 
     internal unsafe static std.ProximityDeviceNodePointerAllocator* ForwardProximityListAllocator(std.ProximityDeviceNodePointerAllocator* self, std.ProximityDeviceAllocator* other)
     {
-        std.ProximityDeviceNodePointerAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateProximityNodeAndCopy(std.ProximityDeviceNodeHead._Node** _Ptr, std.ProximityDeviceNodeHead._Node** _Val)
@@ -1057,8 +1011,7 @@ internal partial class Module1
 
     internal unsafe static std.ProximityDeviceNodeAllocator* ForwardProximityNodeAllocator(std.ProximityDeviceNodeAllocator* self, std.ProximityDeviceAllocator* other)
     {
-        std.ProximityDeviceNodeAllocator* result = self;
-        return result;
+        return self;
     }
 
     internal unsafe static void AllocateProximityDeviceAndCopy(dorlevia.Interop.CwclProximityDevice** _Ptr, dorlevia.Interop.CwclProximityDevice** _Val)
@@ -1075,16 +1028,14 @@ internal partial class Module1
     {
         // Reads two bytes as big-endian, the byte order SDP uses. For example, bytes 0x11 and 0x05
         // give 0x1105.
-        ushort result = (ushort)(((uint)ReadSdpByte(self, pbData, nNdx) << 8) + ReadSdpByte(self, pbData, nNdx + 1L));
-        return result;
+        return (ushort)(((uint)ReadSdpByte(self, pbData, nNdx) << 8) + ReadSdpByte(self, pbData, nNdx + 1L));
     }
 
     internal unsafe static uint ReadSdpUInt32(dorlevia.Interop.CwclSDPParser* self, byte* pbData, long nNdx)
     {
         // Combines two big-endian 16-bit halves. For example, 00 00 11 05 gives 0x00001105. The
         // four bytes starting at nNdx must all lie inside pbData.
-        uint result = ((uint)ReadSdpUInt16(self, pbData, nNdx) << 16) + ReadSdpUInt16(self, pbData, nNdx + 2L);
-        return result;
+        return ((uint)ReadSdpUInt16(self, pbData, nNdx) << 16) + ReadSdpUInt16(self, pbData, nNdx + 2L);
     }
 
     internal unsafe static std.SdpElementList.ListIteratorHolder* ClearSdpElementList(std.SdpElementList.ListIteratorHolder* self)
@@ -1095,15 +1046,13 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclSDPElement** GetSdpElementListHead(std.SdpElementList.ListIteratorHolder* self)
     {
-        dorlevia.Interop.CwclSDPElement** result = ListIteratorNodePointer((std.SdpElementList.ListIterator*)self);
-        return result;
+        return ListIteratorNodePointer((std.SdpElementList.ListIterator*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool SdpElementIteratorNotEqual(std.SdpElementList.ListIterator* self, std.SdpElementList.ListIterator* _Right)
     {
-        bool result = !ListIteratorEquals(self, _Right);
-        return result;
+        return !ListIteratorEquals(self, _Right);
     }
 
     internal unsafe static std.SdpAttributeSet.SetIteratorHolder* ClearSdpAttributeList(std.SdpAttributeSet.SetIteratorHolder* self)
@@ -1114,15 +1063,13 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclSDPAttribute** GetSdpAttributeListHead(std.SdpAttributeSet.SetIteratorHolder* self)
     {
-        dorlevia.Interop.CwclSDPAttribute** result = SetIteratorNodePointer((std.SdpAttributeSet.SetIterator*)self);
-        return result;
+        return SetIteratorNodePointer((std.SdpAttributeSet.SetIterator*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool SdpAttributeIteratorNotEqual(std.SdpAttributeSet.SetIterator* self, std.SdpAttributeSet.SetIterator* _Right)
     {
-        bool result = !SetIteratorEquals(self, _Right);
-        return result;
+        return !SetIteratorEquals(self, _Right);
     }
 
     internal unsafe static std.SdpServiceRecordMap.MapIteratorHolder* ClearSdpServiceRecordList(std.SdpServiceRecordMap.MapIteratorHolder* self)
@@ -1133,15 +1080,13 @@ internal partial class Module1
 
     internal unsafe static dorlevia.Interop.CwclSDPServiceRecord** GetSdpServiceRecordListHead(std.SdpServiceRecordMap.MapIteratorHolder* self)
     {
-        dorlevia.Interop.CwclSDPServiceRecord** result = MapIteratorNodePointer((std.SdpServiceRecordMap.MapIterator*)self);
-        return result;
+        return MapIteratorNodePointer((std.SdpServiceRecordMap.MapIterator*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool SdpServiceRecordIteratorNotEqual(std.SdpServiceRecordMap.MapIterator* self, std.SdpServiceRecordMap.MapIterator* _Right)
     {
-        bool result = !MapIteratorEquals(self, _Right);
-        return result;
+        return !MapIteratorEquals(self, _Right);
     }
 
     internal unsafe static void ReleaseSdpStorage(std.SdpStorage* self)

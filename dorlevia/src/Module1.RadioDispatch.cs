@@ -177,7 +177,7 @@ internal partial class Module1
 	{
 		// Frees the node with delete and ignores _Count. This is correct only while nodes are
 		// allocated one at a time.
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe void DeallocateNode(std.NodeAllocator* _Al, std.ListValue._Node* _Ptr)

@@ -82,7 +82,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateNode(std.RadioNodeAllocator* c, std.RadioBufferCore._Node* _Ptr, ulong count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe void FreeNodeChain(std.RadioNodeAllocator* c, std.RadioBufferCore._Node* _Ptr)
@@ -112,7 +112,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateListNode(std.ServiceNodeAllocator* c, std.ServiceBufferCore._Node* _Ptr, ulong count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe void FreeListNodeChain(std.ServiceNodeAllocator* c, std.ServiceBufferCore._Node* _Ptr)
@@ -142,7 +142,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateMapNode(std.DeviceNodeAllocator* c, std.DeviceBufferCore._Node* _Ptr, ulong count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe void FreeMapNodeChain(std.DeviceNodeAllocator* c, std.DeviceBufferCore._Node* _Ptr)
@@ -756,9 +756,9 @@ internal partial class Module1
 		// it only the contents are torn down.
 		if ((flags & 1U) != 0U)
 		{
-			Module1.delete((void*)c);
+			Module1.delete(c);
 		}
-		return (void*)c;
+		return c;
 	}
 
 	internal static unsafe void CloseCustomClientConnection(dorlevia.Interop.CwclCustomClientConnection* c)
@@ -1067,7 +1067,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateSetNode(std.HandleNodeAllocator* c, std.HandleBufferCore._Node* _Ptr, ulong count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal static unsafe std.HandleBufferCore._Node* AllocateSetNodes(std.HandleNodeAllocator* c, ulong _Count)

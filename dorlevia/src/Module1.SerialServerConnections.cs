@@ -54,7 +54,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeListNode(ListNodeAllocator* self, ListHead._Node* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DeallocateListNode(ListNodeAllocator* self, ListHead._Node* _Ptr)
@@ -84,7 +84,7 @@ internal partial class Module1
 
     internal static unsafe void FreeSetNode(SetNodeAllocator* self, SetHead._Node* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DeallocateSetNode(SetNodeAllocator* self, SetHead._Node* _Ptr)
@@ -114,7 +114,7 @@ internal partial class Module1
 
     internal static unsafe void FreeMapNode(MapNodeAllocator* self, SdpServiceRecordMapHead._Node* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DeallocateMapNode(MapNodeAllocator* self, SdpServiceRecordMapHead._Node* _Ptr)
@@ -598,7 +598,7 @@ internal partial class Module1
         ReleaseSerialDeviceBase(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
         return self;
     }
@@ -737,7 +737,7 @@ internal partial class Module1
 
     internal static unsafe void FreeSerialDeviceNode(SerialDeviceNodeAllocator* self, SerialDeviceNodeList._Node* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DeallocateSerialDeviceNode(SerialDeviceNodeAllocator* self, SerialDeviceNodeList._Node* _Ptr)
@@ -970,7 +970,7 @@ internal partial class Module1
         ReleaseServerIrDAParamsBase(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
         return self;
     }
@@ -1162,7 +1162,7 @@ internal partial class Module1
 
     internal static unsafe void FreeBluetoothNode(BluetoothNodeStorage* self, BluetoothNodeHead._Node* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DeallocateBluetoothNode(BluetoothNodeStorage* self, BluetoothNodeHead._Node* _Ptr)
@@ -1314,7 +1314,7 @@ internal partial class Module1
         DestroyBluetoothNodeValue(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
         return self;
     }

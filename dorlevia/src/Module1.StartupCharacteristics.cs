@@ -382,14 +382,12 @@ internal partial class Module1
 
 	internal static unsafe long GetCurrentTime64(long* _Time)
 	{
-		long result = _time64(_Time);
-		return result;
+		return _time64(_Time);
 	}
 
 	internal static unsafe int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType)
 	{
-		int result = MessageBoxW(hWnd, lpText, lpCaption, uType);
-		return result;
+		return MessageBoxW(hWnd, lpText, lpCaption, uType);
 	}
 
 	/// <summary>
@@ -398,8 +396,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int wmemcpy_s(char* _S1, ulong _N1, char* _S2, ulong _N)
 	{
-		int result = memcpy_s(_S1, _N1 * 2ul, _S2, _N * 2ul);
-		return result;
+		return memcpy_s(_S1, _N1 * 2ul, _S2, _N * 2ul);
 	}
 
 	internal static unsafe ATL.CAtlException* SetAtlExceptionHResult(ATL.CAtlException* result, int hr)
@@ -444,8 +441,7 @@ internal partial class Module1
 	internal static unsafe int ReleaseCriticalSection(ATL.CComCriticalSection* _Object)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)_Object);
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal static unsafe ATL.ATLSTRINGRESOURCEIMAGE* LoadStringResource(HINSTANCE__* hInstance, uint id)
@@ -487,14 +483,12 @@ internal partial class Module1
 
 	internal static unsafe int GetStringLength(char* pszSrc)
 	{
-		int result = (int)wcslen(pszSrc);
-		return result;
+		return (int)wcslen(pszSrc);
 	}
 
 	internal static unsafe int GetStringLength(char* pszSrc, int nLength)
 	{
-		int result = nLength;
-		return result;
+		return nLength;
 	}
 
 	internal static unsafe void CopyStringChecked(char* pszDest, int nDestLength, char* pszSrc, int nSrcLength)
@@ -518,8 +512,7 @@ internal partial class Module1
 		{
 			HandleApiMessage(pComponent, uMsg, wParam, lParam);
 		}
-		long result = DefWindowProcW(hWnd, uMsg, wParam, lParam);
-		return result;
+		return DefWindowProcW(hWnd, uMsg, wParam, lParam);
 	}
 
 	internal static unsafe void RaiseNotSupported(CwclAPI* api)
@@ -570,22 +563,19 @@ internal partial class Module1
 	internal static unsafe NativeValue* SetString(NativeValue* str, NativeValue* strSrc)
 	{
 		AssignDataFrom((AtlStringBase*)str, (AtlStringBase*)strSrc);
-		NativeValue* result = str;
-		return result;
+		return str;
 	}
 
 	internal static unsafe NativeValue* SetString(NativeValue* str, char* pszSrc)
 	{
 		AssignDataFromPsz((AtlStringBase*)str, pszSrc);
-		NativeValue* result = str;
-		return result;
+		return str;
 	}
 
 	internal static unsafe char* GetStringBuffer(AtlStringBase* str)
 	{
 		// The first field of the string object is the pointer to its characters.
-		char* result = (char*)*(long*)str;
-		return result;
+		return (char*)*(long*)str;
 	}
 
 	internal static unsafe DorleviaByteValueA* InitByteValueA(DorleviaByteValueA* value)
@@ -598,8 +588,7 @@ internal partial class Module1
 	internal static unsafe DorleviaByteValueA* ClearByteValueA(DorleviaByteValueA* value)
 	{
 		memset(value, 0, 1ul);
-		DorleviaByteValueA* result = value;
-		return result;
+		return value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -616,8 +605,7 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		bool result = num != 0;
-		return result;
+		return num != 0;
 	}
 
 	internal static unsafe DorleviaByteValueB* InitByteValueB(DorleviaByteValueB* value)
@@ -629,8 +617,7 @@ internal partial class Module1
 	internal static unsafe DorleviaByteValueB* ClearByteValueB(DorleviaByteValueB* value)
 	{
 		memset(value, 0, 1ul);
-		DorleviaByteValueB* result = value;
-		return result;
+		return value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -646,8 +633,7 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		bool result = num != 0;
-		return result;
+		return num != 0;
 	}
 
 	internal static unsafe NativeValue* AssignStringWithManager(NativeValue* str, ATL.IAtlStringMgr* pStringMgr)
@@ -695,15 +681,13 @@ internal partial class Module1
 				AttachData(str, p);
 			}
 		}
-		AtlStringBase* result = str;
-		return result;
+		return str;
 	}
 
 	internal static unsafe AtlStringBase* AssignDataFromPsz(AtlStringBase* str, char* pszSrc)
 	{
 		SetFromPsz(str, pszSrc);
-		AtlStringBase* result = str;
-		return result;
+		return str;
 	}
 
 	internal static unsafe int SafeLength(char* psz)
@@ -726,8 +710,7 @@ internal partial class Module1
 		// The character pointer stored in the string sits just past a 24-byte data header.
 		// Stepping back 24 bytes recovers the header that holds the length and the reference
 		// count.
-		ATL.CStringData* result = (ATL.CStringData*)(*(long*)str - 24L);
-		return result;
+		return (ATL.CStringData*)(*(long*)str - 24L);
 	}
 
 	internal static unsafe int LoadStringFromResource(NativeValue* str, uint nID)
@@ -747,14 +730,12 @@ internal partial class Module1
 
 	internal static unsafe char* GetBufferSetLength(AtlStringBase* str, int nMinBufferLength)
 	{
-		char* result = PrepareWrite(str, nMinBufferLength);
-		return result;
+		return PrepareWrite(str, nMinBufferLength);
 	}
 
 	internal static unsafe char* GetBufferPtr(AtlStringBase* str)
 	{
-		char* result = (char*)*(long*)str;
-		return result;
+		return (char*)*(long*)str;
 	}
 
 	internal static unsafe void SetLength(AtlStringBase* str, int nNewLength)
@@ -789,8 +770,7 @@ internal partial class Module1
 
 	internal static unsafe HINSTANCE__* FindStringResourceModule(uint nID)
 	{
-		HINSTANCE__* result = FindResourceInstance(nID, 0);
-		return result;
+		return FindResourceInstance(nID, 0);
 	}
 
 	internal static unsafe int IsNonNullPsz(char* psz, ulong nMaxLength)
@@ -804,14 +784,12 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		int result = num;
-		return result;
+		return num;
 	}
 
 	internal static unsafe int CompareWideStrings(char* pszA, char* pszB)
 	{
-		int result = wcscmp(pszA, pszB);
-		return result;
+		return wcscmp(pszA, pszB);
 	}
 
 	internal static unsafe void ShutdownAuthenticator(CwclAuthenticator* authenticator)
@@ -841,26 +819,22 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		bool result = num != 0;
-		return result;
+		return num != 0;
 	}
 
 	internal static unsafe int QueryAuthenticatorState(CwclAuthenticator* authenticator)
 	{
-		int result = QueryComponentState(GetBaseComponent((CwclBaseComponent*)authenticator));
-		return result;
+		return QueryComponentState(GetBaseComponent((CwclBaseComponent*)authenticator));
 	}
 
 	internal static unsafe int QueryAuthenticatorInfo(CwclAuthenticator* authenticator)
 	{
-		int result = QueryComponentInfo(GetBaseComponent((CwclBaseComponent*)authenticator));
-		return result;
+		return QueryComponentInfo(GetBaseComponent((CwclBaseComponent*)authenticator));
 	}
 
 	internal static unsafe int QueryAuthenticatorOptions(CwclAuthenticator* authenticator)
 	{
-		int result = QueryComponentOptions(GetBaseComponent((CwclBaseComponent*)authenticator));
-		return result;
+		return QueryComponentOptions(GetBaseComponent((CwclBaseComponent*)authenticator));
 	}
 
 	internal static unsafe void* DestroyBluetoothDevice(CwclBluetoothDevice* device, uint flags)
@@ -872,8 +846,7 @@ internal partial class Module1
 		{
 			@delete(device);
 		}
-		void* result = device;
-		return result;
+		return device;
 	}
 
 	internal static unsafe void CleanupAuthenticator(CwclAuthenticator* authenticator)
@@ -893,8 +866,7 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		bool result = num != 0;
-		return result;
+		return num != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -909,8 +881,7 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		bool result = num != 0;
-		return result;
+		return num != 0;
 	}
 
 	internal static unsafe int CompareStringWithPsz(NativeValue* str, char* psz)
@@ -930,20 +901,17 @@ internal partial class Module1
 		{
 			ThrowAtlException(-2147467259);
 		}
-		int result = CompareWideStrings(GetBufferPtr((AtlStringBase*)str), psz);
-		return result;
+		return CompareWideStrings(GetBufferPtr((AtlStringBase*)str), psz);
 	}
 
 	internal static unsafe long SendMessage(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
 	{
-		long result = SendMessageW(hWnd, Msg, wParam, lParam);
-		return result;
+		return SendMessageW(hWnd, Msg, wParam, lParam);
 	}
 
 	internal static unsafe void* PlacementNew(ulong size, void* _Where)
 	{
-		void* result = _Where;
-		return result;
+		return _Where;
 	}
 
 	internal static unsafe void BeginEventingCriticalSection(__EventingCriticalSectionStub* section)
@@ -971,8 +939,7 @@ internal partial class Module1
 
 	internal static unsafe ushort GetHandleValue(CwclBLEHandleObject* handle)
 	{
-		ushort result = *(ushort*)handle;
-		return result;
+		return *(ushort*)handle;
 	}
 
 	internal static unsafe void SetHandleValue(CwclBLEHandleObject* handle, ushort wHandle)
@@ -1006,8 +973,7 @@ internal partial class Module1
 		{
 			HandleCharacteristicMessage(pComponent, uMsg, wParam, lParam);
 		}
-		long result = DefWindowProcW(hWnd, uMsg, wParam, lParam);
-		return result;
+		return DefWindowProcW(hWnd, uMsg, wParam, lParam);
 	}
 
 	internal static unsafe void* DestroyCharacteristicValue(CwclBLECharacteristicValue* value, uint flags)
@@ -1017,50 +983,42 @@ internal partial class Module1
 		{
 			@delete(value);
 		}
-		void* result = value;
-		return result;
+		return value;
 	}
 
 	internal static unsafe byte* GetCharacteristicValueData(CwclBLECharacteristicValue* value)
 	{
-		byte* result = (byte*)*(long*)value;
-		return result;
+		return (byte*)*(long*)value;
 	}
 
 	internal static unsafe int GetSizeOfHandle(CwclBLECharacteristic* characteristic)
 	{
-		int result = 4;
-		return result;
+		return 4;
 	}
 
 	internal static unsafe int GetSizeOfFlags(CwclBLECharacteristic* characteristic)
 	{
-		int result = 4;
-		return result;
+		return 4;
 	}
 
 	internal static unsafe int GetSizeOfRange(CwclBLECharacteristic* characteristic)
 	{
-		int result = 4;
-		return result;
+		return 4;
 	}
 
 	internal static unsafe int GetSizeOfValue(CwclBLECharacteristic* characteristic)
 	{
-		int result = 4;
-		return result;
+		return 4;
 	}
 
 	internal static unsafe int GetSizeOfPermissions(CwclBLECharacteristic* characteristic)
 	{
-		int result = 4;
-		return result;
+		return 4;
 	}
 
 	internal static unsafe int GetSizeOfSettings(CwclBLECharacteristic* characteristic)
 	{
-		int result = 4;
-		return result;
+		return 4;
 	}
 
 	internal static unsafe int QueryCharacteristicsByApi(CwclBLECharacteristic* characteristic, CwclBluetoothRadio* rRadio, CwclBLEDescriptors* rDescriptors)
@@ -1102,20 +1060,17 @@ internal partial class Module1
 
 	internal static unsafe int QueryCharacteristicsMicrosoft(CwclBLECharacteristic* characteristic, CwclBLEDescriptors* rDescriptors)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int QueryCharacteristicsToshiba(CwclBLECharacteristic* characteristic, CwclBLEDescriptors* rDescriptors)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int QueryCharacteristicsWidComm(CwclBLECharacteristic* characteristic, CwclBLEDescriptors* rDescriptors)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int WriteCharacteristicValue(CwclBLECharacteristic* characteristic, CwclBluetoothRadio* rRadio, byte* pValue, uint dwSize)
@@ -1163,20 +1118,17 @@ internal partial class Module1
 
 	internal static unsafe int WriteValueMicrosoft(CwclBLECharacteristic* characteristic, byte* pValue, uint dwSize)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int WriteValueToshiba(CwclBLECharacteristic* characteristic, byte* pValue, uint dwSize)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int WriteValueWidComm(CwclBLECharacteristic* characteristic, byte* pValue, uint dwSize)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetCharacteristicValueByApi(CwclBLECharacteristic* characteristic, CwclBluetoothRadio* rRadio, CwclBLECharacteristicValue* rValue)
@@ -1216,20 +1168,17 @@ internal partial class Module1
 
 	internal static unsafe int SetValueMicrosoft(CwclBLECharacteristic* characteristic, CwclBLECharacteristicValue* rValue)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetValueToshiba(CwclBLECharacteristic* characteristic, CwclBLECharacteristicValue* rValue)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe int SetValueWidComm(CwclBLECharacteristic* characteristic, CwclBLECharacteristicValue* rValue)
 	{
-		int result = dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
-		return result;
+		return dorleviaErrors.DORLEVIA_E_FEATURE_NOT_SUPPORTED;
 	}
 
 	internal static unsafe void CheckCharacteristicIndex(CwclBLECharacteristics* characteristics, long nIndex)

@@ -518,7 +518,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.StringNodeAllocator* self, std.StringNodeHead._Node* _Ptr, ulong __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.StringNodeHead._Node* AllocateNodes(std.StringNodeAllocator* self, ulong _Count)
@@ -625,7 +625,7 @@ internal partial class Module1
         DestroyStringNodeValue(self);
         if (((flags & 1u) != 0u))
         {
-            delete((void*)self);
+            delete(self);
         }
         result = (void*)self;
         return result;
@@ -1285,7 +1285,7 @@ internal partial class Module1
 
     internal static unsafe void FreeMapNode(std.MapRoot* self, std.MapHead._Node* _Ptr, ulong __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void EraseMapNode(std.MapRoot* self, std.MapHead._Node* _Ptr)

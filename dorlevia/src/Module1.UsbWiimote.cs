@@ -36,23 +36,20 @@ if (loader != null)
 // message, and its value is the one returned.
 HandleToshibaLoaderMessage(loader, uMsg, wParam, lParam);
 }
-long @result = DefWindowProcW(hWnd, uMsg, wParam, lParam);
-return @result;
+return DefWindowProcW(hWnd, uMsg, wParam, lParam);
 }
 }
 internal static unsafe HWND__* GetWindowHandle()
 {
 {
-HWND__* @result = WindowHandle;
-return @result;
+return WindowHandle;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsWindowCreated()
 {
 {
-bool @result = WindowHandle != null;
-return @result;
+return WindowHandle != null;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
@@ -60,8 +57,7 @@ internal static unsafe bool IsInstanceActive()
 {
 {
 // The left operand short-circuits, so lab is never called with a null instance.
-bool @result = eyy != null && lab(eyy);
-return @result;
+return eyy != null && lab(eyy);
 }
 }
 internal static unsafe void AssignUSBDevice(CwclUSBDevice* c, CwclUSBDevice* rDevice)
@@ -106,10 +102,9 @@ internal static unsafe void* DeleteUSBDevice(CwclUSBDevice* c, uint e)
 DestroyUSBDevice(c);
 if ((e&1)!=0U)
 {
-delete((void*)c);
+delete(c);
 }
-void* @result = (void*)c;
-return @result;
+return c;
 }
 }
 internal static unsafe void DestroyUSBDevice(CwclUSBDevice* c)
@@ -141,16 +136,14 @@ return c;
 internal static unsafe CwclUSBDevice** DerefNodeList(std.USBDeviceList.NodeList* c)
 {
 {
-CwclUSBDevice** @result = DerefNodeListIterator((std.USBDeviceList.NodeListIterator*)c);
-return @result;
+return DerefNodeListIterator((std.USBDeviceList.NodeListIterator*)c);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool NodeIteratorNotEquals(std.USBDeviceList.NodeListIterator* c, std.USBDeviceList.NodeListIterator* _Right)
 {
 {
-bool @result = !NodeIteratorEquals(c, _Right);
-return @result;
+return !NodeIteratorEquals(c, _Right);
 }
 }
 internal static unsafe void DestroyTreeContainer(std.TreeContainer* c)
@@ -178,8 +171,7 @@ DestroyTreeAllocatorBase((std.TreeAllocatorBase*)c);
 internal static unsafe std.TreeHead._Node** NextNodePointer(std.TreeHead._Node* _Pnode)
 {
 {
-std.TreeHead._Node** @result = (std.TreeHead._Node**)_Pnode;
-return @result;
+return (std.TreeHead._Node**)_Pnode;
 }
 }
 internal static unsafe void DestroyTreeAllocatorBase(std.TreeAllocatorBase* c)
@@ -196,7 +188,7 @@ return c;
 internal static unsafe void DeallocateNode(std.NodeAllocator* c, std.TreeHead._Node* _Ptr, ulong __unnamed001)
 {
 {
-delete((void*)_Ptr);
+delete(_Ptr);
 }
 }
 internal static unsafe void DestroyNode(std.NodeAllocator* c, std.TreeHead._Node* _Ptr)
@@ -216,8 +208,7 @@ internal static unsafe std.USBDeviceList.NodeList* IncrementNodeList(std.USBDevi
 {
 {
 IncrementNodeListIterator((std.USBDeviceList.NodeListIterator*)c);
-std.USBDeviceList.NodeList* @result = c;
-return @result;
+return c;
 }
 }
 internal static unsafe std.USBDeviceList.NodeListIterator* InitNodeListIterator(std.USBDeviceList.NodeListIterator* c)
@@ -230,30 +221,26 @@ return c;
 internal static unsafe CwclUSBDevice** DerefNodeListIterator(std.USBDeviceList.NodeListIterator* c)
 {
 {
-CwclUSBDevice** @result = GetUSBDeviceNodeValue(*(std.TreeHead._Node**)c);
-return @result;
+return GetUSBDeviceNodeValue(*(std.TreeHead._Node**)c);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool NodeIteratorEquals(std.USBDeviceList.NodeListIterator* c, std.USBDeviceList.NodeListIterator* _Right)
 {
 {
-bool @result = *(std.TreeHead._Node**)c == *(std.TreeHead._Node**)_Right;
-return @result;
+return *(std.TreeHead._Node**)c == *(std.TreeHead._Node**)_Right;
 }
 }
 internal static unsafe std.TreeHead._Node* GetIteratorNode(std.USBDeviceList.NodeListIterator* c)
 {
 {
-std.TreeHead._Node* @result = *(std.TreeHead._Node**)c;
-return @result;
+return *(std.TreeHead._Node**)c;
 }
 }
 internal static unsafe std.TreeHead._Node* AllocateNodes(std.NodeAllocator* c, ulong _Count)
 {
 {
-std.TreeHead._Node* @result = AllocateTreeNodeArray(_Count, 0);
-return @result;
+return AllocateTreeNodeArray(_Count, 0);
 }
 }
 internal static unsafe void ConstructNodePointer(std.PointerAllocator* c, std.TreeHead._Node** _Ptr, std.TreeHead._Node** _Val)
@@ -299,8 +286,7 @@ internal static unsafe ulong GetNodeListMaxSize(std.NativeTransferHelper* c)
 // bytes per pointer, fits in 64 bits.
 ulong maxSize = 2305843009213693951UL;
 // Because the constant is nonzero, the fallback to 1 is never taken.
-ulong @result = (0UL < maxSize) ? maxSize : 1UL;
-return @result;
+return (0UL < maxSize) ? maxSize : 1UL;
 }
 }
 internal static unsafe void DestroyNodeValue(std.TreeHead._Node* _Ptr)
@@ -404,16 +390,14 @@ AttachedWindow = null;
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsWindowAttached()
 {
-bool @result = AttachedWindow != null;
-return @result;
+return AttachedWindow != null;
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool CheckCustomParams(CwclWiimoteCustomParams* c)
 {
 // This dereferences the Wiimote pointer stored in the first field. InitCustomParams guarantees
 // that pointer is non-null.
-bool @result = lhv(*(CwclWiimote**)c);
-return @result;
+return lhv(*(CwclWiimote**)c);
 }
 internal static unsafe CwclWiimoteCustomParams* InitCustomParams(CwclWiimoteCustomParams* c, CwclWiimote* pWiimote)
 {
@@ -484,10 +468,9 @@ internal static unsafe void* DeleteWiimoteHIDParams(CwclWiimoteHIDParams* c, uin
 DestroyWiimoteHIDParams(c);
 if ((e&1U)!=0U)
 {
-delete((void*)c);
+delete(c);
 }
-void* @result = (void*)c;
-return @result;
+return c;
 }
 /// <summary>
 /// This maps a raw reading onto a piecewise linear scale: wMin gives 0, wMid gives 68 and wMax
@@ -522,8 +505,7 @@ internal static unsafe int SetReportType(CwclWiimote* c, dorlevia.dorleviaWiimot
 {
 // The IR sensitivity is always set to its maximum level. Only the report type and the continuous
 // flag come from the caller.
-int @result = SetReportTypeWithSensitivity(c, aType, dorlevia.dorleviaWiimoteIRSensitivity.WiiLevelMaximum, fContinuous);
-return @result;
+return SetReportTypeWithSensitivity(c, aType, dorlevia.dorleviaWiimoteIRSensitivity.WiiLevelMaximum, fContinuous);
 }
 }
 internal static unsafe void ForwardWiimoteData(CwclWiimote* c, byte* pData, uint dwSize)
@@ -542,31 +524,27 @@ DestroyWiimote(c);
 internal static unsafe void** DerefDeviceList(std.DeviceHandleList.DeviceListContainer* c)
 {
 {
-void** @result = DerefDeviceListIterator((std.DeviceHandleList.DeviceListIterator*)c);
-return @result;
+return DerefDeviceListIterator((std.DeviceHandleList.DeviceListIterator*)c);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool DeviceIteratorNotEquals(std.DeviceHandleList.DeviceListIterator* c, std.DeviceHandleList.DeviceListIterator* _Right)
 {
 {
-bool @result = !DeviceIteratorEquals(c, _Right);
-return @result;
+return !DeviceIteratorEquals(c, _Right);
 }
 }
 internal static unsafe _dorleviaWiimoteReadRecord** DerefReadRecordList(std.ReadRecordList.ReadRecordListContainer* c)
 {
 {
-_dorleviaWiimoteReadRecord** @result = DerefReadRecordListIterator((std.ReadRecordList.ReadRecordListIterator*)c);
-return @result;
+return DerefReadRecordListIterator((std.ReadRecordList.ReadRecordListIterator*)c);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool ReadRecordIteratorNotEquals(std.ReadRecordList.ReadRecordListIterator* c, std.ReadRecordList.ReadRecordListIterator* _Right)
 {
 {
-bool @result = !ReadRecordIteratorEquals(c, _Right);
-return @result;
+return !ReadRecordIteratorEquals(c, _Right);
 }
 }
 internal static unsafe void DestroyReadRecordTreeContainer(std.ReadRecordTreeContainer* c)
@@ -596,8 +574,7 @@ DestroyReadRecordTreeAllocator((std.ReadRecordTreeAllocator*)c);
 internal static unsafe std.DeviceTreeHead._Node** NextDeviceNodePointer(std.DeviceTreeHead._Node* _Pnode)
 {
 {
-std.DeviceTreeHead._Node** @result = (std.DeviceTreeHead._Node**)_Pnode;
-return @result;
+return (std.DeviceTreeHead._Node**)_Pnode;
 }
 }
 internal static unsafe void DestroyDeviceTreeAllocatorBase(std.DeviceTreeAllocatorBase* c)
@@ -614,7 +591,7 @@ return c;
 internal static unsafe void DeallocateDeviceNode(std.DeviceNodeAllocator* c, std.DeviceTreeHead._Node* _Ptr, ulong __unnamed001)
 {
 {
-delete((void*)_Ptr);
+delete(_Ptr);
 }
 }
 internal static unsafe void DestroyDeviceNode(std.DeviceNodeAllocator* c, std.DeviceTreeHead._Node* _Ptr)
@@ -626,8 +603,7 @@ DestroyDeviceNodeValue(_Ptr);
 internal static unsafe std.ReadRecordTreeHead._Node** NextReadRecordNodePointer(std.ReadRecordTreeHead._Node* _Pnode)
 {
 {
-std.ReadRecordTreeHead._Node** @result = (std.ReadRecordTreeHead._Node**)_Pnode;
-return @result;
+return (std.ReadRecordTreeHead._Node**)_Pnode;
 }
 }
 internal static unsafe void DestroyReadRecordTreeAllocator(std.ReadRecordTreeAllocator* c)
@@ -644,7 +620,7 @@ return c;
 internal static unsafe void DeallocateReadRecordNode(std.ReadRecordNodeAllocator* c, std.ReadRecordTreeHead._Node* _Ptr, ulong __unnamed001)
 {
 {
-delete((void*)_Ptr);
+delete(_Ptr);
 }
 }
 internal static unsafe void DestroyReadRecordNode(std.ReadRecordNodeAllocator* c, std.ReadRecordTreeHead._Node* _Ptr)
@@ -663,23 +639,20 @@ return c;
 internal static unsafe void** DerefDeviceListIterator(std.DeviceHandleList.DeviceListIterator* c)
 {
 {
-void** @result = GetDeviceTreeNodeValue(*(std.DeviceTreeHead._Node**)c);
-return @result;
+return GetDeviceTreeNodeValue(*(std.DeviceTreeHead._Node**)c);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool DeviceIteratorEquals(std.DeviceHandleList.DeviceListIterator* c, std.DeviceHandleList.DeviceListIterator* _Right)
 {
 {
-bool @result = *(std.DeviceTreeHead._Node**)c == *(std.DeviceTreeHead._Node**)_Right;
-return @result;
+return *(std.DeviceTreeHead._Node**)c == *(std.DeviceTreeHead._Node**)_Right;
 }
 }
 internal static unsafe std.DeviceTreeHead._Node* GetDeviceIteratorNode(std.DeviceHandleList.DeviceListIterator* c)
 {
 {
-std.DeviceTreeHead._Node* @result = *(std.DeviceTreeHead._Node**)c;
-return @result;
+return *(std.DeviceTreeHead._Node**)c;
 }
 }
 internal static unsafe std.ReadRecordList.ReadRecordListContainer* InitReadRecordList(std.ReadRecordList.ReadRecordListContainer* c, std.ReadRecordTreeHead._Node* _Pnode)
@@ -693,37 +666,32 @@ internal static unsafe std.ReadRecordList.ReadRecordListContainer* IncrementRead
 {
 {
 IncrementReadRecordListIterator((std.ReadRecordList.ReadRecordListIterator*)c);
-std.ReadRecordList.ReadRecordListContainer* @result = c;
-return @result;
+return c;
 }
 }
 internal static unsafe _dorleviaWiimoteReadRecord** DerefReadRecordListIterator(std.ReadRecordList.ReadRecordListIterator* c)
 {
 {
-_dorleviaWiimoteReadRecord** @result = GetReadRecordTreeNodeValue(*(std.ReadRecordTreeHead._Node**)c);
-return @result;
+return GetReadRecordTreeNodeValue(*(std.ReadRecordTreeHead._Node**)c);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool ReadRecordIteratorEquals(std.ReadRecordList.ReadRecordListIterator* c, std.ReadRecordList.ReadRecordListIterator* _Right)
 {
 {
-bool @result = *(std.ReadRecordTreeHead._Node**)c == *(std.ReadRecordTreeHead._Node**)_Right;
-return @result;
+return *(std.ReadRecordTreeHead._Node**)c == *(std.ReadRecordTreeHead._Node**)_Right;
 }
 }
 internal static unsafe std.ReadRecordTreeHead._Node* GetReadRecordIteratorNode(std.ReadRecordList.ReadRecordListIterator* c)
 {
 {
-std.ReadRecordTreeHead._Node* @result = *(std.ReadRecordTreeHead._Node**)c;
-return @result;
+return *(std.ReadRecordTreeHead._Node**)c;
 }
 }
 internal static unsafe std.DeviceTreeHead._Node* AllocateDeviceNodes(std.DeviceNodeAllocator* c, ulong _Count)
 {
 {
-std.DeviceTreeHead._Node* @result = AllocateDeviceTreeNodeArray(_Count, 0);
-return @result;
+return AllocateDeviceTreeNodeArray(_Count, 0);
 }
 }
 internal static unsafe void ConstructDeviceNodePointer(std.DeviceNodePointerAllocator* c, std.DeviceTreeHead._Node** _Ptr, std.DeviceTreeHead._Node** _Val)
@@ -741,8 +709,7 @@ DestroyDeviceNodePointerValue(_Ptr);
 internal static unsafe std.ReadRecordTreeHead._Node* AllocateReadRecordNodes(std.ReadRecordNodeAllocator* c, ulong _Count)
 {
 {
-std.ReadRecordTreeHead._Node* @result = AllocateReadRecordTreeNodeArray(_Count, 0);
-return @result;
+return AllocateReadRecordTreeNodeArray(_Count, 0);
 }
 }
 internal static unsafe void ConstructReadRecordNodePointer(std.ReadRecordNodePointerAllocator* c, std.ReadRecordTreeHead._Node** _Ptr, std.ReadRecordTreeHead._Node** _Val)
@@ -805,8 +772,7 @@ internal static unsafe ulong GetPointerListMaxSize(std.PointerListAllocatorBase*
 {
 {
 ulong maxSize = 2305843009213693951UL;
-ulong @result = (0UL < maxSize) ? maxSize : 1UL;
-return @result;
+return (0UL < maxSize) ? maxSize : 1UL;
 }
 }
 internal static unsafe std.ReadRecordTreeAllocator* InitReadRecordTreeAllocator(std.ReadRecordTreeAllocator* c, std.ReadRecordPointerAllocator* __unnamed001)
@@ -817,8 +783,7 @@ internal static unsafe ulong GetReadRecordMaxSize(std.ReadRecordPointerAllocator
 {
 {
 ulong maxSize = 2305843009213693951UL;
-ulong @result = (0UL < maxSize) ? maxSize : 1UL;
-return @result;
+return (0UL < maxSize) ? maxSize : 1UL;
 }
 }
 internal static unsafe void DestroyDeviceNodeValue(std.DeviceTreeHead._Node* _Ptr)
@@ -900,8 +865,7 @@ delete(*(void**)c);
 internal static unsafe sbyte* GetCharBufferData(CharBuffer* c)
 {
 {
-sbyte* @result = *(sbyte**)c;
-return @result;
+return *(sbyte**)c;
 }
 }
 internal static unsafe CharTextParser.SAttribute* GetCharAttribute(CharAttributeList* c, uint index)
@@ -909,8 +873,7 @@ internal static unsafe CharTextParser.SAttribute* GetCharAttribute(CharAttribute
 {
 // Each attribute occupies 32 bytes. The index is widened to 64 bits before the multiply, so index
 // 3 gives offset 96 with no 32-bit overflow. Bounds are not checked.
-CharTextParser.SAttribute* @result = (CharTextParser.SAttribute*)(*(byte**)c + index * 32UL);
-return @result;
+return (CharTextParser.SAttribute*)(*(byte**)c + index * 32UL);
 }
 }
 internal static unsafe void FreeWideCharBuffer(WideCharBuffer* c)
@@ -922,15 +885,13 @@ delete(*(void**)c);
 internal static unsafe ushort* GetWideCharBufferData(WideCharBuffer* c)
 {
 {
-ushort* @result = *(ushort**)c;
-return @result;
+return *(ushort**)c;
 }
 }
 internal static unsafe WideTextParser.SAttribute* GetWideAttribute(WideAttributeList* c, uint index)
 {
 {
-WideTextParser.SAttribute* @result = (WideTextParser.SAttribute*)(*(byte**)c + index * 32UL);
-return @result;
+return (WideTextParser.SAttribute*)(*(byte**)c + index * 32UL);
 }
 }
 internal static unsafe void FreeUIntBuffer(UIntBuffer* c)
@@ -942,15 +903,13 @@ delete(*(void**)c);
 internal static unsafe uint* GetUIntBufferData(UIntBuffer* c)
 {
 {
-uint* @result = *(uint**)c;
-return @result;
+return *(uint**)c;
 }
 }
 internal static unsafe UIntTextParser.SAttribute* GetUIntAttribute(UIntAttributeList* c, uint index)
 {
 {
-UIntTextParser.SAttribute* @result = (UIntTextParser.SAttribute*)(*(byte**)c + index * 32UL);
-return @result;
+return (UIntTextParser.SAttribute*)(*(byte**)c + index * 32UL);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
@@ -959,40 +918,35 @@ internal static unsafe bool IsWhiteSpace(CharTextParser* e, sbyte c)
 {
 // The recognised characters are space, tab, LF and CR, the XML whitespace set. The parser argument
 // is not used.
-bool @result = c == 32 || c == 9 || c == 10 || c == 13;
-return @result;
+return c == 32 || c == 9 || c == 10 || c == 13;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsWhiteSpace(WideTextParser* e, ushort c)
 {
 {
-bool @result = c == 32 || c == 9 || c == 10 || c == 13;
-return @result;
+return c == 32 || c == 9 || c == 10 || c == 13;
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool IsWhiteSpace(UIntTextParser* e, uint c)
 {
 {
-bool @result = c == 32 || c == 9 || c == 10 || c == 13;
-return @result;
+return c == 32 || c == 9 || c == 10 || c == 13;
 }
 }
 internal static unsafe sbyte* GetCharAt(CharBuffer* c, int index)
 {
 {
 // index is signed, so a negative value addresses bytes before the buffer start.
-sbyte* @result = *(sbyte**)c + index;
-return @result;
+return *(sbyte**)c + index;
 }
 }
 internal static unsafe CharBuffer* GetCharBufferAt(CharBufferArray* c, uint index)
 {
 {
 // Each buffer entry is 16 bytes, so index 2 starts at offset 32.
-CharBuffer* @result = (CharBuffer*)(*(byte**)c + index * 16UL);
-return @result;
+return (CharBuffer*)(*(byte**)c + index * 16UL);
 }
 }
 internal static unsafe ushort* GetWideCharAt(WideCharBuffer* c, int index)
@@ -1000,30 +954,26 @@ internal static unsafe ushort* GetWideCharAt(WideCharBuffer* c, int index)
 {
 // Units are 2 bytes each, so index 5 starts at byte offset 10. A negative index is sign-extended
 // and points backwards.
-ushort* @result = (ushort*)(*(byte**)c + index * 2L);
-return @result;
+return (ushort*)(*(byte**)c + index * 2L);
 }
 }
 internal static unsafe WideCharBuffer* GetWideCharBufferAt(WideCharBufferArray* c, uint index)
 {
 {
-WideCharBuffer* @result = (WideCharBuffer*)(*(byte**)c + index * 16UL);
-return @result;
+return (WideCharBuffer*)(*(byte**)c + index * 16UL);
 }
 }
 internal static unsafe uint* GetUIntAt(UIntBuffer* c, int index)
 {
 {
 // Units are 4 bytes each, so index 5 starts at byte offset 20.
-uint* @result = (uint*)(*(byte**)c + index * 4L);
-return @result;
+return (uint*)(*(byte**)c + index * 4L);
 }
 }
 internal static unsafe UIntBuffer* GetUIntBufferAt(UIntBufferArray* c, uint index)
 {
 {
-UIntBuffer* @result = (UIntBuffer*)(*(byte**)c + index * 16UL);
-return @result;
+return (UIntBuffer*)(*(byte**)c + index * 16UL);
 }
 }
 [return: MarshalAs(UnmanagedType.U1)]

@@ -24,7 +24,7 @@ public sealed class dorleviaBluetoothRadio : IDisposable
         if (m_pRadio != null)
         {
             CwclBluetoothRadio* pRadio = m_pRadio;
-            Module1.delete((void*)pRadio);
+            Module1.delete(pRadio);
             m_pRadio = null;
         }
     }

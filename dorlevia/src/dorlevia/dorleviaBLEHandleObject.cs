@@ -27,7 +27,7 @@ namespace dorlevia
             CwclBLEHandleObject* pObj = this.m_pObj;
             if (pObj != null)
             {
-                Module1.delete((void*)pObj);
+                Module1.delete(pObj);
                 this.m_pObj = null;
             }
         }

@@ -98,8 +98,7 @@ namespace dorlevia
                 {
                     throw new ObjectDisposedException(this.ToString());
                 }
-                uint result = (uint)this.m_Objects.Count;
-                return result;
+                return (uint)this.m_Objects.Count;
             }
         }
         public dorleviaFileSystemObject this[uint Index]
@@ -112,8 +111,7 @@ namespace dorlevia
                 }
                 // Same cast as in Delete. An index of Count or more throws
                 // ArgumentOutOfRangeException.
-                dorleviaFileSystemObject result = this.m_Objects[(int)Index];
-                return result;
+                return this.m_Objects[(int)Index];
             }
         }
         /// <summary>

@@ -36,7 +36,7 @@ public sealed class dorleviaWiFiBss : IDisposable
       finally
       {
          if (!AllSet)
-            Module1.delete((void*)pMem);
+            Module1.delete(pMem);
       }
       m_pBss = pBss;
    }
@@ -51,7 +51,7 @@ public sealed class dorleviaWiFiBss : IDisposable
          // The native destructor runs before the memory is released. The pointer is then nulled,
          // so a repeated disposal is a no-op.
          Module1.CwclWiFiBss_Destruct(pTmpObj);
-         Module1.delete((void*)pTmpObj);
+         Module1.delete(pTmpObj);
          m_pBss = null;
       }
    }
@@ -63,7 +63,7 @@ public sealed class dorleviaWiFiBss : IDisposable
       {
          pTmpObj = m_pBss;
          Module1.CwclWiFiBss_Destruct(pTmpObj);
-         Module1.delete((void*)pTmpObj);
+         Module1.delete(pTmpObj);
          m_pBss = null;
       }
    }
@@ -483,7 +483,7 @@ public sealed class dorleviaWiFiNetwork : IDisposable
       finally
       {
          if (!AllSet)
-            Module1.delete((void*)pMem);
+            Module1.delete(pMem);
       }
       m_pNetwork = pNetwork;
    }
@@ -498,7 +498,7 @@ public sealed class dorleviaWiFiNetwork : IDisposable
          // The destructor runs before the memory is freed, and the pointer is nulled so repeated
          // disposal does nothing.
          Module1.CwclWiFiNetwork_Destruct(pTmpObj);
-         Module1.delete((void*)pTmpObj);
+         Module1.delete(pTmpObj);
          m_pNetwork = null;
       }
    }
@@ -510,7 +510,7 @@ public sealed class dorleviaWiFiNetwork : IDisposable
       {
          pTmpObj = m_pNetwork;
          Module1.CwclWiFiNetwork_Destruct(pTmpObj);
-         Module1.delete((void*)pTmpObj);
+         Module1.delete(pTmpObj);
          m_pNetwork = null;
       }
    }
@@ -848,7 +848,7 @@ public sealed class dorleviaWiFiConnectionAttributes : IDisposable
       finally
       {
          if (!AllSet)
-            Module1.delete((void*)pMem);
+            Module1.delete(pMem);
       }
       m_pAttr = pAttr;
    }
@@ -862,7 +862,7 @@ public sealed class dorleviaWiFiConnectionAttributes : IDisposable
          pTmpObj = m_pAttr;
          // Destruct before delete, then null the pointer so a second call is a no-op.
          Module1.CwclWiFiConnectionAttributes_Destruct(pTmpObj);
-         Module1.delete((void*)pTmpObj);
+         Module1.delete(pTmpObj);
          m_pAttr = null;
       }
    }
@@ -874,7 +874,7 @@ public sealed class dorleviaWiFiConnectionAttributes : IDisposable
       {
          pTmpObj = m_pAttr;
          Module1.CwclWiFiConnectionAttributes_Destruct(pTmpObj);
-         Module1.delete((void*)pTmpObj);
+         Module1.delete(pTmpObj);
          m_pAttr = null;
       }
    }
