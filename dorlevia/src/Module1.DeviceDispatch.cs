@@ -979,9 +979,7 @@ internal unsafe partial class Module1
     internal static void ReleaseStringHandle(ATL.NativeHandle* handle) => ReleaseStringBuffer((ATL.ComStringRefBase*)handle);
 
     /// <summary>
-    /// Returns true when the comparison result is non-zero. That is the reverse of the usual
-    /// convention where zero means equal, so the meaning follows the comparison routine's return
-    /// value.
+    /// Returns true when the comparison result is non-zero, that is when the strings differ.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool StringsNotEqual(ATL.NativeValue* str1, ATL.NativeValue* str2) => CompareStringWithPsz(str1, GetStringBuffer((ATL.AtlStringBase*)str2)) != 0;

@@ -595,8 +595,7 @@ internal partial class Module1
 	internal static unsafe bool ByteValueANotEquals(DorleviaByteValueA* lhs, DorleviaByteValueA* rhs)
 	{
 		int num;
-		// Returns true when ByteValueAEquals reports no match, so it is the reverse of what the name
-		// suggests.
+		// Returns true when ByteValueAEquals reports no match.
 		if (!ByteValueAEquals(lhs, rhs))
 		{
 			num = 1;
